@@ -1,0 +1,7 @@
+namespace Elite.galnoFen.Business.Vo
+{
+    public class SSQECreateEvalInfoVo
+    {
+        public int InfoId;
+    }
+}

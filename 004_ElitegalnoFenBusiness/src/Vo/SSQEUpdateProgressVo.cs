@@ -1,0 +1,6 @@
+namespace Elite.galnoFen.Business.Vo
+{
+    public class SSQEUpdateProgressVo
+    {
+    }
+}

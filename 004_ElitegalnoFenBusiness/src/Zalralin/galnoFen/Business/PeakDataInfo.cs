@@ -1,0 +1,13 @@
+using System;
+
+namespace Zalralin.galnoFen.Business
+{
+    /// <summary>
+    /// Pairs a float value with the time it was recorded.
+    /// </summary>
+    public class PeakDataInfo
+    {
+        public DateTime CreateTime;
+        public float Value;
+    }
+}

@@ -1,6 +1,6 @@
-using Zalralin.galnoFen.App.UCControl;
-using Zalralin.galnoFen.Business;
-using Zalralin.galnoFen.Common;
+using Elite.galnoFen.App.UCControl;
+using Elite.galnoFen.Business;
+using Elite.galnoFen.Common;
 using Serilog;
 using Spire.Pdf;
 using SunnyUI;
@@ -11,7 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-namespace Zalralin.galnoFen.App
+namespace Elite.galnoFen.App
 {
     public partial class FormFIRMeasure : Form
     {

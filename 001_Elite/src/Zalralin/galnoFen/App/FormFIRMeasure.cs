@@ -8,16 +8,16 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Zalralin.galnoFen.App.Chart;
-using Zalralin.galnoFen.Business;
-using Zalralin.galnoFen.Common;
+using Elite.galnoFen.App.Chart;
+using Elite.galnoFen.Business;
+using Elite.galnoFen.Common;
 using HZH_Controls.Forms;
 using QRCoder;
 using Serilog;
 using Sunny.UI;
 using Series = System.Windows.Forms.DataVisualization.Charting.Series;
 
-namespace Zalralin.galnoFen.App {
+namespace Elite.galnoFen.App {
     public partial class FormFIRMeasure : Form {
         private Utility.ShitMessageFilter shitMessageFilter;
         private const string m_phaseDelayToolTip = @"延时计算功能开启条件：

@@ -5,12 +5,12 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using Zalralin.galnoFen.App.Forms;
-using Zalralin.galnoFen.App.TF;
-using Zalralin.galnoFen.App.UCControl;
-using Zalralin.galnoFen.Business;
+using Elite.galnoFen.App.Forms;
+using Elite.galnoFen.App.TF;
+using Elite.galnoFen.App.UCControl;
+using Elite.galnoFen.Business;
 
-namespace Zalralin.galnoFen.App
+namespace Elite.galnoFen.App
 {
     /// <summary>
     /// 传递函数

@@ -6,14 +6,14 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Zalralin.galnoFen.App.UCControl;
-using static Zalralin.galnoFen.Business.GlobalConfig;
-using Zalralin.galnoFen.Business;
-using Zalralin.galnoFen.App.Utility;
+using Elite.galnoFen.App.UCControl;
+using static Elite.galnoFen.Business.GlobalConfig;
+using Elite.galnoFen.Business;
+using Elite.galnoFen.App.Utility;
 using Sunny.UI;
-using Zalralin.galnoFen.Common;
+using Elite.galnoFen.Common;
 
-namespace Zalralin.galnoFen.App
+namespace Elite.galnoFen.App
 { 
     public partial class FormTF : Form
     {
@@ -26,7 +26,7 @@ namespace Zalralin.galnoFen.App
             this.MaximumSize = new System.Drawing.Size(Screen.GetWorkingArea(this).Width,
                                                         Screen.GetWorkingArea(this).Height);
             this.WindowState = FormWindowState.Maximized;
-            btMaximum.BackgroundImage = Zalralin.galnoFen.App.Properties.Resources.maximum;
+            btMaximum.BackgroundImage = Elite.galnoFen.App.Properties.Resources.maximum;
 
             LoadCaptureList();
 
@@ -111,16 +111,16 @@ namespace Zalralin.galnoFen.App
             // The stored average time must be one of the three keys added above, or SelectedValue
             // matches no item. Any other value is rewritten to "500" in the global config before
             // it is selected.
-            if (Zalralin.galnoFen.Business.GlobalConfig.instance.TF_AverageTime!= "500" 
-                && Zalralin.galnoFen.Business.GlobalConfig.instance.TF_AverageTime != "3000"
-                && Zalralin.galnoFen.Business.GlobalConfig.instance.TF_AverageTime != "10000"
+            if (Elite.galnoFen.Business.GlobalConfig.instance.TF_AverageTime!= "500" 
+                && Elite.galnoFen.Business.GlobalConfig.instance.TF_AverageTime != "3000"
+                && Elite.galnoFen.Business.GlobalConfig.instance.TF_AverageTime != "10000"
                 )
             {
-                Zalralin.galnoFen.Business.GlobalConfig.instance.TF_AverageTime = "500";
+                Elite.galnoFen.Business.GlobalConfig.instance.TF_AverageTime = "500";
             }
-            cbAverage.SelectedValue = Zalralin.galnoFen.Business.GlobalConfig.instance.TF_AverageTime;
-            cbPhaseSmooth.SelectedValue = Zalralin.galnoFen.Business.GlobalConfig.instance.TF_PhaseSmooth;
-            cbMagSmooth.SelectedValue = Zalralin.galnoFen.Business. GlobalConfig.instance.TF_OrderSmooth;
+            cbAverage.SelectedValue = Elite.galnoFen.Business.GlobalConfig.instance.TF_AverageTime;
+            cbPhaseSmooth.SelectedValue = Elite.galnoFen.Business.GlobalConfig.instance.TF_PhaseSmooth;
+            cbMagSmooth.SelectedValue = Elite.galnoFen.Business. GlobalConfig.instance.TF_OrderSmooth;
             cbSignal.SelectedIndex = 0;
         }
 

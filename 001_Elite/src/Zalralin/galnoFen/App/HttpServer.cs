@@ -1,5 +1,5 @@
 using AutoUpdate;
-using Zalralin.galnoFen.Business;
+using Elite.galnoFen.Business;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Serilog;
@@ -8,7 +8,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 
-namespace Zalralin.galnoFen.App
+namespace Elite.galnoFen.App
 {
     /// <summary>
     /// 负责下载相关的内容。

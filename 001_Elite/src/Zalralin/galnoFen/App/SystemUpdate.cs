@@ -8,12 +8,12 @@ using Serilog;
 using AutoUpdate;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
-using Zalralin.Common.Controls;
+using Elite.Common.Controls;
 using HZH_Controls.Forms;
-using Zalralin.galnoFen.Comm;
-using Zalralin.galnoFen.Business;
+using Elite.galnoFen.Comm;
+using Elite.galnoFen.Business;
 
-namespace Zalralin.galnoFen.App
+namespace Elite.galnoFen.App
 {
     /// <summary>
     /// 系统升级处理

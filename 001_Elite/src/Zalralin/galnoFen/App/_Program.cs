@@ -1,10 +1,10 @@
 using AutoUpdate;
-using Zalralin.Common.Controls;
-using Zalralin.galnoFen.App.Forms;
-using Zalralin.galnoFen.App.Forms.Login;
-using Zalralin.galnoFen.App.Service.SystemUpdate;
-using Zalralin.galnoFen.App.Utility;
-using Zalralin.galnoFen.Business;
+using Elite.Common.Controls;
+using Elite.galnoFen.App.Forms;
+using Elite.galnoFen.App.Forms.Login;
+using Elite.galnoFen.App.Service.SystemUpdate;
+using Elite.galnoFen.App.Utility;
+using Elite.galnoFen.Business;
 using Microsoft.Win32;
 using Serilog;
 using Serilog.Events;
@@ -21,7 +21,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Application = System.Windows.Forms.Application;
 
-namespace Zalralin.galnoFen.App
+namespace Elite.galnoFen.App
 {
     /// <summary>
     /// Startup order matters: single-instance and OS checks, edition hand-off, settings migration,
@@ -344,7 +344,7 @@ namespace Zalralin.galnoFen.App
                 loginform.Dispose();
                 GlobalConfig.instance.WriteGlobalConfig();
                 HotKeyHelper.Init();
-                Application.Run(new FormMain_Zalralin());
+                Application.Run(new FormMain_Elite());
             }
             else
                 loginform.Dispose();

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-namespace Zalralin.Common.Controls
+namespace Elite.Common.Controls
 {
    /// <summary>
    /// ComboBox 的摘要说明。

@@ -1,4 +1,4 @@
-namespace Zalralin.galnoFen.Business
+namespace Elite.galnoFen.Business
 {
     /// <summary>
     /// Holds captured values with the largest value and its position.

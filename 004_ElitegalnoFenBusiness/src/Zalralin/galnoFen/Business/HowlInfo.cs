@@ -1,4 +1,4 @@
-namespace Zalralin.galnoFen.Business
+namespace Elite.galnoFen.Business
 {
     /// <summary>
     /// Fixed room for 10 frequencies; num counts how many slots are filled.

@@ -1,6 +1,6 @@
 using System;
 
-namespace Zalralin.galnoFen.Business
+namespace Elite.galnoFen.Business
 {
     /// <summary>
     /// Pairs a float value with the time it was recorded.

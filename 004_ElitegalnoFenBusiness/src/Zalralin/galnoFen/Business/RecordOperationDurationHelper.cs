@@ -3,7 +3,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 
-namespace Zalralin.galnoFen.Business
+namespace Elite.galnoFen.Business
 {
     /// <summary>
     /// 记录当前电脑上选择的模块操作的起始时间和结束时间的静态类，内部创建后台线程不停的写入到JSON文件方便每日统计操作时长

@@ -1,6 +1,6 @@
 using System;
 
-namespace Zalralin.galnoFen.Business
+namespace Elite.galnoFen.Business
 {
     /// <summary>
     /// 环形缓冲区实现

@@ -1,4 +1,4 @@
-namespace Zalralin.galnoFen.App.Directivity
+namespace Elite.galnoFen.App.Directivity
 {
     partial class FormDirectivity
     {
@@ -115,7 +115,7 @@ namespace Zalralin.galnoFen.App.Directivity
             this.tableLayoutPanel2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.tableHead_MouseMove);
             this.tableLayoutPanel2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.tableHead_MouseUp);
 
-            this.pbMin.BackgroundImage = global::Zalralin.galnoFen.App.Properties.Resources.minisize;
+            this.pbMin.BackgroundImage = global::Elite.galnoFen.App.Properties.Resources.minisize;
             this.pbMin.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbMin.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pbMin.Location = new System.Drawing.Point(995, 5);
@@ -128,7 +128,7 @@ namespace Zalralin.galnoFen.App.Directivity
             this.pbMin.MouseLeave += new System.EventHandler(this.pbMin_MouseLeave);
             this.pbMin.MouseHover += new System.EventHandler(this.pbMin_MouseHover);
 
-            this.pbMax.BackgroundImage = global::Zalralin.galnoFen.App.Properties.Resources.Maximize_1;
+            this.pbMax.BackgroundImage = global::Elite.galnoFen.App.Properties.Resources.Maximize_1;
             this.pbMax.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbMax.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pbMax.Location = new System.Drawing.Point(1025, 5);
@@ -141,7 +141,7 @@ namespace Zalralin.galnoFen.App.Directivity
             this.pbMax.MouseLeave += new System.EventHandler(this.pbMax_MouseLeave);
             this.pbMax.MouseHover += new System.EventHandler(this.pbMax_MouseHover);
 
-            this.pbExit.BackgroundImage = global::Zalralin.galnoFen.App.Properties.Resources.close_home;
+            this.pbExit.BackgroundImage = global::Elite.galnoFen.App.Properties.Resources.close_home;
             this.pbExit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbExit.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pbExit.Location = new System.Drawing.Point(1055, 5);

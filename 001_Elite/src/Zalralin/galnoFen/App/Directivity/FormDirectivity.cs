@@ -6,15 +6,15 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using Zalralin.galnoFen.Common;
-using Zalralin.galnoFen.App.Forms;
-using Zalralin.galnoFen.App.Properties;
-using Zalralin.galnoFen.App.Utility;
-using static Zalralin.galnoFen.Business.RecordOperationDurationHelper;
-using Zalralin.galnoFen.Business;
+using Elite.galnoFen.Common;
+using Elite.galnoFen.App.Forms;
+using Elite.galnoFen.App.Properties;
+using Elite.galnoFen.App.Utility;
+using static Elite.galnoFen.Business.RecordOperationDurationHelper;
+using Elite.galnoFen.Business;
 using System.Threading.Tasks;
 
-namespace Zalralin.galnoFen.App.Directivity
+namespace Elite.galnoFen.App.Directivity
 {
     /// <summary>
     /// 指向性测量窗口  

@@ -1,6 +1,6 @@
 using Sunny.UI;
 
-namespace Zalralin.galnoFen.App.Login
+namespace Elite.galnoFen.App.Login
 {
     partial class UCQRCode
     {
@@ -55,7 +55,7 @@ namespace Zalralin.galnoFen.App.Login
             // 
             this.pbRefresh.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.pbRefresh.BackColor = System.Drawing.Color.Transparent;
-            this.pbRefresh.Image = global::Zalralin.galnoFen.App.Properties.Resources.Refresh;
+            this.pbRefresh.Image = global::Elite.galnoFen.App.Properties.Resources.Refresh;
             this.pbRefresh.Location = new System.Drawing.Point(251, 382);
             this.pbRefresh.Name = "pbRefresh";
             this.pbRefresh.Size = new System.Drawing.Size(34, 34);

@@ -1,11 +1,11 @@
-using Zalralin.galnoFen.App.Forms.Login;
-using Zalralin.galnoFen.App.Properties;
-using Zalralin.galnoFen.Business;
-using Zalralin.galnoFen.Business.Dto;
-using Zalralin.galnoFen.Business.Vo;
-using Zalralin.galnoFen.Business.WebApi;
-using Zalralin.galnoFen.Common;
-using Zalralin.galnoFen.App.Forms;
+using Elite.galnoFen.App.Forms.Login;
+using Elite.galnoFen.App.Properties;
+using Elite.galnoFen.Business;
+using Elite.galnoFen.Business.Dto;
+using Elite.galnoFen.Business.Vo;
+using Elite.galnoFen.Business.WebApi;
+using Elite.galnoFen.Common;
+using Elite.galnoFen.App.Forms;
 using ImageMagick;
 using Serilog;
 using Sunny.UI;
@@ -21,7 +21,7 @@ using System.Windows.Forms;
 using QRCoder;
 using Newtonsoft.Json;
 
-namespace Zalralin.galnoFen.App.Login
+namespace Elite.galnoFen.App.Login
 {
     public partial class UCQRCode : UserControl
     {
@@ -305,13 +305,13 @@ namespace Zalralin.galnoFen.App.Login
                         {
                             if(ret.Data!=null)
                             {
-                                // The module list is stored both in memory and in module.zalralin,
+                                // The module list is stored both in memory and in module.elite,
                                 // and only when the server sent one.
                                 if(ret.Data.clientModuleList != null)
                                 {
                                     UCLogin.Instance.clientModuleList = ret.Data.clientModuleList;
                                     string module = JsonConvert.SerializeObject(ret.Data.clientModuleList);
-                                    string moduleFile = GlobalConfig.instance.CapturePath + "\\module.zalralin";
+                                    string moduleFile = GlobalConfig.instance.CapturePath + "\\module.elite";
                                     LoginProcess.Instance.SetFunctionalModule(moduleFile, module);
                                     Log.Information($"功能模块：{module}！");
                                 }
@@ -383,7 +383,7 @@ namespace Zalralin.galnoFen.App.Login
                                 Utility.GlobalData.CurrentUser.Phone = ret.Data.UserInfo.Phone;
 
                                 //升级提示
-                                FormUserUpgrade_Zalralin dlg = new FormUserUpgrade_Zalralin();
+                                FormUserUpgrade_Elite dlg = new FormUserUpgrade_Elite();
                                 dlg.ContactQRUrl = ret.Data.UserInfo.contactQrCode;
                                 dlg.ShowDialog();
                             }

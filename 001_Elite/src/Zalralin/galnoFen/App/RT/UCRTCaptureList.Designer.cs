@@ -1,4 +1,4 @@
-namespace Zalralin.galnoFen.App.RT
+namespace Elite.galnoFen.App.RT
 {
     partial class UCRTCaptureList
     {
@@ -64,7 +64,7 @@ namespace Zalralin.galnoFen.App.RT
             // 
             this.pbVisible.BackColor = System.Drawing.Color.Transparent;
             this.pbVisible.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pbVisible.Image = global::Zalralin.galnoFen.App.Properties.Resources.diseye;
+            this.pbVisible.Image = global::Elite.galnoFen.App.Properties.Resources.diseye;
             this.pbVisible.Location = new System.Drawing.Point(133, 1);
             this.pbVisible.Name = "pbVisible";
             this.pbVisible.Size = new System.Drawing.Size(18, 30);
@@ -77,7 +77,7 @@ namespace Zalralin.galnoFen.App.RT
             // 
             this.pbIcon.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.pbIcon.BackColor = System.Drawing.SystemColors.Highlight;
-            this.pbIcon.BackgroundImage = global::Zalralin.galnoFen.App.Properties.Resources.fileIcon;
+            this.pbIcon.BackgroundImage = global::Elite.galnoFen.App.Properties.Resources.fileIcon;
             this.pbIcon.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbIcon.Location = new System.Drawing.Point(6, 6);
             this.pbIcon.Name = "pbIcon";

@@ -1,14 +1,14 @@
-using Zalralin.galnoFen.App.Forms;
-using Zalralin.galnoFen.App.Properties;
-using Zalralin.galnoFen.Business;
-using Zalralin.galnoFen.Common;
+using Elite.galnoFen.App.Forms;
+using Elite.galnoFen.App.Properties;
+using Elite.galnoFen.Business;
+using Elite.galnoFen.Common;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-namespace Zalralin.galnoFen.App.RT
+namespace Elite.galnoFen.App.RT
 {
     public partial class UCRTCaptureList : UserControl
     {

@@ -1,4 +1,4 @@
-namespace Zalralin.galnoFen.App.RT
+namespace Elite.galnoFen.App.RT
 {
     partial class UCRTChannel
     {
@@ -17,9 +17,9 @@ namespace Zalralin.galnoFen.App.RT
         {
             this.uiPanel1 = new Sunny.UI.UIPanel();
             this.lbMeasureDb = new System.Windows.Forms.Label();
-            this.MeasureVolumeBar = new Zalralin.galnoFen.App.UCControl.UCVolumeBar();
+            this.MeasureVolumeBar = new Elite.galnoFen.App.UCControl.UCVolumeBar();
             this.lbMeasureName = new System.Windows.Forms.Label();
-            this.cbMeasureChannel = new Zalralin.galnoFen.App.Setting.UCNewComboBox();
+            this.cbMeasureChannel = new Elite.galnoFen.App.Setting.UCNewComboBox();
             this.uiPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -145,8 +145,8 @@ namespace Zalralin.galnoFen.App.RT
 
         private Sunny.UI.UIPanel uiPanel1;
         private System.Windows.Forms.Label lbMeasureDb;
-        private Zalralin.galnoFen.App.UCControl.UCVolumeBar MeasureVolumeBar;
+        private Elite.galnoFen.App.UCControl.UCVolumeBar MeasureVolumeBar;
         private System.Windows.Forms.Label lbMeasureName;
-        private Zalralin.galnoFen.App.Setting.UCNewComboBox cbMeasureChannel;
+        private Elite.galnoFen.App.Setting.UCNewComboBox cbMeasureChannel;
     }
 }

@@ -1,13 +1,13 @@
-using Zalralin.galnoFen.App.Setting;
-using Zalralin.galnoFen.App.UCControl;
-using Zalralin.galnoFen.Business;
-using Zalralin.galnoFen.Common;
+using Elite.galnoFen.App.Setting;
+using Elite.galnoFen.App.UCControl;
+using Elite.galnoFen.Business;
+using Elite.galnoFen.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace Zalralin.galnoFen.App.RT
+namespace Elite.galnoFen.App.RT
 {
     public partial class UCRTChannel : UserControl
     {

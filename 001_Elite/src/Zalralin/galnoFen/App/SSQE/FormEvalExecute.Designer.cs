@@ -1,4 +1,4 @@
-namespace Zalralin.galnoFen.App.SSQE
+namespace Elite.galnoFen.App.SSQE
 {
     partial class FormEvalExecute
     {
@@ -22,7 +22,7 @@ namespace Zalralin.galnoFen.App.SSQE
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.btnNext = new Sunny.UI.UIButton();
             this.btnObjective = new Sunny.UI.UIImageButton();
-            this.ucScrollPanel1 = new Zalralin.galnoFen.App.UCControl.UCScrollPanel();
+            this.ucScrollPanel1 = new Elite.galnoFen.App.UCControl.UCScrollPanel();
             this.panel6 = new System.Windows.Forms.Panel();
             this.label14 = new System.Windows.Forms.Label();
             this.tlpEvalStep = new Sunny.UI.UITableLayoutPanel();
@@ -119,7 +119,7 @@ namespace Zalralin.galnoFen.App.SSQE
             // btnObjective
             // 
             this.btnObjective.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            this.btnObjective.BackgroundImage = global::Zalralin.galnoFen.App.Properties.Resources.主观评价;
+            this.btnObjective.BackgroundImage = global::Elite.galnoFen.App.Properties.Resources.主观评价;
             this.btnObjective.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnObjective.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnObjective.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
@@ -840,7 +840,7 @@ namespace Zalralin.galnoFen.App.SSQE
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.Label lbEvalAge;
         private System.Windows.Forms.Label lbEvalSex;
-        private Zalralin.galnoFen.App.UCControl.UCScrollPanel ucScrollPanel1;
+        private Elite.galnoFen.App.UCControl.UCScrollPanel ucScrollPanel1;
         private Sunny.UI.UIButton btnSaveModel;
         private Sunny.UI.UIButton btnCreateLink;
         private Sunny.UI.UIButton uiButton1;

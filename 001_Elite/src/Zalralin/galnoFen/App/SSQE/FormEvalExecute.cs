@@ -1,12 +1,12 @@
-using Zalralin.Common.Controls;
-using Zalralin.galnoFen.App.Forms;
-using Zalralin.galnoFen.App.UCControl;
-using Zalralin.galnoFen.App.Utility;
-using Zalralin.galnoFen.Business;
-using Zalralin.galnoFen.Business.Dto;
-using Zalralin.galnoFen.Business.Vo;
-using Zalralin.galnoFen.Business.WebApi;
-using Zalralin.galnoFen.Common;
+using Elite.Common.Controls;
+using Elite.galnoFen.App.Forms;
+using Elite.galnoFen.App.UCControl;
+using Elite.galnoFen.App.Utility;
+using Elite.galnoFen.Business;
+using Elite.galnoFen.Business.Dto;
+using Elite.galnoFen.Business.Vo;
+using Elite.galnoFen.Business.WebApi;
+using Elite.galnoFen.Common;
 using Newtonsoft.Json;
 using RestSharp;
 using Serilog;
@@ -21,7 +21,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Zalralin.galnoFen.App.SSQE
+namespace Elite.galnoFen.App.SSQE
 {
     public partial class FormEvalExecute : Form
     {

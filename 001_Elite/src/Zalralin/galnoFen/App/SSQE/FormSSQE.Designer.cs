@@ -1,4 +1,4 @@
-namespace Zalralin.galnoFen.App.SSQE
+namespace Elite.galnoFen.App.SSQE
 {
     partial class FormSSQE
     {
@@ -90,7 +90,7 @@ namespace Zalralin.galnoFen.App.SSQE
             this.btnCreateItem.FillSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(128)))), ((int)(((byte)(98)))));
             this.btnCreateItem.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btnCreateItem.ForeDisableColor = System.Drawing.Color.White;
-            this.btnCreateItem.Image = global::Zalralin.galnoFen.App.Properties.Resources.SSQE1;
+            this.btnCreateItem.Image = global::Elite.galnoFen.App.Properties.Resources.SSQE1;
             this.btnCreateItem.Location = new System.Drawing.Point(3, 3);
             this.btnCreateItem.MinimumSize = new System.Drawing.Size(1, 1);
             this.btnCreateItem.Name = "btnCreateItem";
@@ -121,7 +121,7 @@ namespace Zalralin.galnoFen.App.SSQE
             this.btnEvaluationExecution.FillSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(128)))), ((int)(((byte)(98)))));
             this.btnEvaluationExecution.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btnEvaluationExecution.ForeDisableColor = System.Drawing.Color.White;
-            this.btnEvaluationExecution.Image = global::Zalralin.galnoFen.App.Properties.Resources.SSQE5;
+            this.btnEvaluationExecution.Image = global::Elite.galnoFen.App.Properties.Resources.SSQE5;
             this.btnEvaluationExecution.Location = new System.Drawing.Point(715, 3);
             this.btnEvaluationExecution.MinimumSize = new System.Drawing.Size(1, 1);
             this.btnEvaluationExecution.Name = "btnEvaluationExecution";
@@ -152,7 +152,7 @@ namespace Zalralin.galnoFen.App.SSQE
             this.btnDataSummary.FillSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(128)))), ((int)(((byte)(98)))));
             this.btnDataSummary.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btnDataSummary.ForeDisableColor = System.Drawing.Color.White;
-            this.btnDataSummary.Image = global::Zalralin.galnoFen.App.Properties.Resources.SSQE6;
+            this.btnDataSummary.Image = global::Elite.galnoFen.App.Properties.Resources.SSQE6;
             this.btnDataSummary.Location = new System.Drawing.Point(893, 3);
             this.btnDataSummary.MinimumSize = new System.Drawing.Size(1, 1);
             this.btnDataSummary.Name = "btnDataSummary";
@@ -183,7 +183,7 @@ namespace Zalralin.galnoFen.App.SSQE
             this.btnListeningGroup.FillSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(128)))), ((int)(((byte)(98)))));
             this.btnListeningGroup.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btnListeningGroup.ForeDisableColor = System.Drawing.Color.White;
-            this.btnListeningGroup.Image = global::Zalralin.galnoFen.App.Properties.Resources.SSQE4;
+            this.btnListeningGroup.Image = global::Elite.galnoFen.App.Properties.Resources.SSQE4;
             this.btnListeningGroup.Location = new System.Drawing.Point(537, 3);
             this.btnListeningGroup.MinimumSize = new System.Drawing.Size(1, 1);
             this.btnListeningGroup.Name = "btnListeningGroup";
@@ -214,7 +214,7 @@ namespace Zalralin.galnoFen.App.SSQE
             this.btnEvaluationPreparation.FillSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(128)))), ((int)(((byte)(98)))));
             this.btnEvaluationPreparation.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btnEvaluationPreparation.ForeDisableColor = System.Drawing.Color.White;
-            this.btnEvaluationPreparation.Image = global::Zalralin.galnoFen.App.Properties.Resources.SSQE2;
+            this.btnEvaluationPreparation.Image = global::Elite.galnoFen.App.Properties.Resources.SSQE2;
             this.btnEvaluationPreparation.Location = new System.Drawing.Point(181, 3);
             this.btnEvaluationPreparation.MinimumSize = new System.Drawing.Size(1, 1);
             this.btnEvaluationPreparation.Name = "btnEvaluationPreparation";
@@ -245,7 +245,7 @@ namespace Zalralin.galnoFen.App.SSQE
             this.btnSitePreparation.FillSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(128)))), ((int)(((byte)(98)))));
             this.btnSitePreparation.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btnSitePreparation.ForeDisableColor = System.Drawing.Color.White;
-            this.btnSitePreparation.Image = global::Zalralin.galnoFen.App.Properties.Resources.SSQE3;
+            this.btnSitePreparation.Image = global::Elite.galnoFen.App.Properties.Resources.SSQE3;
             this.btnSitePreparation.Location = new System.Drawing.Point(359, 3);
             this.btnSitePreparation.MinimumSize = new System.Drawing.Size(1, 1);
             this.btnSitePreparation.Name = "btnSitePreparation";

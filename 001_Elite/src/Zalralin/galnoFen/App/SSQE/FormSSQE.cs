@@ -1,9 +1,9 @@
-using Zalralin.galnoFen.App.Forms;
-using Zalralin.galnoFen.App.Utility;
-using Zalralin.galnoFen.Business;
-using Zalralin.galnoFen.Business.Dto;
-using Zalralin.galnoFen.Business.Vo;
-using Zalralin.galnoFen.Business.WebApi;
+using Elite.galnoFen.App.Forms;
+using Elite.galnoFen.App.Utility;
+using Elite.galnoFen.Business;
+using Elite.galnoFen.Business.Dto;
+using Elite.galnoFen.Business.Vo;
+using Elite.galnoFen.Business.WebApi;
 using Newtonsoft.Json;
 using RestSharp;
 using Serilog;
@@ -15,7 +15,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace Zalralin.galnoFen.App.SSQE
+namespace Elite.galnoFen.App.SSQE
 {
     public partial class FormSSQE : FormBase
     {

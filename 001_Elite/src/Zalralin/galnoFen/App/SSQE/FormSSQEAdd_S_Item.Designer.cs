@@ -1,4 +1,4 @@
-namespace Zalralin.galnoFen.App.SSQE
+namespace Elite.galnoFen.App.SSQE
 {
     partial class FormSSQEAdd_S_Item
     {
@@ -29,11 +29,11 @@ namespace Zalralin.galnoFen.App.SSQE
         private void InitializeComponent()
         {
             this.label4 = new System.Windows.Forms.Label();
-            this.cbItems = new Zalralin.galnoFen.App.Setting.UCNewComboBox();
+            this.cbItems = new Elite.galnoFen.App.Setting.UCNewComboBox();
             this.btnCancel = new Sunny.UI.UIButton();
             this.btnOk = new Sunny.UI.UIButton();
             this.cbAll = new Sunny.UI.UICheckBox();
-            this.uiFlowLayoutPanel1 = new Zalralin.galnoFen.App.UCControl.UCNewFlowLayoutPanel();
+            this.uiFlowLayoutPanel1 = new Elite.galnoFen.App.UCControl.UCNewFlowLayoutPanel();
             this.SuspendLayout();
             // 
             // label4

@@ -1,13 +1,13 @@
-using Zalralin.galnoFen.App.Forms;
-using Zalralin.galnoFen.App.UCControl;
-using Zalralin.galnoFen.Business;
+using Elite.galnoFen.App.Forms;
+using Elite.galnoFen.App.UCControl;
+using Elite.galnoFen.Business;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Zalralin.galnoFen.App.SSQE
+namespace Elite.galnoFen.App.SSQE
 {
     public partial class FormSSQEAdd_S_Item : FormBase
     {

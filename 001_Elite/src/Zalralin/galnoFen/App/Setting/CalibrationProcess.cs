@@ -1,4 +1,4 @@
-using Zalralin.galnoFen.Business;
+using Elite.galnoFen.Business;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 
-namespace Zalralin.galnoFen.App.Setting
+namespace Elite.galnoFen.App.Setting
 {
     class MicCalibrationInfo
     {

@@ -1,4 +1,4 @@
-namespace Zalralin.galnoFen.App.Setting
+namespace Elite.galnoFen.App.Setting
 {
     partial class UCSoundChannel
     {
@@ -29,8 +29,8 @@ namespace Zalralin.galnoFen.App.Setting
         private void InitializeComponent()
         {
             tableChannel1 = new System.Windows.Forms.TableLayoutPanel();
-            lbChannelName = new Zalralin.Common.Controls.LabelZoom();
-            lbSerial = new Zalralin.Common.Controls.LabelZoom();
+            lbChannelName = new Elite.Common.Controls.LabelZoom();
+            lbSerial = new Elite.Common.Controls.LabelZoom();
             cbMicCalibration = new Sunny.UI.UIComboBox();
             barVolume = new UCControl.UCVolumeBar();
             tableChannel1.SuspendLayout();
@@ -149,8 +149,8 @@ namespace Zalralin.galnoFen.App.Setting
         #endregion
 
         private System.Windows.Forms.TableLayoutPanel tableChannel1;
-        private Zalralin.Common.Controls.LabelZoom lbChannelName;
-        private Zalralin.Common.Controls.LabelZoom lbSerial;
+        private Elite.Common.Controls.LabelZoom lbChannelName;
+        private Elite.Common.Controls.LabelZoom lbSerial;
         private Sunny.UI.UIComboBox cbMicCalibration;
         private UCControl.UCVolumeBar barVolume;
     }

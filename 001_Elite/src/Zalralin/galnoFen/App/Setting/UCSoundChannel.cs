@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace Zalralin.galnoFen.App.Setting
+namespace Elite.galnoFen.App.Setting
 {
     public partial class UCSoundChannel : UserControl
     {

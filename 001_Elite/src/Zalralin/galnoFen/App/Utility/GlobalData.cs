@@ -1,6 +1,6 @@
-using Zalralin.galnoFen.Business;
+using Elite.galnoFen.Business;
 
-namespace Zalralin.galnoFen.App.Utility
+namespace Elite.galnoFen.App.Utility
 {
     /// <summary>
     /// 保存全局的数据类

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Windows.Forms;
 
-namespace Zalralin.galnoFen.App.Utility
+namespace Elite.galnoFen.App.Utility
 {
     public class MyConfigHelper
     {

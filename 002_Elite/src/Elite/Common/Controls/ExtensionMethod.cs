@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Media;
-using Elite.Common.Tools;
 
 namespace Elite.Common.Controls
 {

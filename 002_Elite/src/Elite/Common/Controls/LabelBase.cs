@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Elite.Common.Tools;
 
 namespace Elite.Common.Controls
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Elite.Common.Tools;
 
 namespace Elite.Common.Controls
 {

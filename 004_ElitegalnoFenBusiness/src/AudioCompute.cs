@@ -1,5 +1,4 @@
 using Elite.galnoFen.Common;
-using Elite.Smaart.Business;
 using System;
 using System.Runtime.InteropServices;
 using System.Text;

@@ -1,4 +1,3 @@
-using Elite.galnoFen.GlobalConfig.Model.Common;
 
 namespace Elite.galnoFen.Business
 {

@@ -1,5 +1,4 @@
 using Elite.galnoFen.Common;
-using Elite.Smaart.Algorithm;
 using Serilog;
 using System;
 using System.Collections.Generic;
@@ -553,9 +552,9 @@ namespace Elite.galnoFen.Business
                 info.VoiceTime = AverageTime;
                 info.SampleRate = GlobalConfig.instance.SampleRate;
                 info.dbOffset = dBOffsets[SelectedChannel.Name];
-                if (Elite.galnoFen.Common.GlobalConfig.instance.Calibration_Z.ContainsKey(SelectedChannel.DeviceChannelNO))
+                if (GlobalConfig.instance.Calibration_Z.ContainsKey(SelectedChannel.DeviceChannelNO))
                 {
-                    info.MicOffset = Elite.galnoFen.Common.GlobalConfig.instance.Calibration_Z[SelectedChannel.DeviceChannelNO];
+                    info.MicOffset = GlobalConfig.instance.Calibration_Z[SelectedChannel.DeviceChannelNO];
                 }
                 else
                 {
@@ -640,8 +639,8 @@ namespace Elite.galnoFen.Business
         /// </summary>
         public void HowlInit(float threshold)
         {
-            AudioCompute.init_Howl(threshold, Convert.ToInt32(Elite.galnoFen.Common.GlobalConfig.instance.FFTPoints),
-                Elite.galnoFen.Common.GlobalConfig.instance.SampleRate, null);
+            AudioCompute.init_Howl(threshold, Convert.ToInt32(GlobalConfig.instance.FFTPoints),
+                GlobalConfig.instance.SampleRate, null);
             IsHowlBufferInSelf = true;
         }
 

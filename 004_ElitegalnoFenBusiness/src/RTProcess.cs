@@ -204,7 +204,7 @@ namespace Elite.galnoFen.Business
 
         public void StartCapture()
         {
-            foreach (Common.SoundDeviceInfo device in GlobalConfig.instance.InputAudioCard)
+            foreach (SoundDeviceInfo device in GlobalConfig.instance.InputAudioCard)
             {
                 if (device.IsSelected)
                 {
@@ -254,7 +254,7 @@ namespace Elite.galnoFen.Business
                         if (MeasureAudio.Count >= needLen)
                         {
                             allowCapture = false;
-                            foreach (Common.SoundDeviceInfo device in GlobalConfig.instance.InputAudioCard)
+                            foreach (SoundDeviceInfo device in GlobalConfig.instance.InputAudioCard)
                             {
                                 if (device.IsSelected)
                                 {
@@ -304,7 +304,7 @@ namespace Elite.galnoFen.Business
                         if (IsCheckPulse == true && MeasureAudio.Count >= needLen)
                         {
                             allowCapture = false;
-                            foreach (Common.SoundDeviceInfo device in GlobalConfig.instance.InputAudioCard)
+                            foreach (SoundDeviceInfo device in GlobalConfig.instance.InputAudioCard)
                             {
                                 if (device.IsSelected)
                                 {

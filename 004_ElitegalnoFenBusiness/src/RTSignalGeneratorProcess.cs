@@ -1,9 +1,6 @@
 using Elite.galnoFen.Common;
 using System;
 using Serilog;
-using AudioEngine;
-using Elite.galnoFen.GlobalConfig;
-using Elite.galnoFen.Common.Utility;
 
 namespace Elite.galnoFen.Business
 {

@@ -293,7 +293,7 @@ namespace Elite.galnoFen.Business
             titleTable.SplitLate = false;
             titleTable.SplitRows = true;
 
-            var phaseNumCellFont = SetFontSizeColor(8, BaseColor.BLACK);
+            var phaseNumCellFont = SetFontSizeColor(8, BaseColor.Black);
             PdfPCell phaseNumCell;
             int titleCount = title.Count;
             for (var i = 0; i < titleCount; i++)

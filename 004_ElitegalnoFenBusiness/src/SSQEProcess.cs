@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using static Elite.galnoFen.Common.CommonEnum;
 using Elite.galnoFen.Common;
 using Serilog;
 

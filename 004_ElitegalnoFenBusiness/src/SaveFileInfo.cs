@@ -1,4 +1,3 @@
-using Elite.galnoFen.GlobalConfig.Model.Common;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

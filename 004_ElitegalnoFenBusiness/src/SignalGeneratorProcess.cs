@@ -129,7 +129,7 @@ namespace Elite.galnoFen.Business
             }
             // The transfer-function state is re-initialised after clearing so its averaging does
             // not carry data across a buffer reset.
-            AudioCompute.init_TransferFunction(Convert.ToInt32(GlobalConfig.instance.FFTPoints), (int)EnumWindowFunction.HANNING, GlobalConfig.instance.SampleRate, Convert.ToInt32(GlobalConfig.instance.DataWindow));
+            AudioCompute.init_TransferFunction(Convert.ToInt32(GlobalConfig.instance.FFTPoints), (int)EnumDataWindow.WINDOW_HANNING, GlobalConfig.instance.SampleRate, Convert.ToInt32(GlobalConfig.instance.DataWindow));
         }
 
         public void ClearBuffer()
@@ -155,7 +155,7 @@ namespace Elite.galnoFen.Business
                 {
                     if (AudioWaveOut.m_bufferedWaveProvider != null) AudioWaveOut.m_bufferedWaveProvider.ClearBuffer();
                 }
-                AudioCompute.init_TransferFunction(Convert.ToInt32(GlobalConfig.instance.FFTPoints), (int)EnumWindowFunction.HANNING, GlobalConfig.instance.SampleRate, Convert.ToInt32(GlobalConfig.instance.DataWindow));
+                AudioCompute.init_TransferFunction(Convert.ToInt32(GlobalConfig.instance.FFTPoints), (int)EnumDataWindow.WINDOW_HANNING, GlobalConfig.instance.SampleRate, Convert.ToInt32(GlobalConfig.instance.DataWindow));
             }
             catch (Exception ex)
             {

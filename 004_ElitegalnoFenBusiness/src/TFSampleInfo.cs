@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Xml.Serialization;
-using static Elite.galnoFen.Common.CommonEnum;
 
 namespace Elite.galnoFen.Business
 {

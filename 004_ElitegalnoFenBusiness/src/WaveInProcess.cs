@@ -1,5 +1,4 @@
 using Elite.galnoFen.Common;
-using Elite.galnoFen.Common.Helper;
 using NAudio.CoreAudioApi;
 using NAudio.Wave;
 using NAudio.Wave.Asio;

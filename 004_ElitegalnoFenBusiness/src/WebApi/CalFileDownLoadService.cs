@@ -35,7 +35,7 @@ namespace Elite.galnoFen.Business.WebApi
             }
             catch (Exception ex)
             {
-                Log.Error($"{nameof(SSQEDataSummaryService)}.cs/DownLoadSong() Exception:{ex}");
+                Log.Error($"{nameof(SSQEService)}.cs/DownLoadSong() Exception:{ex}");
                 return null;
             }
         }

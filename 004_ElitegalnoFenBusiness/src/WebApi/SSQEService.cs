@@ -34,7 +34,7 @@ namespace Elite.galnoFen.Business.WebApi
             }
             catch (Exception ex)
             {
-                Log.Error($"{nameof(SSQEDataSummaryService)}.cs/{nameof(GetUserEvalData)}() Exception:{ex}");
+                Log.Error($"{nameof(SSQEService)}.cs/{nameof(GetUserEvalData)}() Exception:{ex}");
                 return null;
             }
         }
@@ -52,7 +52,7 @@ namespace Elite.galnoFen.Business.WebApi
             }
             catch (Exception ex)
             {
-                Log.Error($"{nameof(SSQEDataSummaryService)}.cs/{nameof(GetUserEvalTitleOption)}() Exception:{ex}");
+                Log.Error($"{nameof(SSQEService)}.cs/{nameof(GetUserEvalTitleOption)}() Exception:{ex}");
                 return null;
             }
         }
@@ -70,7 +70,7 @@ namespace Elite.galnoFen.Business.WebApi
             }
             catch (Exception ex)
             {
-                Log.Error($"{nameof(SSQEDataSummaryService)}.cs/{nameof(CreateEval)}() Exception:{ex}");
+                Log.Error($"{nameof(SSQEService)}.cs/{nameof(CreateEval)}() Exception:{ex}");
                 return null;
             }
         }
@@ -126,7 +126,7 @@ namespace Elite.galnoFen.Business.WebApi
             }
             catch (Exception ex)
             {
-                Log.Error($"{nameof(SSQEDataSummaryService)}.cs/{nameof(CreateEval)}() Exception:{ex}");
+                Log.Error($"{nameof(SSQEService)}.cs/{nameof(CreateEval)}() Exception:{ex}");
                 return null;
             }
         }
@@ -217,7 +217,7 @@ namespace Elite.galnoFen.Business.WebApi
             }
             catch (Exception ex)
             {
-                Log.Error($"{nameof(SSQEDataSummaryService)}.cs/{nameof(CreateTitle)}() Exception:{ex}");
+                Log.Error($"{nameof(SSQEService)}.cs/{nameof(CreateTitle)}() Exception:{ex}");
                 return null;
             }
         }
@@ -235,7 +235,7 @@ namespace Elite.galnoFen.Business.WebApi
             }
             catch (Exception ex)
             {
-                Log.Error($"{nameof(SSQEDataSummaryService)}.cs/{nameof(UpdateProgress)}() Exception:{ex}");
+                Log.Error($"{nameof(SSQEService)}.cs/{nameof(UpdateProgress)}() Exception:{ex}");
                 return null;
             }
         }
@@ -253,7 +253,7 @@ namespace Elite.galnoFen.Business.WebApi
             }
             catch (Exception ex)
             {
-                Log.Error($"{nameof(SSQEDataSummaryService)}.cs/{nameof(GetEvalProgress)}() Exception:{ex}");
+                Log.Error($"{nameof(SSQEService)}.cs/{nameof(GetEvalProgress)}() Exception:{ex}");
                 return null;
             }
         }
@@ -272,7 +272,7 @@ namespace Elite.galnoFen.Business.WebApi
             }
             catch (Exception ex)
             {
-                Log.Error($"{nameof(SSQEDataSummaryService)}.cs/{nameof(GetSongList)}() Exception:{ex}");
+                Log.Error($"{nameof(SSQEService)}.cs/{nameof(GetSongList)}() Exception:{ex}");
                 return null;
             }
         }
@@ -293,7 +293,7 @@ namespace Elite.galnoFen.Business.WebApi
             }
             catch (Exception ex)
             {
-                Log.Error($"{nameof(SSQEDataSummaryService)}.cs/{nameof(DownLoadSong)}() Exception:{ex}");
+                Log.Error($"{nameof(SSQEService)}.cs/{nameof(DownLoadSong)}() Exception:{ex}");
                 return null;
             }
         }

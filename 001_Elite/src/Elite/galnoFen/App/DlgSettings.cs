@@ -1,13 +1,7 @@
-using AppResource.Const;
-using AppResource.Service;
 using Elite.galnoFen.App.Forms;
 using Elite.galnoFen.App.Properties;
 using Elite.galnoFen.Business;
 using Elite.galnoFen.Common;
-using Elite.galnoFen.Common.Base;
-using Elite.galnoFen.Common.Interfaces;
-using Elite.galnoFen.Common.Utils;
-using Elite.galnoFen.Data;
 using Newtonsoft.Json;
 using Serilog;
 using Sunny.UI;

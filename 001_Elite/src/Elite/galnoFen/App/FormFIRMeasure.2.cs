@@ -1,6 +1,4 @@
-using Elite.galnoFen.App.Business;
 using Elite.galnoFen.App.Forms;
-using Elite.galnoFen.App.Global;
 using Elite.galnoFen.App.Properties;
 using Elite.galnoFen.App.SSQE;
 using Elite.galnoFen.App.UCControl;

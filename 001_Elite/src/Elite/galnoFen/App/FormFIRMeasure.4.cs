@@ -5,24 +5,17 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using WMPLib;
 using Elite.galnoFen.App.UCControl;
 using Elite.galnoFen.Business;
 using Elite.galnoFen.Common;
 using Elite.galnoFen.App.Utility;
 using System.Runtime.Serialization.Formatters.Binary;
 using Serilog;
-using Spire.Pdf.Print;
-using Common;
 using SunnyUI;
 using System.Windows.Forms.DataVisualization.Charting;
 using eliteExtControl;
 using RestSharp;
-using Elite.galnoFen.App.CustomControl;
-using HZH_Controls.Forms;
 using Elite.Common.Controls;
-using Elite.Smaart.Business.CustomControl;
-using Elite.Smaart.Business;
 using System.Runtime.Serialization;
 
 namespace Elite.galnoFen.App

@@ -1,18 +1,12 @@
 using AutoUpdate;
-using Elite.galnoFen.App.Config;
-using Elite.galnoFen.App.DROP;
 using Elite.galnoFen.App.Forms;
-using Elite.galnoFen.App.Forms.Mask;
 using Elite.galnoFen.App.SI;
 using Elite.galnoFen.App.SPL;
 using Elite.galnoFen.App.SSQE;
-using Elite.galnoFen.App.Test;
 using Elite.galnoFen.App.THD;
 using Elite.galnoFen.App.RT;
 using Elite.galnoFen.App.TF;
 using Elite.galnoFen.Common;
-using Elite.galnoFen.Common.Configurations;
-using Elite.galnoFen.Common.Models;
 using Serilog;
 using System;
 using System.Diagnostics;
@@ -20,7 +14,6 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using Elite.Smaart.Business.Base.Interface;
 using Point = System.Drawing.Point;
 using System.Timers;
 using Timer = System.Windows.Forms.Timer;
@@ -28,13 +21,10 @@ using Monitor = Elite.galnoFen.App.Test.Monitor;
 using Label = System.Windows.Forms.Label;
 using Slider = HZH_Controls.Controls.Slider;
 using System.Collections.Concurrent;
-using Elite.galnoFen.App.EDC;
 using System.Net.NetworkInformation;
 using Elite.galnoFen.App.Directivity;
 using static Elite.galnoFen.App.Config.clsCONFIG;
-using Elite.galnoFen.App.SIRTA;
 
-using Elite.galnoFen.App.SystemCheck;
 
 using Elite.galnoFen.App.MicrophoneMeasurement;
 

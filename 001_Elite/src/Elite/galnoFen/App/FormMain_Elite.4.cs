@@ -1,16 +1,5 @@
-using Elite.galnoFen.App.bean;
-using Elite.galnoFen.App.bean.BusinessObject;
-using Elite.galnoFen.App.Core;
-using Elite.galnoFen.App.Core.BaseForm;
-using Elite.galnoFen.App.Helpers;
 using Elite.galnoFen.App.Properties;
-using Elite.galnoFen.App.Services;
-using Elite.galnoFen.App.Services.WindowChild;
 using Elite.galnoFen.Common;
-using Elite.galnoFen.Common.Controls;
-using Elite.galnoFen.Common.Helpers;
-using Elite.galnoFen.Common.Utils;
-using HZH_Controls.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using QRCoder;

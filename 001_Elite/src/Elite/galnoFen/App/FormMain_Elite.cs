@@ -7,7 +7,6 @@ using System.Drawing;
 using System.IO;//用于保存文件时候传入文件夹路径
 using System.Windows.Forms;
 using Sunny.UI;
-using Elite.galnoFen.Business.Models;
 using System.Media;
 using System.Collections.Generic;
 using Elite.galnoFen.Business;
@@ -24,16 +23,12 @@ using System.Runtime.InteropServices;
 using System.Security.Policy;
 using Elite.galnoFen.Business.WebApi;
 using System.Reflection;
-using Elite.galnoFen.Business.LogService;
 using Elite.galnoFen.Business.Vo;
 using Elite.galnoFen.App.Forms;
 using Elite.galnoFen.App.Forms.Login;
-using Elite.galnoFen.Business.SelfHelp;
-using Elite.galnoFen.Business.EliteAcctive;
 using Elite.galnoFen.App.MicrophoneMeasurement;
 using Elite.galnoFen.App.THD;
 using Elite.galnoFen.App.RT;
-using Elite.galnoFen.App.Noise;
 using Elite.galnoFen.App.SSQE;
 
 namespace Elite.galnoFen.App

@@ -1,9 +1,6 @@
-using Elite.galnoFen.App.Controls;
 using Elite.galnoFen.App.Forms;
 using Elite.galnoFen.App.UCControl;
-using Elite.galnoFen.App.UCEXControl;
 using Elite.galnoFen.Business;
-using Elite.Smaart.Business;
 using Serilog;
 using Sunny.UI;
 using Sunny.UI.Win32;

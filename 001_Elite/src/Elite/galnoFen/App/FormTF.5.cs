@@ -9,7 +9,6 @@ using Elite.galnoFen.Business;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization;
-using Elite.galnoFen.Common.Utility;
 using Elite.galnoFen.App.Properties;
 using Elite.galnoFen.App.TF;
 using System.Drawing.Printing;

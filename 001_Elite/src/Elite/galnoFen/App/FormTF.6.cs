@@ -1,6 +1,5 @@
 using Elite.galnoFen.App.Properties;
 using Elite.galnoFen.Business;
-using HZH_Controls;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -1,26 +1,16 @@
-using Elite.galnoFen.App.FormMain;
-using Elite.galnoFen.App.BLL;
 using Elite.galnoFen.App.UCControl;
-using Elite.galnoFen.App.UCControl.TF;
 using Elite.galnoFen.App.Utility;
 using Elite.galnoFen.Business;
-using Elite.galnoFen.Business.BLL.System;
 using Elite.galnoFen.Common;
-using Elite.galnoFen.Common.Helper;
-using Elite.galnoFen.Common.SettingClass;
-using Elite.galnoFen.Common.ShellMessageFilter;
 using Elite.galnoFen.App.Forms;
-using Elite.galnoFen.Win32.Native.Model;
 using Serilog;
 using System;
-using Elite.galnoFen.App.FormMain.SpectrumControl;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Elite.galnoFen.Common.Zlib;
 using Newtonsoft.Json;
 
 namespace Elite.galnoFen.App

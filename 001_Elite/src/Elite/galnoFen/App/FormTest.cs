@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Elite.galnoFen.App.UCControl;
-using Elite.galnoFen.Common.MyExtension;
 
 namespace Elite.galnoFen.App
 {

@@ -8,10 +8,8 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Elite.galnoFen.App.Chart;
 using Elite.galnoFen.Business;
 using Elite.galnoFen.Common;
-using HZH_Controls.Forms;
 using QRCoder;
 using Serilog;
 using Sunny.UI;
@@ -79,7 +77,6 @@ namespace Elite.galnoFen.App {
         private Point MouseDownPoint = Point.Empty;
         private int startLocation = 0;
 
-        private IContainer components = null;
         private TableLayoutPanel tableLayoutPanel2;
         private UITitlePanel uiTitlePanel1;
         private TableLayoutPanel tableLayoutPanel3;

@@ -17,17 +17,6 @@ namespace Elite.galnoFen.App
     /// </summary>
     public partial class FormTF : Form
     {
-        public TFProcessedComputeInfo TFComputeInfo;
-        private ContextMenuStrip muCaptureList;
-        private IContainer components;
-
-        /// <summary>
-        /// 单例对象
-        /// </summary>
-        public static FormTF Instance
-        {
-            get;
-        }
 
         /// <summary>
         /// 导出FIR滤波器
@@ -125,43 +114,6 @@ namespace Elite.galnoFen.App
             base.Dispose(disposing);
         }
 
-        /// <summary>
-        /// 限制传递函数文件反序列化时允许的类型
-        /// </summary>
-        private sealed class TFSaveFileBinder : SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                // A type that cannot be resolved or is not allowed stops deserialization with a
-                // SerializationException, so no unlisted type is created.
-                Type type = Type.GetType(typeName + ", " + assemblyName);
-                if (type == null || !IsAllowed(type))
-                {
-                    throw new SerializationException("不支持的类型：" + typeName);
-                }
-                return type;
-            }
-
-            private static bool IsAllowed(Type type)
-            {
-                // Arrays, including jagged ones, are judged by their element type.
-                if (type.IsArray)
-                {
-                    return IsAllowed(type.GetElementType());
-                }
-                if (type.Assembly == typeof(TFSaveFileInfo).Assembly)
-                {
-                    return true;
-                }
-                // A List<T> passes only when every type argument passes.
-                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
-                {
-                    return type.GetGenericArguments().All(IsAllowed);
-                }
-                // Outside the TFSaveFileInfo assembly, only these types pass.
-                return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime);
-            }
-        }
 
     }
 }

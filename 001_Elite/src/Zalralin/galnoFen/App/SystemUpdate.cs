@@ -9,8 +9,6 @@ using AutoUpdate;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
 using Elite.Common.Controls;
-using HZH_Controls.Forms;
-using Elite.galnoFen.Comm;
 using Elite.galnoFen.Business;
 
 namespace Elite.galnoFen.App

@@ -2,7 +2,6 @@ using AutoUpdate;
 using Elite.Common.Controls;
 using Elite.galnoFen.App.Forms;
 using Elite.galnoFen.App.Forms.Login;
-using Elite.galnoFen.App.Service.SystemUpdate;
 using Elite.galnoFen.App.Utility;
 using Elite.galnoFen.Business;
 using Microsoft.Win32;

@@ -3,7 +3,6 @@ using Elite.galnoFen.App.Utility;
 using Elite.galnoFen.Business;
 using Elite.galnoFen.Business.Vo;
 using Elite.galnoFen.Common.FilesHelper;
-using Elite.galnoFen.Common.LogHelper;
 using Sunny.UI;
 using System;
 using System.Diagnostics;
@@ -15,7 +14,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Sunny.UI.Win32;
 using Elite.galnoFen.Business.WebApi;
-using Elite.galnoFen.Common.Utility;
 using System.Diagnostics.Contracts;
 using Elite.galnoFen.Business.Dto;
 

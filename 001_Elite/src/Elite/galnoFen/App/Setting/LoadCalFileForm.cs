@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Elite.galnoFen.App.Business;
 using Elite.galnoFen.App.Forms;
 using Elite.galnoFen.App.Properties;
 using Elite.galnoFen.Business;

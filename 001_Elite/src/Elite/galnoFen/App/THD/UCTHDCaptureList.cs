@@ -1,9 +1,7 @@
 using Elite.galnoFen.App.Forms;
 using Elite.galnoFen.App.TF;
-using Elite.galnoFen.App.Tools;
 using Elite.galnoFen.Business;
 using Elite.galnoFen.Common;
-using Elite.galnoFen.Common.Enum;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using Elite.galnoFen.App.Forms;
 using Elite.galnoFen.App.Properties;
-using Elite.galnoFen.App.UCControl.TestSetting;
 using Elite.galnoFen.Business;
 using Elite.galnoFen.Common;
 using Sunny.UI;

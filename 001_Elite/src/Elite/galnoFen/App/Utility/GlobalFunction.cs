@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
-using eLite.Language;
 using Application = System.Windows.Forms.Application;
 
 namespace Elite.galnoFen.App.Utility

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using eLite.Language;
 using Application = System.Windows.Forms.Application;
 using ComboBox = System.Windows.Forms.ComboBox;
 using TreeView = System.Windows.Forms.TreeView;

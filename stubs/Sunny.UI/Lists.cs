@@ -1,7 +1,7 @@
 // Stand-in for Sunny.UI: UIComboBox and UIListBox on the WinForms ComboBox and ListBox. Items,
 // DataSource, SelectedIndex/Value/Item and their events are the base control's; the combo's
 // SelectedText is the shown text of the selected item; FillColor paints the background. Other
-// style values are kept only.
+// style values are kept only. Both take a transparent BackColor, which their designers set.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,6 +9,12 @@ namespace Sunny.UI
 {
     public class UIComboBox : ComboBox
     {
+        public UIComboBox()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            base.DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+
         public UIStyle Style { get; set; }
         public bool StyleCustomMode { get; set; }
         public Rectangle ZoomScaleRect { get; set; }
@@ -39,6 +45,8 @@ namespace Sunny.UI
 
     public class UIListBox : ListBox
     {
+        public UIListBox() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+
         public UIStyle Style { get; set; }
         public bool StyleCustomMode { get; set; }
         public Rectangle ZoomScaleRect { get; set; }

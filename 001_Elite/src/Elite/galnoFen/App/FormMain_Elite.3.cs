@@ -19,7 +19,6 @@ using System.Timers;
 using Timer = System.Windows.Forms.Timer;
 using Monitor = Elite.galnoFen.App.Test.Monitor;
 using Label = System.Windows.Forms.Label;
-using Slider = HZH_Controls.Controls.Slider;
 using System.Collections.Concurrent;
 using System.Net.NetworkInformation;
 using Elite.galnoFen.App.Directivity;

@@ -121,7 +121,7 @@ namespace NAudio.Wave
             BusWriter writer = outputs == 0 ? null : new BusWriter(played.ToSampleProvider(), origin);
             float[] samples = new float[n * Math.Max(inputs, outputs)];
             int[] channel = new int[n];
-            long frames = 0;
+            long frames = 0, end = -1;
             pacer.Start(1000.0 * n / sampleRate, () =>
             {
                 bool written = false;
@@ -156,11 +156,7 @@ namespace NAudio.Wave
                 if (!written)
                 {
                     Array.Clear(samples, 0, samples.Length);
-                    if (playback.Read(samples, 0, n * outputs) == 0 && AutoStop)
-                    {
-                        Finish(null);
-                        return;
-                    }
+                    if (playback.Read(samples, 0, n * outputs) == 0 && AutoStop && end < 0) end = frames;
                 }
                 byte[] bytes = new byte[n * outputs * 4];
                 Buffer.BlockCopy(samples, 0, bytes, 0, bytes.Length);
@@ -168,9 +164,12 @@ namespace NAudio.Wave
                 frames += n;
                 // One buffer stays queued so the bus is never written behind the clock.
                 writer.WriteUntil(origin + (frames - n) * SoundCard.Rate / sampleRate, Volume);
+                // At the end of the source, stop once what was played has been heard.
+                if (end >= 0 && SoundCard.Now >= origin + end * SoundCard.Rate / sampleRate) Finish(null);
             }, e =>
             {
                 (input as IDisposable)?.Dispose();
+                writer?.Cancel();
                 if (e != null) Finish(e);
             });
         }

@@ -3,6 +3,7 @@
 // environment variable ELITE_SOUNDCARD_INPUT or the appSettings key SoundCardInput, the inputs carry that
 // file instead, looped. Capture and playback run on threads paced by the wall clock.
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.Threading;
@@ -21,7 +22,7 @@ namespace NAudio.Wave
         public const int Rate = 48000;
         /// <summary>Frames written per step (10 ms).</summary>
         public const int Block = Rate / 100;
-        /// <summary>How far ahead of the clock outputs write (50 ms): the loopback latency.</summary>
+        /// <summary>How far ahead of the clock outputs keep written (50 ms).</summary>
         public const int Lead = Rate / 20;
 
         private static readonly WaveFormat busFormat = WaveFormat.CreateIeeeFloatWaveFormat(Rate, Channels);
@@ -177,7 +178,7 @@ namespace NAudio.Wave
     internal sealed class BusWriter
     {
         private readonly ISampleProvider samples;
-        private readonly float[] block = new float[SoundCard.Block * SoundCard.Channels];
+        private readonly Queue<float[]> written = new Queue<float[]>();
         private long frame;
 
         public BusWriter(ISampleProvider source, long frame)
@@ -186,18 +187,38 @@ namespace NAudio.Wave
             this.frame = frame;
         }
 
+        /// <summary>The bus frame up to which the source has been written.</summary>
+        public long Frame { get { return frame; } }
+
         /// <summary>Writes up to the given bus frame; false once the source has ended.</summary>
         public bool WriteUntil(long until, float volume)
         {
             while (frame < until)
             {
+                float[] block = new float[SoundCard.Block * SoundCard.Channels];
                 int count = samples.Read(block, 0, block.Length);
                 if (count == 0) return false;
                 for (int i = 0; i < count; i++) block[i] *= volume;
-                SoundCard.Mix(frame, block, count);
-                frame += count / SoundCard.Channels;
+                SoundCard.Mix(frame, block, block.Length);
+                frame += SoundCard.Block;
+                written.Enqueue(block);
+                if (written.Count > 2 * SoundCard.Lead / SoundCard.Block) written.Dequeue();
             }
             return true;
+        }
+
+        /// <summary>Takes back what was written for frames not yet heard, as a device does on Stop.</summary>
+        public void Cancel()
+        {
+            long start = frame - written.Count * SoundCard.Block, now = SoundCard.Now;
+            foreach (float[] block in written)
+            {
+                float[] back = new float[block.Length];
+                for (int i = 0; i < block.Length; i++) back[i] = start + i / SoundCard.Channels >= now ? -block[i] : 0f;
+                SoundCard.Mix(start, back, back.Length);
+                start += SoundCard.Block;
+            }
+            written.Clear();
         }
     }
 

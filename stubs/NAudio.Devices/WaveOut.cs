@@ -52,9 +52,11 @@ namespace NAudio.Wave
             BusWriter writer = new BusWriter(samples, SoundCard.Now + SoundCard.Block);
             pacer.Start(10, () =>
             {
-                if (!writer.WriteUntil(SoundCard.Now + SoundCard.Lead, Volume)) Finish(null);
+                // At the end of the source, stop once what was written has been heard.
+                if (!writer.WriteUntil(SoundCard.Now + SoundCard.Lead, Volume) && SoundCard.Now >= writer.Frame) Finish(null);
             }, e =>
             {
+                writer.Cancel();
                 if (e != null) Finish(e);
             });
         }

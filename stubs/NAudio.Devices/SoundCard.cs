@@ -22,8 +22,8 @@ namespace NAudio.Wave
         public const int Rate = 48000;
         /// <summary>Frames written per step (10 ms).</summary>
         public const int Block = Rate / 100;
-        /// <summary>How far ahead of the clock outputs keep written (50 ms).</summary>
-        public const int Lead = Rate / 20;
+        /// <summary>How far ahead of the clock outputs keep written (200 ms).</summary>
+        public const int Lead = Rate / 5;
 
         private static readonly WaveFormat busFormat = WaveFormat.CreateIeeeFloatWaveFormat(Rate, Channels);
         private static readonly float[] ring = new float[10 * Rate * Channels];

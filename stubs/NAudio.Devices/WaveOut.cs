@@ -50,6 +50,7 @@ namespace NAudio.Wave
             if (PlaybackState == PlaybackState.Playing) return;
             PlaybackState = PlaybackState.Playing;
             BusWriter writer = new BusWriter(samples, SoundCard.Now + SoundCard.Block);
+            writer.WriteUntil(SoundCard.Now + SoundCard.Lead, Volume);
             pacer.Start(10, () =>
             {
                 // At the end of the source, stop once what was written has been heard.

@@ -9,11 +9,11 @@ using System.Text.RegularExpressions;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public enum AxisEnabled { Auto, True, False }
+    public enum AxisEnabled { Auto, True }
     public enum AxisType { Primary, Secondary }
-    [Flags] public enum GridTickTypes { None = 0, TickMark = 1, Gridline = 2, All = 3 }
-    public enum TickMarkStyle { None, OutsideArea, InsideArea, AcrossAxis }
-    public enum SeriesChartType { Point, FastLine, Line, Spline, Column, RangeColumn, Bubble, Polar }
+    [Flags] public enum GridTickTypes { None = 0, TickMark = 1, Gridline = 2 }
+    public enum TickMarkStyle { None, OutsideArea }
+    public enum SeriesChartType { Column, FastLine, Spline, RangeColumn, Bubble, Polar }
 
     public class ChartElement
     {

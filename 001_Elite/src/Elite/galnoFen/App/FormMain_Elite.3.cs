@@ -17,12 +17,10 @@ using System.Windows.Forms;
 using Point = System.Drawing.Point;
 using System.Timers;
 using Timer = System.Windows.Forms.Timer;
-using Monitor = Elite.galnoFen.App.Test.Monitor;
 using Label = System.Windows.Forms.Label;
 using System.Collections.Concurrent;
 using System.Net.NetworkInformation;
 using Elite.galnoFen.App.Directivity;
-using static Elite.galnoFen.App.Config.clsCONFIG;
 
 
 using Elite.galnoFen.App.MicrophoneMeasurement;

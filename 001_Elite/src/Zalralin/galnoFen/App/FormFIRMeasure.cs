@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Elite.galnoFen.Business;
+using eliteExtControl;
 using Elite.galnoFen.Common;
 using QRCoder;
 using Serilog;

@@ -9,6 +9,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Elite.galnoFen.App.UCControl;
 using static Elite.galnoFen.Business.GlobalConfig;
 using Elite.galnoFen.Business;
+using eliteExtControl;
 using Elite.galnoFen.App.Utility;
 using Sunny.UI;
 using Elite.galnoFen.Common;

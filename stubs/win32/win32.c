@@ -8,3 +8,6 @@
 void *FindWindow(const char *className, const char *windowName) { return NULL; }
 
 int ShowWindow(void *hWnd, unsigned int nCmdShow) { return 0; }
+
+/* shell32: there is no shell to tell about changed shortcuts. */
+void SHChangeNotify(int eventId, unsigned int flags, void *item1, void *item2) { }

@@ -1,4 +1,5 @@
 using AutoUpdate;
+using Elite.galnoFen.App.Utility;
 using Elite.galnoFen.Business;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -140,7 +141,8 @@ namespace Elite.galnoFen.App
         }
         public UpdateInfo GetUpdateInfo(string version)
         {
-            string apiurl = "https://update.example/updateClient/GetVersionType";
+            // The update server comes from the UpdateApi setting, with the maker's address as default.
+            string apiurl = (MyConfigHelper.GetAppConfig("UpdateApi") ?? "https://update.example") + "/updateClient/GetVersionType";
             JObject updateInfoReq = new JObject();
             updateInfoReq["appType"] = 1;
             updateInfoReq["productType"] = "zalralin";

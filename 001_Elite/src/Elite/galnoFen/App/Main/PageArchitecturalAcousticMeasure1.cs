@@ -55,7 +55,7 @@ namespace Elite.galnoFen.App.Main
                 DownloadFileService downloadFile = new DownloadFileService(MyConfigHelper.GetAppConfig("ServerApi"));
                 GetExternalProgramsInfoVo vo;
                 string err;
-                if (!downloadFile.GetVersionInfo(ExternalProgramType.iStentor, out vo, out err))
+                if (!downloadFile.GetVersionInfo(ExternalProgramType.SpaceMeasureApp, out vo, out err))
                 {
                     UIMessageTip.Show(btnStartSpaceMeasureApp, err);
                     return;
@@ -186,7 +186,7 @@ namespace Elite.galnoFen.App.Main
                 DownloadFileService downloadFile = new DownloadFileService(MyConfigHelper.GetAppConfig("ServerApi"));
                 GetExternalProgramsInfoVo vo;
                 string err;
-                if (!downloadFile.GetVersionInfo(ExternalProgramType.Ecouster, out vo, out err))
+                if (!downloadFile.GetVersionInfo(ExternalProgramType.MaterialMeasureApp, out vo, out err))
                 {
                     UIMessageTip.Show(btnStartMaterialMeasureApp, err);
                     return;

@@ -41,7 +41,7 @@ namespace Elite.galnoFen.App.Main
                 DownloadFileService downloadFileService = new DownloadFileService(MyConfigHelper.GetAppConfig("ServerApi"));
                 GetExternalProgramsInfoVo infoVo;
                 string msg;
-                if (!downloadFileService.GetVersionInfo(ExternalProgramType.SpaceMeasure, out infoVo, out msg))
+                if (!downloadFileService.GetVersionInfo(ExternalProgramType.SpaceMeasureApp, out infoVo, out msg))
                 {
                     UIMessageTip.Show(btnStartSpaceMeasureApp, msg);
                     return;
@@ -115,7 +115,7 @@ namespace Elite.galnoFen.App.Main
                 DownloadFileService downloadFileService = new DownloadFileService(MyConfigHelper.GetAppConfig("ServerApi"));
                 GetExternalProgramsInfoVo infoVo;
                 string msg;
-                if (!downloadFileService.GetVersionInfo(ExternalProgramType.MaterialMeasure, out infoVo, out msg))
+                if (!downloadFileService.GetVersionInfo(ExternalProgramType.MaterialMeasureApp, out infoVo, out msg))
                 {
                     UIMessageTip.Show(btnStartMaterialMeasureApp, msg);
                     return;

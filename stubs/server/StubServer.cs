@@ -126,7 +126,7 @@ namespace Elite.StubServer
         {
             [200] = "请求成功", [201] = "个人中心扫二维码成功！", [500] = " 操作失败", [100] = "参数不可为空！",
             [101] = "手机号格式错误，请核对！", [103] = "密码错误！", [104] = "邮箱格式错误！",
-            [105] = "未找到该手机账号，请核对！", [106] = "手机号已注册！", [107] = "邮箱已经存在！",
+            [105] = "未找到该手机账号，请核对！", [106] = "手机号已注册！", [107] = "邮箱已经存在！", [108] = "签名校验错误！",
             [110] = "未找到该邮箱绑定账号，请核对！", [111] = "验证码不存在或已过期！", [112] = "验证码校验错误！",
             [115] = "二维码不存在或已过期！", [116] = "此手机号已经绑定微信！", [117] = "等待扫码！",
             [119] = "微信数据错误！", [121] = "此人已有邮箱，无法绑定！", [124] = "您已经被禁用",
@@ -210,7 +210,7 @@ namespace Elite.StubServer
                     var call = new Call(context.Request);
                     lock (gate)
                     {
-                        reply = route(call);
+                        reply = CheckSign(call) ?? route(call);
                     }
                 }
                 else
@@ -230,6 +230,22 @@ namespace Elite.StubServer
             context.Response.ContentLength64 = reply.Body.Length;
             context.Response.OutputStream.Write(reply.Body, 0, reply.Body.Length);
             context.Response.Close();
+        }
+
+        /// <summary>
+        /// A signed call must carry Tools.GetSign's MD5 of phone, timestamp and the token of the
+        /// account's last login, in upper-case hex.
+        /// </summary>
+        Reply CheckSign(Call c)
+        {
+            if (c.S("sign") == null) return null;
+            var account = Find(Load("accounts"), "phone", c.S("phone"));
+            if (account == null) return Answer(105);
+            using (var md5 = MD5.Create())
+            {
+                byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(c.S("phone") + c.S("timestamp") + (string)account["token"]));
+                return BitConverter.ToString(hash).Replace("-", "") == c.S("sign") ? null : Answer(108);
+            }
         }
 
         static Reply Answer(int code, JToken data = null, string message = null)
@@ -346,10 +362,7 @@ namespace Elite.StubServer
             return Answer(200, new JObject { ["clientModuleList"] = new JArray() });
         }
 
-        /// <summary>
-        /// Runs a signed call on the caller's account. The Sign is not checked: Tools.GetSign,
-        /// which makes it, is not in the repo.
-        /// </summary>
+        /// <summary>Runs a call on the caller's account.</summary>
         Reply OnAccount(Call c, Func<JObject, JArray, Reply> action)
         {
             var accounts = Load("accounts");

@@ -77,6 +77,16 @@ namespace Elite.Tests
             this.server = server;
         }
 
+        string timestamp, sign;
+
+        /// <summary>Logs in, then signs as the screens do, with the token of that login.</summary>
+        void SignIn()
+        {
+            var login = Read<LoginVo>(new UserService(server.ServerApi).Login(new LoginDto { Phone = Phone, Password = "123456" }));
+            timestamp = Tools.GetTimeStamp();
+            sign = Tools.GetSign(timestamp, Phone, login.Data.Token);
+        }
+
         static ApiResult<T> Read<T>(RestResponse response)
         {
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
@@ -109,12 +119,15 @@ namespace Elite.Tests
         }
 
         [Fact]
-        public void SelectUserReturnsTheAccount()
+        public void SelectUserReturnsTheAccountToASignedCallOnly()
         {
             var service = new UserService(server.ServerApi);
-            var result = Read<UserInfo>(service.GetUserInfo(new GetUserInfoDto { Phone = Phone }));
+            SignIn();
+            var result = Read<UserInfo>(service.GetUserInfo(new GetUserInfoDto { Phone = Phone, Timestamp = timestamp, Sign = sign }));
+            var forged = Read<UserInfo>(service.GetUserInfo(new GetUserInfoDto { Phone = Phone, Timestamp = timestamp, Sign = "0123" }));
 
             Assert.Equal(200, (int)result.Code);
+            Assert.Equal(108, (int)forged.Code);
             Assert.Equal("Test", result.Data.Name);
             Assert.Null(JObject.Parse(JsonConvert.SerializeObject(result.Data))["hardware"]);
         }
@@ -135,8 +148,9 @@ namespace Elite.Tests
         public void PayOrderStaysUnpaid()
         {
             var service = new UserService(server.ServerApi);
-            var order = Read<WechatPayCreateOrderVo>(service.ObtainWechatOrderQRCode(new WechatPayCreateOrderDto { Phone = Phone, Type = 1 }).Result);
-            var paid = Read<JObject>(service.GetWechatPayResult(new WechatPayResultDto { Phone = Phone, OutTradeNo = order.Data.OutTradeNo }).Result);
+            SignIn();
+            var order = Read<WechatPayCreateOrderVo>(service.ObtainWechatOrderQRCode(new WechatPayCreateOrderDto { Phone = Phone, Timestamp = timestamp, Sign = sign, Type = 1 }).Result);
+            var paid = Read<JObject>(service.GetWechatPayResult(new WechatPayResultDto { Phone = Phone, Timestamp = timestamp, Sign = sign, OutTradeNo = order.Data.OutTradeNo }).Result);
 
             Assert.False(string.IsNullOrEmpty(order.Data.QrcodeUrl));
             Assert.Equal(200, (int)paid.Code);
@@ -147,8 +161,9 @@ namespace Elite.Tests
         public void MicCurveOfASerialNumberDownloads()
         {
             var service = new CalFileDownLoadService(server.ServerApi);
-            var found = Read<CalFileDownloadVo>(service.DownLoadCalFile(new CalFileDownloadDto { phone = Phone, sn = "MIC0001" }).Result);
-            var missing = Read<CalFileDownloadVo>(service.DownLoadCalFile(new CalFileDownloadDto { phone = Phone, sn = "NONE" }).Result);
+            SignIn();
+            var found = Read<CalFileDownloadVo>(service.DownLoadCalFile(new CalFileDownloadDto { phone = Phone, timestamp = timestamp, sign = sign, sn = "MIC0001" }).Result);
+            var missing = Read<CalFileDownloadVo>(service.DownLoadCalFile(new CalFileDownloadDto { phone = Phone, timestamp = timestamp, sign = sign, sn = "NONE" }).Result);
 
             string file = Path.Combine(server.DataDir, "curve.txt");
             new DownloadFileService(server.ServerApi).GetObjectiveInfo(found.Data.fileUrl, file);
@@ -162,31 +177,32 @@ namespace Elite.Tests
         public void SsqeEvaluationIsCreatedListedAndTracked()
         {
             var service = new SSQEService(server.ServerApi);
+            SignIn();
             var created = Read<SSQECreateEvalInfoVo>(service.CreateEval(new SSQECreateEvalInfoDto
             {
-                Phone = Phone, projectName = "Speakers", listenBeginTime = "2024-05-01 10:00:00", address = "Lab",
+                Phone = Phone, Timestamp = timestamp, Sign = sign, projectName = "Speakers", listenBeginTime = "2024-05-01 10:00:00", address = "Lab",
                 roomLong = 5, roomWide = 4, roomHigh = 3, roomVolume = 60, sampleNum = 2, mode = "Dual"
             }));
             int infoId = created.Data.InfoId;
             var titles = Read<SSQETitleInfoVo>(service.CreateTitle(new SSQETitleInfoDto
             {
-                Phone = Phone,
+                Phone = Phone, Timestamp = timestamp, Sign = sign,
                 ssqeEvalItemList = new List<SsqeEvalItemListItem>
                 {
                     new SsqeEvalItemListItem { infoId = infoId, serialNumber = 0, evalProject = "偏爱度", title = "t0" },
                     new SsqeEvalItemListItem { infoId = infoId, serialNumber = 1, evalProject = "低音", title = "t1" }
                 }
             }));
-            var started = Read<SSQEUpdateProgressVo>(service.UpdateProgress(new SSQEUpdateProgressDto { Phone = Phone, infoId = infoId, serialNumber = 0, startComment = 1 }));
-            var absent = Read<SSQEUpdateProgressVo>(service.UpdateProgress(new SSQEUpdateProgressDto { Phone = Phone, infoId = infoId, serialNumber = 9, startComment = 1 }));
-            var progress = Read<List<AnswerStatus>>(service.GetEvalProgress(new SSQEGetEvalProgressDto { Phone = Phone, infoId = infoId }));
+            var started = Read<SSQEUpdateProgressVo>(service.UpdateProgress(new SSQEUpdateProgressDto { Phone = Phone, Timestamp = timestamp, Sign = sign, infoId = infoId, serialNumber = 0, startComment = 1 }));
+            var absent = Read<SSQEUpdateProgressVo>(service.UpdateProgress(new SSQEUpdateProgressDto { Phone = Phone, Timestamp = timestamp, Sign = sign, infoId = infoId, serialNumber = 9, startComment = 1 }));
+            var progress = Read<List<AnswerStatus>>(service.GetEvalProgress(new SSQEGetEvalProgressDto { Phone = Phone, Timestamp = timestamp, Sign = sign, infoId = infoId }));
 
             string objective = Path.Combine(server.DataDir, "SSQEObjectInfo.txt");
             File.WriteAllText(objective, "{\"key1\":\"S1\"}");
-            var uploaded = Read<SSQETitleInfoVo>(service.UploadObjectiveFile(new SSQEObjectiveDto { phone = Phone, infoId = infoId, type = 1 }, objective));
+            var uploaded = Read<SSQETitleInfoVo>(service.UploadObjectiveFile(new SSQEObjectiveDto { phone = Phone, timestamp = timestamp, sign = sign, infoId = infoId, type = 1 }, objective));
             var history = Read<SSQEHistoryVo>(service.GetHistoryInfo(new SSQEHistoryDto
             {
-                Phone = Phone, pageIndex = 1, pageSize = 1000, beginTime = "2023-01-01 00:00:00", endTime = "2099-12-12 23:59:59"
+                Phone = Phone, Timestamp = timestamp, Sign = sign, pageIndex = 1, pageSize = 1000, beginTime = "2023-01-01 00:00:00", endTime = "2099-12-12 23:59:59"
             }));
 
             Assert.True(infoId > 0);

@@ -1161,12 +1161,12 @@ namespace Elite.galnoFen.App
             LoadAudioChannel();
 
             //记录模块启动\结束运行时间
-            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.start, RecordOperationDurationHelper.ModuleName.RTA);
+            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordStartTime, RecordOperationDurationHelper.ModuleName.RTA);
 
             TaskHelper.CreateTaskOne("FormRTATask", () =>
             {
                 RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone,
-                    RecordOperationDurationHelper.ModifyType.end, RecordOperationDurationHelper.ModuleName.RTA);
+                    RecordOperationDurationHelper.ModifyType.RecordEndTime, RecordOperationDurationHelper.ModuleName.RTA);
             }, TaskCreationOptions.None, 10000);
             Application.AddMessageFilter(shitMessageFilter);
         }
@@ -1457,7 +1457,7 @@ namespace Elite.galnoFen.App
                         return;
                     }
                     float newX = 0;
-                    CursorAtX = RTAProcess.Instance.CurrentOctaveBand.GetXBandIndex(X, ref newX);
+                    CursorAtX = RTAProcess.Instance.CurrentOctaveBand.GetXBandIndex(X, out newX);
                     chartRTA.ChartAreas[0].CursorX.Position = newX;
                     if (IsCaptureFrontest() && LastSelectedCapture != null)
                     {
@@ -1797,7 +1797,7 @@ namespace Elite.galnoFen.App
             TaskHelper.CloseTaskOne("FormRTATask", 10);
             RecordOperationDurationHelper
                 .RecordStartOrEndTime(GlobalData.CurrentUser.Phone,
-                    RecordOperationDurationHelper.ModifyType.end,
+                    RecordOperationDurationHelper.ModifyType.RecordEndTime,
                     RecordOperationDurationHelper.ModuleName.RTA);
         }
 

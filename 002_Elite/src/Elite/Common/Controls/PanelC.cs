@@ -9,6 +9,11 @@ namespace Elite.Common.Controls
     /// </summary>
     public class PanelC : Panel
     {
+        /// <summary>
+        /// Whether the form's resize scaling may resize it; only stored here.
+        /// </summary>
+        public bool AllowZoom { get; set; } = true;
+
         public PanelC()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
@@ -21,11 +26,15 @@ namespace Elite.Common.Controls
     }
 
     /// <summary>
-    /// A double-buffered panel with a one-pixel border.
+    /// A double-buffered panel with a one-pixel border on the sides that are switched on.
     /// </summary>
     public class PanelBorderC : PanelC
     {
         public Color BorderColor { get; set; } = Color.FromArgb(94, 94, 94);
+        public bool TopBorder { get; set; } = true;
+        public bool BottomBorder { get; set; } = true;
+        public bool LeftBorder { get; set; } = true;
+        public bool RightBorder { get; set; } = true;
 
         public PanelBorderC(IContainer container) : base(container)
         {
@@ -35,7 +44,12 @@ namespace Elite.Common.Controls
         {
             base.OnPaint(e);
             using (Pen pen = new Pen(BorderColor))
-                e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
+            {
+                if (TopBorder) e.Graphics.DrawLine(pen, 0, 0, Width - 1, 0);
+                if (BottomBorder) e.Graphics.DrawLine(pen, 0, Height - 1, Width - 1, Height - 1);
+                if (LeftBorder) e.Graphics.DrawLine(pen, 0, 0, 0, Height - 1);
+                if (RightBorder) e.Graphics.DrawLine(pen, Width - 1, 0, Width - 1, Height - 1);
+            }
         }
     }
 }

@@ -117,9 +117,9 @@ namespace Elite.galnoFen.App.RT
 
         public void Recover(bool flag = true)
         {
-            if (FormTF.Instance != null)
+            if (FormRT.Instance != null)
             {
-                FormTF.Instance.m_isStartRename = false;
+                FormRT.Instance.m_isStartRename = false;
             }
         }
 

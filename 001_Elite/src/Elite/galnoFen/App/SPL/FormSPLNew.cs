@@ -48,7 +48,7 @@ namespace Elite.galnoFen.App.SPL
                 IsBackground = true
             };
             ShowSplThread.Start();
-            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.Start, RecordOperationDurationHelper.ModuleName.噪声测量);
+            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordStartTime, RecordOperationDurationHelper.ModuleName.SPL);
 
             #region 实例化监听定时器
             // The task is registered under this name so FormClosing can stop it before writing the
@@ -56,7 +56,7 @@ namespace Elite.galnoFen.App.SPL
             TaskHelper.CreateTaskOne("FormSPLTask", () =>
             {
                 RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone,
-                RecordOperationDurationHelper.ModifyType.End, RecordOperationDurationHelper.ModuleName.噪声测量);
+                RecordOperationDurationHelper.ModifyType.RecordEndTime, RecordOperationDurationHelper.ModuleName.SPL);
             }, TaskCreationOptions.None, 10000);
             #endregion 实例化监听定时器
         }
@@ -164,12 +164,12 @@ namespace Elite.galnoFen.App.SPL
             float Calibration = 0;
             // The weighting picks the calibration table. Any type other than A or C reads from the
             // Z table.
-            if (weightingtype == NoiseWeightingType.A)
+            if (weightingtype == NoiseWeightingType.WEIGHTING_TYPE_A)
             {
                 if (GlobalConfig.instance.Calibration_A.ContainsKey(channel))
                     Calibration = (float)Business.GlobalConfig.instance.Calibration_A[channel];
             }
-            else if (weightingtype == NoiseWeightingType.C)
+            else if (weightingtype == NoiseWeightingType.WEIGHTING_TYPE_C)
             {
                 if (GlobalConfig.instance.Calibration_C.ContainsKey(channel))
                     Calibration = (float)Business.GlobalConfig.instance.Calibration_C[channel];
@@ -188,7 +188,7 @@ namespace Elite.galnoFen.App.SPL
         private void FormSPLNew_FormClosing(object sender, FormClosingEventArgs e)
         {
             TaskHelper.CloseTaskOne("FormSPLTask", 10);
-            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.End, RecordOperationDurationHelper.ModuleName.噪声测量);
+            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime, RecordOperationDurationHelper.ModuleName.SPL);
         }
     }
 }

@@ -256,12 +256,12 @@ namespace Elite.galnoFen.App.Directivity
 
             // Records the module opening. The matching close is recorded in
             // FormDirectivity_FormClosing.
-            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, ModifyType.ModuleOpen, ModuleName.指向性测量);
+            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, ModifyType.RecordStartTime, ModuleName.Directivity);
             // The task name must match the one passed to TaskHelper.CloseTaskOne in
             // FormDirectivity_FormClosing.
             TaskHelper.CreateTaskOne("FormDirectivityTask", () =>
             {
-                RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, ModifyType.ModuleClose, ModuleName.指向性测量);
+                RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, ModifyType.RecordEndTime, ModuleName.Directivity);
             }, TaskCreationOptions.None, 10000);
         }
 
@@ -567,10 +567,11 @@ namespace Elite.galnoFen.App.Directivity
                 {
                     // Reading runs on a worker thread while FormPercent is shown modally.
                     // ReadCurveFile calls ShowPercent(100) when done, and m_isReadFileSucess is
-                    // only checked after the dialog returns.
+                    // only checked after the dialog returns. FormPercent is made first, so
+                    // FormPercent.Instance is there whenever the reader finishes.
+                    FormPercent fromPercent = new FormPercent(listFile.Count);
                     Thread threadRead = new Thread(ReadCurveFile);
                     threadRead.Start(listFile);
-                    FormPercent fromPercent = new FormPercent(listFile.Count);
                     fromPercent.ShowDialog();
                     // On failure the previous data, device name and curves are left as they were.
                     if (!m_isReadFileSucess)
@@ -1522,7 +1523,7 @@ namespace Elite.galnoFen.App.Directivity
         private void FormDirectivity_FormClosing(object sender, FormClosingEventArgs e)
         {
             TaskHelper.CloseTaskOne("FormDirectivityTask", 10);
-            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, ModifyType.ModuleClose, ModuleName.指向性测量);
+            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, ModifyType.RecordEndTime, ModuleName.Directivity);
         }
     }
 }

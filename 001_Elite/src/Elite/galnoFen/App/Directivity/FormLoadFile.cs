@@ -1,0 +1,70 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Elite.galnoFen.App.Forms;
+
+namespace Elite.galnoFen.App.Directivity
+{
+    /// <summary>
+    /// 导入前列出找到的各角度曲线文件；“导入”关闭并置 IsAccessible，调用方据此读取文件
+    /// </summary>
+    public class FormLoadFile : FormBase
+    {
+        private readonly ListView lvFile = new ListView();
+        private readonly Button btnOk = new Button();
+        private readonly Button btnCancel = new Button();
+
+        public FormLoadFile()
+        {
+            lbTitle.Text = "导入指向性文件";
+            StartPosition = FormStartPosition.CenterScreen;
+            ShowInTaskbar = false;
+            Size = new Size(520, 480);
+            pbMax.Visible = pbMin.Visible = false;
+
+            lvFile.View = View.Details;
+            lvFile.FullRowSelect = true;
+            lvFile.Font = new Font("微软雅黑", 10.5F);
+            lvFile.Columns.Add("角度", 80);
+            lvFile.Columns.Add("文件", 400);
+            lvFile.Dock = DockStyle.Fill;
+
+            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 48, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(0, 6, 12, 0) };
+            btnCancel.Text = "取消";
+            btnOk.Text = "导入";
+            btnCancel.Size = btnOk.Size = new Size(90, 32);
+            btnCancel.Click += (s, e) => { IsAccessible = false; DialogResult = DialogResult.Cancel; };
+            btnOk.Click += (s, e) => { IsAccessible = true; DialogResult = DialogResult.OK; };
+            buttons.Controls.Add(btnCancel);
+            buttons.Controls.Add(btnOk);
+
+            Controls.Add(lvFile);
+            Controls.Add(buttons);
+            lvFile.BringToFront();
+            AcceptButton = btnOk;
+            CancelButton = btnCancel;
+        }
+
+        /// <summary>
+        /// 显示待导入的文件，按角度排序
+        /// </summary>
+        /// <param name="listFile">angle → MicCurveFileInfo</param>
+        public void ShowLoadFile(Hashtable listFile)
+        {
+            lvFile.Items.Clear();
+            foreach (MicCurveFileInfo info in listFile.Values.Cast<MicCurveFileInfo>().OrderBy(f => f.angle))
+            {
+                lvFile.Items.Add(new ListViewItem(new string[] { info.angle + "°", Path.GetFileName(info.file) }));
+            }
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            SetTitleLeft();
+        }
+    }
+}

@@ -318,7 +318,7 @@ namespace Elite.galnoFen.App
         {
             if (rbBarAndLine.Checked)
             {
-                m_globalConfig.RTA_Graph = RTAGraphType.BarAndLine;
+                m_globalConfig.RTA_Graph = RTAGraphType.Both;
             }
         }
 
@@ -331,10 +331,10 @@ namespace Elite.galnoFen.App
                     m_globalConfig.RTA_Scale = RTAScaleType.Decade;
                     break;
                 case "1/3 Octave":
-                    m_globalConfig.RTA_Scale = RTAScaleType.Third;
+                    m_globalConfig.RTA_Scale = RTAScaleType.Octave;
                     break;
                 case "Lin":
-                    m_globalConfig.RTA_Scale = RTAScaleType.Linear;
+                    m_globalConfig.RTA_Scale = RTAScaleType.Lin;
                     break;
             }
 
@@ -357,19 +357,19 @@ namespace Elite.galnoFen.App
             switch (resultValue)
             {
                 case "None":
-                    m_globalConfig.DataWindow = EnumDataWindow.None;
+                    m_globalConfig.DataWindow = EnumDataWindow.WINDOW_NONE;
                     break;
                 case "Blackman":
-                    m_globalConfig.DataWindow = EnumDataWindow.Blackman;
+                    m_globalConfig.DataWindow = EnumDataWindow.WINDOW_BLACKMAN;
                     break;
                 case "Hamming":
-                    m_globalConfig.DataWindow = EnumDataWindow.Hamming;
+                    m_globalConfig.DataWindow = EnumDataWindow.WINDOW_HAMMING;
                     break;
                 case "Hanning":
-                    m_globalConfig.DataWindow = EnumDataWindow.Hanning;
+                    m_globalConfig.DataWindow = EnumDataWindow.WINDOW_HANNING;
                     break;
                 case "Rectangle":
-                    m_globalConfig.DataWindow = EnumDataWindow.Rectangle;
+                    m_globalConfig.DataWindow = EnumDataWindow.WINDOW_RECTANGLE;
                     break;
             }
         }
@@ -636,7 +636,7 @@ namespace Elite.galnoFen.App
                 case RTAGraphType.Line:
                     rbLine.Checked = true;
                     break;
-                case RTAGraphType.BarAndLine:
+                case RTAGraphType.Both:
                     rbBarAndLine.Checked = true;
                     break;
             }
@@ -647,10 +647,10 @@ namespace Elite.galnoFen.App
                 case RTAScaleType.Decade:
                     cbBoxFreqScale.SelectedValue = "Decade";
                     break;
-                case RTAScaleType.Third:
+                case RTAScaleType.Octave:
                     cbBoxFreqScale.SelectedValue = "1/3 Octave";
                     break;
-                case RTAScaleType.Linear:
+                case RTAScaleType.Lin:
                     cbBoxFreqScale.SelectedValue = "Lin";
                     break;
             }
@@ -658,19 +658,19 @@ namespace Elite.galnoFen.App
 
             switch (m_globalConfig.DataWindow)
             {
-                case EnumDataWindow.None:
+                case EnumDataWindow.WINDOW_NONE:
                     cbBoxWindowTypeNew.SelectedValue = "None";
                     break;
-                case EnumDataWindow.Blackman:
+                case EnumDataWindow.WINDOW_BLACKMAN:
                     cbBoxWindowTypeNew.SelectedValue = "Blackman";
                     break;
-                case EnumDataWindow.Hamming:
+                case EnumDataWindow.WINDOW_HAMMING:
                     cbBoxWindowTypeNew.SelectedValue = "Hamming";
                     break;
-                case EnumDataWindow.Hanning:
+                case EnumDataWindow.WINDOW_HANNING:
                     cbBoxWindowTypeNew.SelectedValue = "Hanning";
                     break;
-                case EnumDataWindow.Rectangle:
+                case EnumDataWindow.WINDOW_RECTANGLE:
                     cbBoxWindowTypeNew.SelectedValue = "Rectangle";
                     break;
             }

@@ -313,7 +313,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPoint : DataPointCustomProperties
     {
-        internal double XValue;
+        public double XValue { get; set; }
         public DataPoint() { YValues = new double[1]; }
         public DataPoint(double xValue, double yValue) { XValue = xValue; YValues = new[] { yValue }; }
         public DataPoint(double xValue, double[] yValues) { XValue = xValue; YValues = yValues; }

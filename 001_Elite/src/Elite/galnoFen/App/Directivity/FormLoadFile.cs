@@ -13,7 +13,7 @@ namespace Elite.galnoFen.App.Directivity
     /// </summary>
     public class FormLoadFile : FormBase
     {
-        private readonly ListView lvFile = new ListView();
+        private readonly ListBox lbFile = new ListBox();
         private readonly Button btnOk = new Button();
         private readonly Button btnCancel = new Button();
 
@@ -25,25 +25,24 @@ namespace Elite.galnoFen.App.Directivity
             Size = new Size(520, 480);
             pbMax.Visible = pbMin.Visible = false;
 
-            lvFile.View = View.Details;
-            lvFile.FullRowSelect = true;
-            lvFile.Font = new Font("微软雅黑", 10.5F);
-            lvFile.Columns.Add("角度", 80);
-            lvFile.Columns.Add("文件", 400);
-            lvFile.Dock = DockStyle.Fill;
+            lbFile.Font = new Font("微软雅黑", 10.5F);
+            lbFile.BackColor = Color.FromArgb(24, 26, 25);
+            lbFile.ForeColor = Color.White;
+            lbFile.Dock = DockStyle.Fill;
 
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 48, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(0, 6, 12, 0) };
             btnCancel.Text = "取消";
             btnOk.Text = "导入";
             btnCancel.Size = btnOk.Size = new Size(90, 32);
+            btnCancel.ForeColor = btnOk.ForeColor = Color.White;
             btnCancel.Click += (s, e) => { IsAccessible = false; DialogResult = DialogResult.Cancel; };
             btnOk.Click += (s, e) => { IsAccessible = true; DialogResult = DialogResult.OK; };
             buttons.Controls.Add(btnCancel);
             buttons.Controls.Add(btnOk);
 
-            Controls.Add(lvFile);
+            Controls.Add(lbFile);
             Controls.Add(buttons);
-            lvFile.BringToFront();
+            lbFile.BringToFront();
             AcceptButton = btnOk;
             CancelButton = btnCancel;
         }
@@ -54,10 +53,10 @@ namespace Elite.galnoFen.App.Directivity
         /// <param name="listFile">angle → MicCurveFileInfo</param>
         public void ShowLoadFile(Hashtable listFile)
         {
-            lvFile.Items.Clear();
+            lbFile.Items.Clear();
             foreach (MicCurveFileInfo info in listFile.Values.Cast<MicCurveFileInfo>().OrderBy(f => f.angle))
             {
-                lvFile.Items.Add(new ListViewItem(new string[] { info.angle + "°", Path.GetFileName(info.file) }));
+                lbFile.Items.Add(string.Format("{0,5}°    {1}", info.angle, Path.GetFileName(info.file)));
             }
         }
 

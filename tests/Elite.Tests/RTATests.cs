@@ -17,7 +17,7 @@ namespace Elite.Tests
 {
     /// <summary>
     /// The real-time spectrum, opened as the main window's RTA button does once a card is set up,
-    /// with the stand-in card's input carrying a 1 kHz sine.
+    /// with the stand-in card's input carrying a 1 kHz sine at -6 dB full scale.
     /// </summary>
     public class RTATests : IDisposable
     {
@@ -31,7 +31,7 @@ namespace Elite.Tests
             Directory.CreateDirectory(dir);
             string wav = Path.Combine(dir, "sine.wav");
             using (var w = new WaveFileWriter(wav, new WaveFormat(48000, 16, 1)))
-                w.WriteSamples(Enumerable.Range(0, 48000).Select(i => (float)(0.1 * Math.Sin(2 * Math.PI * 1000 * i / 48000))).ToArray(), 0, 48000);
+                w.WriteSamples(Enumerable.Range(0, 48000).Select(i => (float)(0.5 * Math.Sin(2 * Math.PI * 1000 * i / 48000))).ToArray(), 0, 48000);
             Environment.SetEnvironmentVariable("ELITE_SOUNDCARD_INPUT", wav);
 
             // The channel setup: the stand-in card selected as input card, its two inputs as channels.
@@ -86,6 +86,11 @@ namespace Elite.Tests
             int peak = live.IndexOf(live.Max());
             Assert.Equal(1000f, band.GetBandCenterFrequency(peak));
 
+            // The tone is loud enough (above the howl threshold) to be listed as a howl.
+            Find<Sunny.UI.UISwitch>("swNoiseDetection").Active = true;
+            Pump(1200);
+            Assert.Contains(Find<Sunny.UI.UIListBox>("listNoiseDetection").Items.Cast<string>(), t => Math.Abs(float.Parse(t.Replace("Hz", "")) - 1000) < 5);
+
             // Capture: the file lands in the list and is shown with the level it saved.
             Find<Button>("btnSave").PerformClick();
             Assert.True(Find<UCCaptureList>("输入通道1-1.ert").IsVisible);
@@ -95,6 +100,41 @@ namespace Elite.Tests
             var saved = RTAProcess.Instance.GetCaptrueList().Single();
             Assert.Equal(new object[] { "输入通道1-1.ert", "输入通道1", input.DeviceName, 48000, 1000 },
                 new object[] { saved.filename, saved.Channel, saved.SoundDevice, saved.SampleRate, saved.Average });
+        }
+
+        [Fact]
+        public void ABandingChangedInTheSettingsReachesTheOpenRta()
+        {
+            form = new FormRTA();
+            form.Show();
+            Pump(100);
+            GlobalConfig.instance.RTA_Banding = "1/12";
+            GlobalConfig.instance.InvokeConfigChange(new[] { "RTA_Banding" });
+            Find<UcChannelPlay>(null).Run();
+            Pump(600);
+            Assert.Equal("1/12", Find<Sunny.UI.UIComboBox>("cbBanding").SelectedValue);
+            Assert.Equal(OctaveBand.GetFrequencyCount(12), Find<Chart>("chartRTA").Series["输入通道1"].Points.Count);
+        }
+
+        [Fact]
+        public void RenameRefusesTheNameOfAnotherCaptureAndGivesANewOne()
+        {
+            File.WriteAllText(Path.Combine(dir, "a.ert"), "");
+            File.WriteAllText(Path.Combine(dir, "b.ert"), "");
+            using (var dlg = new Elite.galnoFen.App.TF.FormTFRename(dir + "\\a.ert"))
+            {
+                dlg.Show();
+                var box = Tools.GetAllControls(dlg).OfType<TextBox>().Single();
+                var ok = Tools.GetAllControls(dlg).OfType<Button>().Single(b => b.Text == "确定");
+                Assert.Equal("a", box.Text);
+                box.Text = "b";
+                ok.PerformClick();
+                Assert.Null(dlg.ReName);
+                box.Text = "c";
+                ok.PerformClick();
+                Assert.Equal("c", dlg.ReName);
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            }
         }
     }
 }

@@ -1606,7 +1606,7 @@ namespace Elite.galnoFen.App
                 RTAProcess.Instance.SelectedChannel = null;
                 lbMaxFre.Text = string.Empty;
             }
-            var list = RTAProcess.Instance.Chanels.OrderBy(x => x.DeviceChannelNO).ToList();
+            var list = RTAProcess.Instance.Chanels.Where(x => plChannel.Controls.ContainsKey(x.Name)).OrderBy(x => x.DeviceChannelNO).ToList();
             for (int i = 0; i < list.Count; i++)
             {
                 plChannel.Controls[list[i].Name].Top = i * 66;
@@ -1793,6 +1793,7 @@ namespace Elite.galnoFen.App
             Application.RemoveMessageFilter(shitMessageFilter);
             timerRender.Dispose();
             timerVolume.Dispose();
+            timerHowl?.Dispose();
 
             TaskHelper.CloseTaskOne("FormRTATask", 10);
             RecordOperationDurationHelper
@@ -1911,6 +1912,7 @@ namespace Elite.galnoFen.App
                     fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                     formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     var YDatas = RTAProcess.Instance.OpenCapture(uc.ChannelName, out micOffset, out count, out maxIndex, out maxValue);
+                    fs.Close();
                     if (YDatas == null)
                     {
                     }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -61,12 +60,6 @@ namespace Elite.Tests
         T Find<T>(string name) where T : Control
         {
             return Tools.GetAllControls(form).OfType<T>().First(c => name == null || c.Name == name);
-        }
-
-        static int PeakIndex(Series s)
-        {
-            var ys = s.Points.Select(p => p.YValues[0]).ToList();
-            return ys.IndexOf(ys.Max());
         }
 
         [Fact]

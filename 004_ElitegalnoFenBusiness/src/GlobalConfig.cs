@@ -134,6 +134,12 @@ namespace Elite.galnoFen.Business
         public float MicOffset { get; set; } = 0f;
 
         /// <summary>
+        /// 报告字体文件（隔声报告PDF）
+        /// </summary>
+        [XmlElement]
+        public string ReportFontPath { get; set; } = "C:\\Windows\\Fonts\\STSONG.TTF";
+
+        /// <summary>
         /// 是否第一次登陆
         /// </summary>
         public bool isFirstLogin { get; set; } = false;

@@ -322,9 +322,9 @@ namespace Elite.galnoFen.Business
 
         private iTextSharp.text.Font SetFontSizeColor(int size, BaseColor color)
         {
-            // The font is loaded from a fixed Windows path with Identity-H encoding and is not
-            // embedded. CreateFont throws if the file is absent, and this runs on every call.
-            var bfSize = iTextSharp.text.pdf.BaseFont.CreateFont("C:\\Windows\\Fonts\\STSONG.TTF", "Identity-H", false);
+            // The font is loaded from the ReportFontPath setting with Identity-H encoding and is
+            // not embedded. CreateFont throws if the file is absent, and this runs on every call.
+            var bfSize = iTextSharp.text.pdf.BaseFont.CreateFont(GlobalConfig.instance.ReportFontPath, "Identity-H", false);
             iTextSharp.text.Font font = new iTextSharp.text.Font(bfSize, (float)size, iTextSharp.text.Font.NORMAL, color);
 
             return font;

@@ -77,7 +77,7 @@ namespace Elite.galnoFen.App.SI
             doc.Open();
             // Each block builds one page: title, then curve image, then footer, in that order. The
             // enum value selects both the image file name and the curve drawn.
-            EnumInsulationType dtype = EnumInsulationType.DifferenceLevelAndAirborne;
+            EnumInsulationType dtype = EnumInsulationType.D;
             List<PdfPTable> list = new List<PdfPTable>();
             List<string> listp1 = new List<string>() { "声压级差", "两室之间空气声隔声的现场测量，依据GB/T 19889.4-2005" };
             list.Add(SIProcess.Instance.GetTitleTable(listp1));
@@ -87,7 +87,7 @@ namespace Elite.galnoFen.App.SI
             doc.Add(pdftab1);
             doc.NewPage();
 
-            dtype = EnumInsulationType.StandardLevelDifferenceAndAirborne;
+            dtype = EnumInsulationType.Dn;
             list.Clear();
             listp1.Clear();
             listp1 = new List<string>() { "规范化声压级差", "两室之间空气声隔声的现场测量，依据GB/T 19889.4-2005" };
@@ -98,7 +98,7 @@ namespace Elite.galnoFen.App.SI
             doc.Add(pdftab1);
             doc.NewPage();
 
-            dtype = EnumInsulationType.NormalizedLevelDifference;
+            dtype = EnumInsulationType.Dnt;
             list.Clear();
             listp1.Clear();
             listp1 = new List<string>() { "标准化声压级差", "两室之间空气声隔声的现场测量，依据GB/T 19889.4-2005" };
@@ -109,7 +109,7 @@ namespace Elite.galnoFen.App.SI
             doc.Add(pdftab1);
             doc.NewPage();
 
-            dtype = EnumInsulationType.RoomAcousticSoundReductionIndex;
+            dtype = EnumInsulationType.R;
             list.Clear();
             listp1.Clear();
             listp1 = new List<string>() { "表观隔声量", "两室之间空气声隔声的现场测量，依据GB/T 19889.4-2005" };
@@ -175,16 +175,16 @@ namespace Elite.galnoFen.App.SI
             string img = Path.Combine(GlobalConfig.instance.CapturePath, "SI", "D.jpg");
             switch (type)
             {
-                case EnumInsulationType.DifferenceLevelAndAirborne:
+                case EnumInsulationType.D:
                     img = Path.Combine(GlobalConfig.instance.CapturePath, "SI", "D.jpg");
                     break;
-                case EnumInsulationType.StandardLevelDifferenceAndAirborne:
+                case EnumInsulationType.Dn:
                     img = Path.Combine(GlobalConfig.instance.CapturePath, "SI", "Dn.jpg");
                     break;
-                case EnumInsulationType.NormalizedLevelDifference:
+                case EnumInsulationType.Dnt:
                     img = Path.Combine(GlobalConfig.instance.CapturePath, "SI", "Dnt.jpg");
                     break;
-                case EnumInsulationType.RoomAcousticSoundReductionIndex:
+                case EnumInsulationType.R:
                     img = Path.Combine(GlobalConfig.instance.CapturePath, "SI", "R.jpg");
                     break;
             }
@@ -240,7 +240,7 @@ namespace Elite.galnoFen.App.SI
         /// <returns></returns>
         private PdfPTable GetEnding()
         {
-            Font font = SetFontSizeColor(8, BaseColor.BLACK);
+            Font font = SetFontSizeColor(8, BaseColor.Black);
             List<string> list = new List<string>();
             list.Add("测试报告编号:" + m_insulationBaseInfo.reportID);
             list.Add("测试机构名称:" + m_insulationBaseInfo.testingAgency);
@@ -267,7 +267,7 @@ namespace Elite.galnoFen.App.SI
             // IDENTITY_H is needed for the Chinese text to map to glyphs. The font file is loaded
             // on every call, and a missing file throws, which surfaces as the export-failed
             // message.
-            BaseFont baseFont = BaseFont.CreateFont("C:\\Windows\\Fonts\\STSONG.TTF", BaseFont.IDENTITY_H, false);
+            BaseFont baseFont = BaseFont.CreateFont(GlobalConfig.instance.ReportFontPath, BaseFont.IDENTITY_H, false);
             iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, size, iTextSharp.text.Font.NORMAL, color);
             return font;
         }

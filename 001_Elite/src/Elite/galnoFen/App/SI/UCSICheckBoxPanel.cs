@@ -300,19 +300,19 @@ namespace Elite.galnoFen.App.SI
                 // type at its default and still returns true.
                 if (insulationIn.point == 16)
                 {
-                    insulationIn.type = EnumInsulationFreSpectrumType.oneOctave;
+                    insulationIn.type = EnumInsulationFreSpectrumType.FS100_3150;
                 }
                 else if (insulationIn.point == 18)
                 {
-                    insulationIn.type = EnumInsulationFreSpectrumType.twoOctave;
+                    insulationIn.type = EnumInsulationFreSpectrumType.FS100_5000;
                 }
                 else if (insulationIn.point == 19)
                 {
-                    insulationIn.type = EnumInsulationFreSpectrumType.thirdOctave;
+                    insulationIn.type = EnumInsulationFreSpectrumType.FS50_3150;
                 }
                 else if (insulationIn.point == 21)
                 {
-                    insulationIn.type = EnumInsulationFreSpectrumType.fourthOctave;
+                    insulationIn.type = EnumInsulationFreSpectrumType.FS50_5000;
                 }
                 return true;
             }

@@ -14,6 +14,7 @@ namespace Elite.galnoFen.App.UCControl
         public Color ScrollBarColor { get; set; }
         public Color ScrollBarBackColor { get; set; }
         public int ScrollBarWidth { get; set; }
+        public bool ShowText { get; set; }
 
         /// <summary>
         /// Scrolls the inner panel to this vertical position.

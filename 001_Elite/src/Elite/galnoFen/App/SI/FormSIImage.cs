@@ -95,14 +95,35 @@ namespace Elite.galnoFen.App.SI
 
         private void FormSIImage_Shown(object sender, EventArgs e)
         {
+            dgvData.ClearSelection();
             Application.DoEvents();
             Directory.CreateDirectory(Path.GetDirectoryName(m_imageFile));
             using (Bitmap bmp = new Bitmap(this.Width, this.Height))
             {
-                this.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    DrawControl(this, g, Point.Empty);
+                }
                 bmp.Save(m_imageFile, ImageFormat.Jpeg);
             }
             this.Close();
+        }
+
+        /// <summary>
+        /// 绘制控件及其子控件（Mono的DrawToBitmap只绘制控件本身）
+        /// </summary>
+        private static void DrawControl(Control control, Graphics g, Point offset)
+        {
+            using (Bitmap bmp = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                g.DrawImage(bmp, offset);
+            }
+            for (int i = control.Controls.Count - 1; i >= 0; i--)
+            {
+                Control child = control.Controls[i];
+                if (child.Visible) DrawControl(child, g, new Point(offset.X + child.Left, offset.Y + child.Top));
+            }
         }
     }
 }

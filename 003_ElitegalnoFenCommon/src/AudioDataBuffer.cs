@@ -14,12 +14,13 @@ namespace Elite.galnoFen.Common
         public float PeakValue { get; set; }
 
         /// <summary>
-        /// The ring's length in samples; setting it empties the ring.
+        /// The ring's length in samples; setting a new length empties the ring, setting the same
+        /// length keeps it (callers set it again before each read).
         /// </summary>
         public int BufferCount
         {
             get { return buffer.Length; }
-            set { lock (locker) { buffer = new float[value]; next = 0; count = 0; } }
+            set { lock (locker) { if (value == buffer.Length) return; buffer = new float[value]; next = 0; count = 0; } }
         }
 
         /// <param name="deviceNo">device of the channel (not used by the buffer)</param>

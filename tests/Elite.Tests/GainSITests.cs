@@ -2,10 +2,14 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using Elite.galnoFen.App;
 using Elite.galnoFen.App.SI;
 using Elite.galnoFen.Business;
+using NAudio.Wave;
 using Newtonsoft.Json;
 using Xunit;
 
@@ -27,6 +31,56 @@ namespace Elite.Tests
         static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        static float Number(Label label)
+        {
+            return float.Parse(Regex.Match(label.Text, @"-?\d+(\.\d+)?").Value);
+        }
+
+        [Fact]
+        public void GainOnTheLoopbackReadsBackAKnownAttenuation()
+        {
+            // The card's outputs play noise on channel 1 and the same noise 12.04 dB lower (x 0.25) and
+            // 10 ms (480 samples) later on channel 2; its inputs carry that back.
+            const int fs = 48000;
+            string wav = Path.Combine(Path.GetTempPath(), "gain" + Guid.NewGuid().ToString("N") + ".wav");
+            var rnd = new Random(3);
+            float[] noise = Enumerable.Range(0, 5 * fs).Select(i => (float)(0.3 * (rnd.NextDouble() * 2 - 1))).ToArray();
+            using (var w = new WaveFileWriter(wav, new WaveFormat(fs, 16, 2)))
+                for (int i = 0; i < noise.Length; i++) w.WriteSamples(new[] { noise[i], i < 480 ? 0 : 0.25f * noise[i - 480] }, 0, 2);
+            var cards = GlobalConfig.instance.InputAudioCard;
+            var input = new SoundOperate().GetInputDevices()[0];
+            input.IsSelected = true;
+            GlobalConfig.instance.InputAudioCard = new System.Collections.Generic.List<SoundDeviceInfo> { input };
+            var player = new WaveOutEvent();
+            var form = new FormSoundGain();
+            try
+            {
+                player.Init(new WaveFileReader(wav));
+                player.Play();
+                form.Show();
+                Assert.Same(form, FormSoundGain.Instance);
+                Get<Sunny.UI.UIButton>(form, "btnStart").PerformClick();
+                // Until the delay is found, and half a second more.
+                for (int i = 0, after = 0; i < 200 && after < 25; i++, after += Get<Label>(form, "lbDelay").Text.Contains(".") ? 1 : 0)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.InRange(Number(Get<Label>(form, "lbDelay")), 9.9, 10.1);
+                Assert.InRange(Number(Get<Label>(form, "lbGain")), -12.4, -11.7);
+                Assert.InRange(Number(Get<Label>(form, "lbAverageGain")), -12.4, -11.7);
+                Assert.True(Number(Get<Label>(form, "lbRefNoise")) > Number(Get<Label>(form, "lbMeasureNoise")) + 11);
+            }
+            finally
+            {
+                form.Close();
+                player.Dispose();
+                GlobalConfig.instance.InputAudioCard = cards;
+                File.Delete(wav);
+            }
+            Assert.Null(FormSoundGain.Instance);
         }
 
         /// <summary>Writes CapturePath\SI\import-style data: 16 third-octave bands, 100..3150 Hz.</summary>

@@ -12,7 +12,7 @@ namespace Elite.Tests
 {
     /// <summary>
     /// Measurements through the Business callers of the acoustics library, on signals made here.
-    /// Where no caller exists yet (transfer function, THD) the internal AudioCompute is called.
+    /// Where no caller exists yet (THD) the internal AudioCompute is called.
     /// </summary>
     public class AcousticsTests
     {
@@ -100,33 +100,23 @@ namespace Elite.Tests
             float[] r = Noise(4 * Fs, 1);
             float[] m = new float[r.Length];
             for (int i = 240; i < r.Length; i++) m[i] = 0.5f * r[i - 240];
-            Call("init_ResponseCompute", 32768, Fs, 2, 0);
-            for (int i = 0; i < r.Length; i += 480) Call("acoustics_ResponseComputeAudio", Block(m, i, 480), Block(r, i, 480), 480, "tf_1");
+            var tf = new TFProcess();
+            tf.InitTF();
+            tf.SetChannel("tf_1", "tf_2");
+            for (int i = 0; i < r.Length; i += 480) tf.AddAudioToAlgorithm("tf", new[] { Block(m, i, 480), Block(r, i, 480) });
 
-            object[] args = { new float[1024], 1024, 0f, 2 * Fs, "tf_1" };
-            Assert.Equal(0, Call("acoustics_TransferFunction", args));
-            float delay = (float)args[2];
+            float delay = tf.GetTF("tf", 1, "tf", 2, 2000).Delay;
             Assert.InRange(delay, 4.99, 5.01);
 
-            Call("acoustics_SetResponseDelay", delay, "tf_1");
-            object[] resp = { Activator.CreateInstance(AC.GetNestedType("responseInfo")), 2 * Fs, 0f, "tf_1" };
-            Assert.Equal(0, Call("acoustics_ResponseCompute", resp));
-            float[] mag = Read(resp[0], "response"), coe = Read(resp[0], "coe"), phase = Read(resp[0], "phase");
-            Assert.Equal(32768, mag.Length);
+            Assert.Equal("", tf.InsertDelay(delay, "tf_1"));
+            TFComputeInfo resp = tf.GetResponse("tf", 1, "tf", 2, 2000);
+            Assert.Equal(32768, resp.FrequencyArray.Length);
             for (int k = 20; k < 16000; k++)
             {
-                Assert.InRange(mag[k], -6.1, -5.9);
-                Assert.True(coe[k] > 0.99);
-                Assert.InRange(phase[k], -1, 1);
+                Assert.InRange(resp.FrequencyArray[k], -6.1, -5.9);
+                Assert.True(resp.CoherenceArray[k] > 0.99);
+                Assert.InRange(resp.PhaseArray[k], -1, 1);
             }
-        }
-
-        static float[] Read(object info, string field)
-        {
-            int len = (int)info.GetType().GetField("len").GetValue(info);
-            float[] a = new float[len];
-            Marshal.Copy((IntPtr)info.GetType().GetField(field).GetValue(info), a, 0, len);
-            return a;
         }
 
         [Fact]

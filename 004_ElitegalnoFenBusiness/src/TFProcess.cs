@@ -165,6 +165,13 @@ namespace Elite.galnoFen.Business
             AudioCompute.responseInfo info = new AudioCompute.responseInfo();
             float con = 0;
             if (AudioCompute.acoustics_ResponseCompute(ref info, SampleCount(duration), ref con, $"{measureDevice}_{measureChannel}") != 0) return null;
+            // The signal generator re-initialises the library at its own FFT size when it starts or
+            // stops; the measurement then starts over at the configured size.
+            if (info.len != Convert.ToInt32(GlobalConfig.instance.TF_FFTPoints))
+            {
+                InitTF();
+                return null;
+            }
             TFComputeInfo result = ToComputeInfo(info);
             result.Compression = con;
             lastResponse = result;
@@ -293,6 +300,24 @@ namespace Elite.galnoFen.Business
                 if (AudioCompute.acoustics_ConnectingCurve(a.Info, b.Info, delay, direction, ref output) != 0) return null;
             }
             return ToComputeInfo(output);
+        }
+
+        /// <summary>
+        /// 多条曲线的平均：幅值按能量平均，相位按矢量平均，相干取平均
+        /// </summary>
+        public TFComputeInfo GetAverageCurve(List<TFComputeInfo> curves)
+        {
+            List<Pinned> pinned = curves.Select(c => new Pinned(c)).ToList();
+            try
+            {
+                AudioCompute.responseInfo output = new AudioCompute.responseInfo();
+                if (AudioCompute.acoustics_ResponseAverage(pinned.Select(p => p.Info).ToArray(), ref output, pinned.Count, GlobalConfig.instance.SampleRate) != 0) return null;
+                return ToComputeInfo(output);
+            }
+            finally
+            {
+                pinned.ForEach(p => p.Dispose());
+            }
         }
 
         /// <summary>

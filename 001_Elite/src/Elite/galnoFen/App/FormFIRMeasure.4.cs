@@ -117,13 +117,13 @@ namespace Elite.galnoFen.App
                 switch (cbSignal.SelectedIndex)
                 {
                     case 0:
-                        enumsignal = EnumSignalType.White;
+                        enumsignal = EnumSignalType.PinkNoise;
                         break;
                     case 1:
-                        enumsignal = EnumSignalType.Pink;
+                        enumsignal = EnumSignalType.PinkNoise;
                         break;
                     default:
-                        enumsignal = EnumSignalType.White;
+                        enumsignal = EnumSignalType.PinkNoise;
                         break;
                 }
                 float fgain = (float)Math.Pow(10, (tbSignalLevel.IntValue / 20f));
@@ -448,9 +448,9 @@ namespace Elite.galnoFen.App
 
                 float[] TF1Array = null;
                 float[] TF2Array = null;
-                result = TFProcess.Instance.SmoothProcess(TFArray[0], FrequencyArray[0], ref TF1Array, magCb);
+                result = TFProcess.Instance.SmoothProcess(TFArray[0], FrequencyArray[0], out TF1Array, magCb);
                 result = TFProcess.Instance.PhaseSmoothProcess(TFArray[0], PhaseArray[0], out float[] TFPhase1Array, phaseCb);
-                result = TFProcess.Instance.SmoothProcess(TFArray[1], FrequencyArray[1], ref TF2Array, magCb);
+                result = TFProcess.Instance.SmoothProcess(TFArray[1], FrequencyArray[1], out TF2Array, magCb);
                 result = TFProcess.Instance.PhaseSmoothProcess(TFArray[1], PhaseArray[1], out float[] TFPhase2Array, phaseCb);
 
                 TFComputeInfo currentChannel = new TFComputeInfo();

@@ -53,7 +53,7 @@ namespace Elite.galnoFen.App
                 if (MagSmooth != 0)
                 {
                     float[] temp = null;
-                    int res = TFProcess.Instance.SmoothProcess(computeInfo.TFArray, computeInfo.FrequencyArray, ref temp, MagSmooth);
+                    int res = TFProcess.Instance.SmoothProcess(computeInfo.TFArray, computeInfo.FrequencyArray, out temp, MagSmooth);
                     // The smoothed magnitude replaces FrequencyArray. On a non-zero code the
                     // unsmoothed magnitude is kept.
                     if (res == 0)

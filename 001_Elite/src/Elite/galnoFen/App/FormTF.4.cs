@@ -314,15 +314,15 @@ namespace Elite.galnoFen.App
                 switch (cbSignal.SelectedIndex)
                 {
                     case 0:
-                        signalType = EnumSignalType.eSine;
+                        signalType = EnumSignalType.Sine;
                         break;
 
                     case 1:
-                        signalType = EnumSignalType.ePink;
+                        signalType = EnumSignalType.PinkNoise;
                         break;
 
                     default:
-                        signalType = EnumSignalType.eSine;
+                        signalType = EnumSignalType.Sine;
                         break;
                 }
                 // Converts the dB level to a linear amplitude, 10^(dB/20). For example, 0 dB gives
@@ -589,9 +589,9 @@ namespace Elite.galnoFen.App
         private sealed class TFSaveFileBinder : SerializationBinder
         {
             /// <summary>
-            /// Only the assembly that defines TFSaveFileInfo and the core library are resolved. A
-            /// type from any other assembly leaves type null and is rejected with a
-            /// SerializationException.
+            /// Only the assembly that defines TFSaveFileInfo, the core library and System.Drawing
+            /// (for the line colour) are resolved. A type from any other assembly leaves type null
+            /// and is rejected with a SerializationException.
             /// </summary>
             public override Type BindToType(string assemblyName, string typeName)
             {
@@ -601,6 +601,8 @@ namespace Elite.galnoFen.App
                     type = typeof(TFSaveFileInfo).Assembly.GetType(typeName);
                 else if (name == typeof(object).Assembly.GetName().Name)
                     type = typeof(object).Assembly.GetType(typeName);
+                else if (name == typeof(Color).Assembly.GetName().Name)
+                    type = typeof(Color).Assembly.GetType(typeName);
                 if (type == null || !IsAllowedType(type))
                     throw new SerializationException("不允许的数据类型：" + typeName);
                 return type;
@@ -620,7 +622,7 @@ namespace Elite.galnoFen.App
                     return false;
                 if (type.IsGenericType && !type.GetGenericArguments().All(IsAllowedType))
                     return false;
-                if (type.Assembly == typeof(TFSaveFileInfo).Assembly)
+                if (type.Assembly == typeof(TFSaveFileInfo).Assembly || type == typeof(Color))
                     return true;
                 if (type.Assembly != typeof(object).Assembly)
                     return false;
@@ -730,10 +732,10 @@ namespace Elite.galnoFen.App
                 int magSmoothBanding = GetBandingValue(cbMagSmooth.SelectedText);
                 int phaseSmoothBanding = GetBandingValue(cbPhaseSmooth.SelectedText);
 
-                result = TFProcess.Instance.SmoothProcess(fre[0], magnitude[0], ref y_0, magSmoothBanding); //幅值   
+                result = TFProcess.Instance.SmoothProcess(fre[0], magnitude[0], out y_0, magSmoothBanding); //幅值   
                 result = TFProcess.Instance.PhaseSmoothProcess(fre[0], phase[0], out phase_y_0, phaseSmoothBanding);//相位
 
-                result = TFProcess.Instance.SmoothProcess(fre[1], magnitude[1], ref y_1, magSmoothBanding);//幅值   
+                result = TFProcess.Instance.SmoothProcess(fre[1], magnitude[1], out y_1, magSmoothBanding);//幅值   
                 result = TFProcess.Instance.PhaseSmoothProcess(fre[1], phase[1], out phase_y_1, phaseSmoothBanding);//相位
 
                 #region 延时预处理代码已前移

@@ -10,6 +10,19 @@ namespace Elite.galnoFen.App
 {
     public partial class FormTF : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// 当前选中的实时通道，选中的是历史曲线时为null
+        /// </summary>
+        private UCControl.UCTFChannelNew CurrentChannel { get { return LastSelectedCtrl as UCControl.UCTFChannelNew; } }
+
+        /// <summary>
+        /// 显示实时通道的测量曲线（只画当前选中的通道）
+        /// </summary>
+        private void ShowCaptureChart(UCControl.UCTFChannelNew channel, TFProcessedComputeInfo info)
+        {
+            if (channel == CurrentChannel) UpdateCompressionInfo(info);
+        }
+
         private void UpdateCompressionInfo(TFProcessedComputeInfo info)
         {
             if (info != null) lbCompression.Text = $"压缩因子：{info.Compression.ToString("f2")}";

@@ -224,12 +224,12 @@ namespace Elite.galnoFen.App
             #region 模块使用时间
             // This writes the start of the usage record. A Close record is written by the named
             // task below and again in FormClosing.
-            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.Start, RecordOperationDurationHelper.ModuleName.TF);
+            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordStartTime, RecordOperationDurationHelper.ModuleName.TF);
 
             // bug1657 
             TaskHelper.CreateTaskOne("FormTFTask", () =>
             {
-                RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.Close, RecordOperationDurationHelper.ModuleName.TF);
+                RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime, RecordOperationDurationHelper.ModuleName.TF);
             }, TaskCreationOptions.None, 10000);
             #endregion
             // The filter is added last here and removed first in FormClosing. An early return
@@ -268,7 +268,7 @@ namespace Elite.galnoFen.App
 
             // The background task is closed before the final Close record is written.
             TaskHelper.CloseTaskOne("FormTFTask", 10);
-            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.Close, RecordOperationDurationHelper.ModuleName.TF);
+            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime, RecordOperationDurationHelper.ModuleName.TF);
         }
 
         void AddToHistoryClickChannel(string channelName)

@@ -421,7 +421,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 FrequencyArray = new float[ComputeInfo.TFArray.Length];
                 TFProcess.Instance.PhaseSmoothProcess(ComputeInfo.TFArray, ComputeInfo.PhaseArray, out float[] Phase, 3);
                 float[] Amplitude = null;
-                TFProcess.Instance.SmoothProcess(ComputeInfo.TFArray, ComputeInfo.FrequencyArray, ref Amplitude, 3);
+                TFProcess.Instance.SmoothProcess(ComputeInfo.TFArray, ComputeInfo.FrequencyArray, out Amplitude, 3);
                 int j = 0;
                 foreach (TFPointsInfo TFPoint in TFPoints)
                 {
@@ -456,7 +456,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 }
                 TFProcess.Instance.PhaseSmoothProcess(ComputeInfo.Fre, ComputeInfo.Phase, out float[] Phase, 3);
                 float[] Amplitude = null;
-                TFProcess.Instance.SmoothProcess(ComputeInfo.Fre, ComputeInfo.Frequency, ref Amplitude, 3);
+                TFProcess.Instance.SmoothProcess(ComputeInfo.Fre, ComputeInfo.Frequency, out Amplitude, 3);
                 foreach (TFPointsInfo TFPoint in TFPoints)
                 {
                     Frequency_Array.Add(new PointF(TFPoint.Frequency, Amplitude[TFPoint.Index]));
@@ -964,11 +964,11 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
             ThreadMousePointPaint.Start();
 
             //记录模块打开与关闭时间
-            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.Start,
+            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordStartTime,
                 RecordOperationDurationHelper.ModuleName.MicrophoneMeasurement);
             TaskHelper.CreateTaskOne("FormMicTask", () =>
             {
-                RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.End,
+                RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime,
                     RecordOperationDurationHelper.ModuleName.MicrophoneMeasurement);
             }, TaskCreationOptions.None, 1000 * 10);
         }
@@ -1108,7 +1108,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
 
             TaskHelper.CloseTaskOne("FormMicTask", 10);
             //记录模块打开与关闭时间 action为1代表关闭
-            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.End,
+            RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime,
                 RecordOperationDurationHelper.ModuleName.MicrophoneMeasurement);
         }
 

@@ -653,7 +653,7 @@ namespace Elite.galnoFen.App.UCControl
                 if (frequencyOctave != 0)
                 {
                     float[] array = new float[0];
-                    var result = TFProcess.SmoothProcess(computeInfo.TFArray, computeInfo.FrequencyArray,ref array, frequencyOctave);
+                    var result = TFProcess.SmoothProcess(computeInfo.TFArray, computeInfo.FrequencyArray, out array, frequencyOctave);
                     if (result == 0)
                     {
                         newComputeInfo.FrequencyArray = array;

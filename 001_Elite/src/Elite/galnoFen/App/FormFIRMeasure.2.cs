@@ -324,28 +324,11 @@ namespace Elite.galnoFen.App
         {
             try
             {
-                TFProcessedComputeInfo info = null;
-                // The cast requires LastSelectedCtrl to be a UCTFChannelNew or null. Anything else
-                // throws and is logged below.
-                UCTFChannelNew CurrentChannel = (UCTFChannelNew)LastSelectedCtrl;
-                if (CurrentChannel != null)
-                {
-                    info = CurrentChannel.GetsResultOfProcessed();
-                }
+                // Runs on a timer thread: TimerCompute_Tick reads the current channel's result
+                // and queues the drawing on the UI thread.
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new Action(DoWork));
-                    void DoWork()
-                    {
-                        try
-                        {
-                        }
-                        catch (Exception x)
-                        {
-
-                        }
-                    }
-
+                    TimerCompute_Tick(this, EventArgs.Empty);
                 }
             }
             catch (Exception e)

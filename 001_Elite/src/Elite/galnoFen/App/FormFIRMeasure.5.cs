@@ -510,7 +510,7 @@ namespace Elite.galnoFen.App
                 IsMouseDown = true;
                 ChartMagnitude.ChartAreas[0].CursorX.Interval = 0.001; //20200116 间距值可调
                 System.Drawing.Rectangle ChartRect = ChartMagnitude.RectangleToScreen(ChartMagnitude.ClientRectangle);
-                Cursor.Clip = ChartRect;
+                System.Windows.Forms.Cursor.Clip = ChartRect;
             }
         }
 
@@ -565,7 +565,7 @@ namespace Elite.galnoFen.App
             }
             IsMouseDown = false;
             ChartMagnitude.ChartAreas[0].CursorX.SetSelectionPosition(0, 0);
-            Cursor.Clip = Rectangle.Empty;
+            System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
         }
         #endregion
         #region 导出FIR滤波器

@@ -168,7 +168,7 @@ namespace Elite.galnoFen.App
         #region 窗口项目操作
         private void FormFIRMeasure_Load(object sender, EventArgs e)
         {
-
+            Init();
         }
 
         private void FormFIRMeasure_FormClosed(object sender, FormClosedEventArgs e)

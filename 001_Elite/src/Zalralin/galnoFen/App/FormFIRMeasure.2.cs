@@ -14,42 +14,19 @@ namespace Elite.galnoFen.App
 {
     public partial class FormFIRMeasure : Form
     {
-        #region 系统音频
         /// <summary>
-        /// 选中的音频输出设备
+        /// 当前选中的实时通道，选中的是历史曲线时为null
         /// </summary>
-        SoundDeviceInfo SelSoundPlayDeviceInfo
-        {
-            get
-            {
-                // Only the first visible device list decides the output device; when no list is
-                // visible the property returns null.
-                var listController = UCDeviceListTrans.FindAll((a1) => a1.IsVisible == true);
-                if (listController.Count > 0)
-                {
-                    return listController[0].SelSoundDeviceInfo;
-                }
-                else
-                {
-                    return null;
-                }
-            }
-
-        }
-        #endregion
+        private UCTFChannelNew CurrentChannel { get { return LastSelectedCtrl as UCTFChannelNew; } }
 
         #region 测量
         #region 计算
-        /// <summary>
-        /// 计算定时器
-        /// </summary>
-        System.Windows.Forms.Timer TimerCompute;
         /// <summary>
         /// 没有反馈多少秒，则报错
         /// </summary>
         int ErrorComputeResultSecond = 5;
         /// <summary>
-        /// 定时去反馈测量算法执行结果，以更新界面
+        /// 定时去反馈测量算法执行结果，以更新界面（由timerRender的TimerCallBack调用）
         /// </summary>
         private void TimerCompute_Tick(object sender, EventArgs e)
         {

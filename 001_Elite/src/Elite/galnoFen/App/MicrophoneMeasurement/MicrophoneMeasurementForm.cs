@@ -965,16 +965,18 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
 
             //记录模块打开与关闭时间
             RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordStartTime,
-                RecordOperationDurationHelper.ModuleName.MicrophoneMeasurement);
+                RecordOperationDurationHelper.ModuleName.Mic);
             TaskHelper.CreateTaskOne("FormMicTask", () =>
             {
                 RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime,
-                    RecordOperationDurationHelper.ModuleName.MicrophoneMeasurement);
+                    RecordOperationDurationHelper.ModuleName.Mic);
             }, TaskCreationOptions.None, 1000 * 10);
         }
 
         private void Init()
         {
+            RefFileInit();
+            MeasureFileInit();
         }
 
         private void MeasureFileInit()
@@ -1109,7 +1111,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
             TaskHelper.CloseTaskOne("FormMicTask", 10);
             //记录模块打开与关闭时间 action为1代表关闭
             RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime,
-                RecordOperationDurationHelper.ModuleName.MicrophoneMeasurement);
+                RecordOperationDurationHelper.ModuleName.Mic);
         }
 
         private void cbRefCurve_SelectedIndexChanged(object sender, EventArgs e)

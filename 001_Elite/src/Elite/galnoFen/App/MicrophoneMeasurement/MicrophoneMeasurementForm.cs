@@ -1116,10 +1116,12 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
 
         private void cbRefCurve_SelectedIndexChanged(object sender, EventArgs e)
         {
+            ShowLoadCurve();
         }
 
         private void cbMeasureCurve_SelectedIndexChanged(object sender, EventArgs e)
         {
+            ShowLoadCurve();
         }
 
         public void ShowInfoTip(string text, int delay = 2000, bool floating = true)

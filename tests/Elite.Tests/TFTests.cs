@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Windows.Forms;
 using Elite.galnoFen.App;
@@ -109,6 +111,18 @@ namespace Elite.Tests
                     form.Dispose();
                 }
             }
+        }
+
+        [Fact]
+        public void ReadBinderAcceptsTheLineColourOfACapture()
+        {
+            // The binder FormTF reads .etf files with (delay calculation, FIR export).
+            var binder = (SerializationBinder)Activator.CreateInstance(typeof(FormTF).GetNestedType("TFSaveFileBinder", BindingFlags.NonPublic), true);
+            var stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, new TFSaveFileInfo { LineColor = System.Drawing.Color.FromArgb(6, 191, 141), Fre = new float[4], CreateTime = DateTime.Now });
+            stream.Position = 0;
+            var back = (TFSaveFileInfo)new BinaryFormatter { Binder = binder }.Deserialize(stream);
+            Assert.Equal(System.Drawing.Color.FromArgb(6, 191, 141), back.LineColor);
         }
     }
 }

@@ -91,7 +91,7 @@ namespace Elite.galnoFen.App.Login
                 {
                     ApiResult<GetQRCodeUrlVo> result = JsonConvert.DeserializeObject<ApiResult<GetQRCodeUrlVo>>(response.Content);
 
-                    if (result.Code == Code.OK)
+                    if (result.Code == Code.C200)
                     {
                         // The browser is never added to Controls; it only loads the login page so
                         // its markup can be read in DocumentCompleted.
@@ -217,7 +217,7 @@ namespace Elite.galnoFen.App.Login
                     ApiResult<GetWeChatLoginResultVo> result
                         = JsonConvert.DeserializeObject<ApiResult<GetWeChatLoginResultVo>>(response.Content);
 
-                    if (result.Code == Code.LogInSuccess)
+                    if (result.Code == Code.C201)
                     {
                         // Stops the background loop at its next round, so no further polls follow
                         // a successful scan.
@@ -226,11 +226,11 @@ namespace Elite.galnoFen.App.Login
                         var OpenId = result.Data.UserInfo.OpenId;
                         BindWeChatAndPhone(OpenId);
                     }
-                    else if (result.Code == Code.NotOpen)
+                    else if (result.Code == Code.C117)
                     {
 
                     }
-                    else if (result.Code == Code.QRCodeIsExpired)
+                    else if (result.Code == Code.C115)
                     {
                         // Setting Counter to 0 ends the poll loop, whose task then greys out the
                         // code and shows the refresh button.
@@ -375,7 +375,7 @@ namespace Elite.galnoFen.App.Login
                 {
                     ApiResult<BindWeChatAndPhoneVo> result = JsonConvert.DeserializeObject<ApiResult<BindWeChatAndPhoneVo>>(response.Content);
 
-                    if (result.Code == Code.OK)
+                    if (result.Code == Code.C200)
                     {
                         ErrorMessage.Text = "绑定微信成功!";
                         ErrorMessage.Visible = true;
@@ -385,7 +385,7 @@ namespace Elite.galnoFen.App.Login
                         GlobalData.CurrentUser = result.Data.UserInfo;
                         this.IsAccessible = true;
                     }
-                    else if (result.Code == Code.PhoneNumberHasBeenBind)
+                    else if (result.Code == Code.C116)
                     {
                         ErrorMessage.Text = "此手机号已经绑定微信，请核对!";
                         ErrorMessage.Visible = true;

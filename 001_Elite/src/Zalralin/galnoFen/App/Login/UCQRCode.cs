@@ -98,7 +98,7 @@ namespace Elite.galnoFen.App.Login
                 else if (r.StatusCode == System.Net.HttpStatusCode.OK)
                 {
                     var ret = JsonConvert.DeserializeObject<ApiResult<GetQRCodeUrlVo>>(r.Content);
-                    if (ret.Code == Code.Ok)
+                    if (ret.Code == Code.C200)
                     {
                         ErrCounter = 0;
                         // The browser is never added to Controls. It only loads the page so its QR
@@ -299,7 +299,7 @@ namespace Elite.galnoFen.App.Login
                 else if (r.StatusCode == System.Net.HttpStatusCode.OK)
                 {
                     var ret = JsonConvert.DeserializeObject<ApiResult<GetWeChatLoginResultVo>>(r.Content);
-                    if (ret.Code == Code.Ok)
+                    if (ret.Code == Code.C200)
                     {
                         if(ret != null)
                         {
@@ -336,11 +336,11 @@ namespace Elite.galnoFen.App.Login
                     {
                         // Any other code than these leaves Counter running, so the next tick polls
                         // again.
-                        if (ret.Code == Code.NoExecute)
+                        if (ret.Code == Code.C117)
                         {
                             //Ignore response
                         }
-                        else if (ret.Code == Code.WeChatLogin)
+                        else if (ret.Code == Code.C120)
                         {
                             // -1 ends the loop without the loop's own expiry handling.
                             // ShowInvalidQRCode is called below once the bind dialog returns.
@@ -364,7 +364,7 @@ namespace Elite.galnoFen.App.Login
 
                             ShowInvalidQRCode(); //invalidate QRcode
                         }
-                        else if (ret.Code == Code.YuChao)
+                        else if (ret.Code == Code.UserActive)
                         {
                             // Set before the modal prompt so the loop stops polling while the user
                             // answers.
@@ -388,7 +388,7 @@ namespace Elite.galnoFen.App.Login
                                 dlg.ShowDialog();
                             }
                         }
-                        else if (ret.Code == Code.LiuDuan_Next)
+                        else if (ret.Code == Code.HardwareIDError)
                         {
                             Counter = 0;
                             string urlContact = "";
@@ -399,7 +399,7 @@ namespace Elite.galnoFen.App.Login
 
                              DialogResult result = FormTips.Show("您当前使用设备与账号绑定的设备不一致，" + Environment.NewLine + "请使用原设备登录或联系管理员解绑!", urlContact);
                         }
-                        else if (ret.Code == Code.QRCodeLost)
+                        else if (ret.Code == Code.C115)
                         {
                             Counter = 0;
 

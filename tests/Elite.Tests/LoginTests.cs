@@ -1,0 +1,180 @@
+using Elite.galnoFen.App.Forms.Login;
+using Elite.galnoFen.App.Utility;
+using Elite.galnoFen.Business;
+using Elite.galnoFen.Business.Dto;
+using Elite.galnoFen.Business.WebApi;
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Elite.Tests
+{
+    /// <summary>
+    /// The stand-in server, named as ServerApi in the running program's .config (the runner's, in
+    /// the test output), so the screens reach it the way the program does.
+    /// </summary>
+    public class ProgramServerFixture : StubServerFixture
+    {
+        public ProgramServerFixture()
+        {
+            MyConfigHelper.UpdateAppConfig("ServerApi", ServerApi);
+        }
+    }
+
+    public class LoginTests : IClassFixture<ProgramServerFixture>
+    {
+        const string Phone = "13800000000";
+        readonly ProgramServerFixture server;
+
+        public LoginTests(ProgramServerFixture server)
+        {
+            this.server = server;
+        }
+
+        static T Find<T>(Control root, string name) where T : Control
+        {
+            return Tools.GetAllControls(root).OfType<T>().First(c => c.Name == name);
+        }
+
+        static void Click(Control root, string name)
+        {
+            Find<Button>(root, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Pumps messages until the condition holds or the time is up.</summary>
+        static bool WaitFor(Func<bool> condition, int ms = 10000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < ms)
+                Application.DoEvents();
+            return condition();
+        }
+
+        /// <summary>Types phone and password into a shown FormLogin and presses 登录.</summary>
+        static FormLogin SignIn(string phone, string password)
+        {
+            var form = new FormLogin();
+            form.Show();
+            Application.DoEvents();
+            Find<TextBox>(form, "tbPhone").Text = phone;
+            Find<TextBox>(form, "tbPassword").Text = password;
+            Click(form, "btnLogin");
+            return form;
+        }
+
+        [Fact]
+        public void RightPasswordSignsInWithNoLicensedModule()
+        {
+            GlobalData.CurrentUser = null;
+            using (var form = SignIn(Phone, "123456"))
+            {
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(Phone, GlobalData.CurrentUser.Phone);
+                Assert.False(string.IsNullOrEmpty(GlobalData.CurrentUserToken));
+                Assert.Empty(UCLogin.Instance.clientModuleList);
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordShowsTheMessageAndStaysOnTheForm()
+        {
+            using (var form = SignIn(Phone, "654321"))
+            {
+                var message = Find<Label>(form, "ErrorMessage");
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.True(form.Visible && message.Visible);
+                Assert.Equal("密码错误！", message.Text);
+            }
+        }
+
+        [Fact]
+        public void LogOutAndBackInWithANewLoginForm()
+        {
+            SignIn(Phone, "123456").Dispose();
+            // What the main window's log out does before showing the sign-in again.
+            GlobalData.CurrentUser = null;
+            GlobalData.CurrentUserToken = null;
+            using (var again = SignIn(Phone, "123456"))
+            {
+                Assert.Equal(DialogResult.OK, again.DialogResult);
+                Assert.Same(again, FormLogin.Instance);
+                Assert.Same(Find<UCLogin>(again, "ucLogin"), UCLogin.Instance);
+                Assert.Equal(Phone, GlobalData.CurrentUser.Phone);
+            }
+        }
+
+        [Fact]
+        public void UserInfoIsReadAndChanged()
+        {
+            SignIn(Phone, "123456").Dispose();
+            using (var form = new FormUserInfo())
+            {
+                Assert.True(form.GetUserInfo());
+                form.Show();
+                Assert.Equal("Test", Find<TextBox>(form, "tbName").Text);
+                Assert.Equal("Test Lab", Find<TextBox>(form, "tbCompany").Text);
+                Assert.True(Find<RadioButton>(form, "rbPhoto0").Checked);
+
+                Find<TextBox>(form, "tbName").Text = "王工";
+                Find<TextBox>(form, "tbCompany").Text = "声学实验室";
+                Find<RadioButton>(form, "rbPhoto3").Checked = true;
+                Click(form, "btnCommit");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(3, GlobalData.CurrentUser.PhotoColor);
+            }
+            using (var reread = new FormUserInfo())
+            {
+                Assert.True(reread.GetUserInfo());
+                Assert.Equal("王工", Find<TextBox>(reread, "tbName").Text);
+                Assert.Equal("声学实验室", Find<TextBox>(reread, "tbCompany").Text);
+                Assert.True(Find<RadioButton>(reread, "rbPhoto3").Checked);
+                Assert.Equal("未绑定", Find<Label>(reread, "lbWeChat").Text);
+            }
+        }
+
+        [Fact]
+        public void PasswordChangedThenUsed()
+        {
+            const string phone = "13800000009";
+            new UserService(server.ServerApi).Register(new RegisterDto { Phone = phone, Password = "111111" });
+            SignIn(phone, "111111").Dispose();
+            using (var form = new FormChangePassword())
+            {
+                form.Show();
+                Find<TextBox>(form, "tbPassword").Text = "222222";
+                Find<TextBox>(form, "tbConfirm").Text = "222223";
+                Click(form, "btnCommit");
+                Assert.Equal("两次输入的密码不一致!", Find<Label>(form, "ErrorMessage").Text);
+
+                Find<TextBox>(form, "tbConfirm").Text = "222222";
+                Click(form, "btnCommit");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            using (var old = SignIn(phone, "111111"))
+                Assert.Equal(DialogResult.None, old.DialogResult);
+            using (var changed = SignIn(phone, "222222"))
+                Assert.Equal(DialogResult.OK, changed.DialogResult);
+        }
+
+        [Fact]
+        public void UpgradeOrderStaysUnpaid()
+        {
+            SignIn(Phone, "123456").Dispose();
+            int changed = 0;
+            using (var form = new FormUserUpgrade_Elite())
+            {
+                form.ChangeText += () => changed++;
+                form.Show();
+                var status = Find<Label>(form, "lbStatus");
+                Assert.True(WaitFor(() => status.Text.Contains("未支付")), status.Text);
+                Assert.NotNull(Find<PictureBox>(form, "pbPayQRCode").Image);
+                Assert.Contains("999.00", Find<Label>(form, "lbAmount").Text);
+            }
+            Assert.Equal(0, changed);
+            Assert.Equal((int)EnumUserType.Trial, GlobalData.CurrentUser.Type);
+        }
+    }
+}

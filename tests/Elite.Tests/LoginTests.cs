@@ -3,8 +3,11 @@ using Elite.galnoFen.App.Utility;
 using Elite.galnoFen.Business;
 using Elite.galnoFen.Business.Dto;
 using Elite.galnoFen.Business.WebApi;
+using Elite.galnoFen.App.Forms;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -51,6 +54,29 @@ namespace Elite.Tests
             while (!condition() && watch.ElapsedMilliseconds < ms)
                 Application.DoEvents();
             return condition();
+        }
+
+        /// <summary>A new account, with one field of its server record set.</summary>
+        void NewAccount(string phone, string field, string value)
+        {
+            new UserService(server.ServerApi).Register(new RegisterDto { Phone = phone, Password = "123456" });
+            string file = Path.Combine(server.DataDir, "accounts.json");
+            var accounts = JArray.Parse(File.ReadAllText(file));
+            accounts.Single(a => (string)a["phone"] == phone)[field] = value;
+            File.WriteAllText(file, accounts.ToString());
+        }
+
+        /// <summary>Acts on the modal windows the sign-in opens, as the user would.</summary>
+        static Timer Answer(Func<Form, bool> act)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (act(f)) timer.Stop();
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>Types phone and password into a shown FormLogin and presses 登录.</summary>
@@ -175,6 +201,49 @@ namespace Elite.Tests
             }
             Assert.Equal(0, changed);
             Assert.Equal((int)EnumUserType.Trial, GlobalData.CurrentUser.Type);
+        }
+
+        [Fact]
+        public void AccountBoundToAnotherDeviceIsRefusedWithTheContactTips()
+        {
+            NewAccount("13800000008", "hardware", "ANOTHER-DEVICE");
+            string tips = null;
+            using (Answer(f => f is FormTips && (tips = Find<Label>(f, "lbMessage").Text) != null && Close(f, "btnOk")))
+            using (var form = SignIn("13800000008", "123456"))
+            {
+                Assert.Contains("设备不一致", tips);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void TrialOverIsRefusedAndOffersTheUpgrade()
+        {
+            NewAccount("13800000007", "validUntil", "2000-01-01");
+            string status = null;
+            using (Answer(f =>
+            {
+                if (f is FormMessage) Tools.GetAllControls(f).OfType<Button>().First(b => b.Text == "升级").PerformClick();
+                if (f is FormUserUpgrade_Elite && Find<Label>(f, "lbStatus").Text.Contains("扫码支付"))
+                {
+                    status = Find<Label>(f, "lbStatus").Text;
+                    f.Close();
+                    return true;
+                }
+                return false;
+            }))
+            using (var form = SignIn("13800000007", "123456"))
+            {
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.Equal("您不在有效期内，请激活使用！", Find<Label>(form, "ErrorMessage").Text);
+                Assert.NotNull(status);
+            }
+        }
+
+        static bool Close(Form f, string button)
+        {
+            Find<Button>(f, button).PerformClick();
+            return true;
         }
     }
 }

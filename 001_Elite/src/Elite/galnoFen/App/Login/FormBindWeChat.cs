@@ -97,6 +97,8 @@ namespace Elite.galnoFen.App.Login
                         // its markup can be read in DocumentCompleted.
                         webBrowser = new WebBrowser();
                         webBrowser.DocumentCompleted += webBrowser1_DocumentCompleted;
+                        // Under Mono the WebBrowser has no engine: the page never completes, so no code is drawn
+                        // and the poll runs on until the service reports the code expired.
                         webBrowser.Navigate(result.Data.Url);
 
                         // Polling starts as soon as navigation begins, before the page has loaded

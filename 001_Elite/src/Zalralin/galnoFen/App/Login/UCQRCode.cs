@@ -109,6 +109,8 @@ namespace Elite.galnoFen.App.Login
                         webBrowser.IsWebBrowserContextMenuEnabled = false;
                         webBrowser.NewWindow += webBrowser1_NewWindow;
                         webBrowser.DocumentCompleted += webBrowser1_DocumentCompleted;
+                        // Under Mono the WebBrowser has no engine: the page never completes, so no code is drawn
+                        // and the poll runs on until the service reports the code expired.
                         webBrowser.Navigate(ret.Data.Url);
                         // The state returned with the URL identifies this QR code; every poll
                         // sends it back so the server can report this code's scan result.

@@ -15,14 +15,13 @@ using Xunit;
 namespace Elite.Tests
 {
     /// <summary>
-    /// The stand-in server, named as ServerApi in the running program's .config (the runner's, in
-    /// the test output), so the screens reach it the way the program does.
+    /// The stand-in server on the port of ServerApi in the running program's .config (the
+    /// runner's, in the test output), so the screens reach it the way the program does.
     /// </summary>
     public class ProgramServerFixture : StubServerFixture
     {
-        public ProgramServerFixture()
+        public ProgramServerFixture() : base(new Uri(MyConfigHelper.GetAppConfig("ServerApi")).Port)
         {
-            MyConfigHelper.UpdateAppConfig("ServerApi", ServerApi);
         }
     }
 

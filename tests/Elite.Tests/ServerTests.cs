@@ -27,7 +27,12 @@ namespace Elite.Tests
         public readonly string DataDir;
         readonly Process process;
 
-        public StubServerFixture()
+        public StubServerFixture() : this(0)
+        {
+        }
+
+        /// <summary>On the given port; 0 takes a free one.</summary>
+        protected StubServerFixture(int port)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             DataDir = Path.Combine(Path.GetTempPath(), "stub" + Guid.NewGuid().ToString("N"));
@@ -37,10 +42,13 @@ namespace Elite.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(to));
                 File.Copy(f, to);
             }
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            if (port == 0)
+            {
+                var free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                port = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+            }
             process = Process.Start(new ProcessStartInfo("mono", $"Elite.StubServer.exe --port {port} --data \"{DataDir}\"")
             {
                 WorkingDirectory = dir,

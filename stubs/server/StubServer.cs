@@ -549,7 +549,8 @@ namespace Elite.StubServer
             {
                 ["version"] = entry["version"], ["force"] = (int?)entry["force"] ?? 0,
                 ["downAddress"] = $"{c.BaseUrl}/files/{entry["file"]}",
-                ["fileSize"] = File.Exists(file) ? (int)Math.Ceiling(new FileInfo(file).Length / 1048576.0) : 0, // MB ["checkSumOfFile"] = (string)entry["checkSumOfFile"] ?? Md5(file),
+                ["fileSize"] = File.Exists(file) ? (int)Math.Ceiling(new FileInfo(file).Length / 1048576.0) : 0, // MB
+                ["checkSumOfFile"] = (string)entry["checkSumOfFile"] ?? Md5(file),
                 ["remark"] = remark.ToString(Formatting.None),
                 ["logo"] = entry["logo"] ?? "", ["type"] = (int?)entry["type"] ?? 0
             });

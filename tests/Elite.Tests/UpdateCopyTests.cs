@@ -42,7 +42,7 @@ namespace Elite.Tests
                 WorkingDirectory = Path.Combine(root, "Import"),
                 UseShellExecute = false
             };
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            psi.EnvironmentVariables["MONO_IOMAP"] = "drive";
             using (var p = Process.Start(psi))
                 Assert.True(p.WaitForExit(30000));
             for (int i = 0; i < 50 && !File.Exists(Path.Combine(root, "started.txt")); i++)

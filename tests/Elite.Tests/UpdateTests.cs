@@ -17,14 +17,6 @@ using Xunit;
 
 namespace Elite.Tests
 {
-    /// <summary>The stand-in server on the port the program's settings name in the tests.</summary>
-    public class ProgramServerFixture : StubServerFixture
-    {
-        public ProgramServerFixture() : base(5099)
-        {
-        }
-    }
-
     public class UpdateTests : IClassFixture<ProgramServerFixture>
     {
         readonly ProgramServerFixture server;
@@ -96,6 +88,10 @@ namespace Elite.Tests
                 for (int i = 0; i < 100 && !File.Exists(marker); i++)
                     Thread.Sleep(100);
                 Assert.Equal("new 9.9.9.2", File.ReadAllText(marker));
+                // UpdateCopy's last step logs which program it would start.
+                string log = Path.Combine(import, "日志.log");
+                for (int i = 0; i < 100 && !(File.Exists(log) && File.ReadAllText(log).Contains("不存在")); i++)
+                    Thread.Sleep(100);
                 Assert.False(Directory.Exists(Path.Combine(Root, "update")));
             }
             finally

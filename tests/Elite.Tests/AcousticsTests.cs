@@ -12,7 +12,7 @@ namespace Elite.Tests
 {
     /// <summary>
     /// Measurements through the Business callers of the acoustics library, on signals made here.
-    /// Where no caller exists yet (transfer function, THD) the internal AudioCompute is called.
+    /// Where no caller exists yet (transfer function) the internal AudioCompute is called.
     /// </summary>
     public class AcousticsTests
     {
@@ -151,11 +151,11 @@ namespace Elite.Tests
         {
             float[] x = Sine(1000, 0.5, Fs), h = Sine(3000, 0.005, Fs);
             for (int i = 0; i < x.Length; i++) x[i] += h[i];
-            float[] thd = new float[2];
-            Call("init_Distorition", 8192, Fs, 0);
-            Assert.Equal(0, Call("acoustics_Distorition", x, x.Length, new float[] { 1000, 250 }, 2, 3, thd));
-            Assert.InRange(thd[0], 0.0095, 0.0105);
-            Assert.Equal(0f, thd[1]);   // no tone there: no reading
+            var process = new THDProcess();
+            process.MeasureAudio.AddRange(x);
+            Assert.Equal(0, process.GetTHD());
+            Assert.InRange(process.THD.Single(p => p.X == 1000).Y, 0.0095, 0.0105);
+            Assert.Equal(0f, process.THD.Single(p => p.X == 250).Y);   // no tone there: no reading
         }
 
         [Fact]

@@ -10,7 +10,7 @@ namespace Elite.galnoFen.App
         /// <summary>
         /// The name without its folder and extension.
         /// </summary>
-        public static string GetFileNameNoExt(string fileName)
+        public static string GetFileNameNoExt(this string fileName)
         {
             return Path.GetFileNameWithoutExtension(fileName);
         }

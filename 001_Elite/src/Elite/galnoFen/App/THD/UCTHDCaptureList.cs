@@ -129,9 +129,9 @@ namespace Elite.galnoFen.App.THD {
         }
 
         public void Recover(bool flag = true) {
-            // This clears the shared rename flag only when a FormTF instance exists.
-            if (FormTF.Instance is not null) {
-                FormTF.Instance.m_isStartRename = false;
+            // This clears the shared rename flag only when a FormTHD instance exists.
+            if (FormTHD.Instance is not null) {
+                FormTHD.Instance.m_isStartRename = false;
             }
         }
 

@@ -696,9 +696,8 @@ namespace Elite.galnoFen.Business
                 return -999;
             AudioDataBuffer Out = DataBuffers[DeviceChannelNo].ToType<AudioDataBuffer>();
             // Peak in dBFS against 16-bit full scale, for example a peak of 3277 gives about -20;
-            // a zero peak gives negative infinity, which the int cast below does not handle
-            // reliably.
-            double vol = 20 * Math.Log10((Out.PeakValue / 32767));
+            // a silent channel (peak below 1) reads -90.
+            double vol = 20 * Math.Log10((Math.Max(Out.PeakValue, 1) / 32767));
             int nVol = (int)vol;
             return nVol;
         }

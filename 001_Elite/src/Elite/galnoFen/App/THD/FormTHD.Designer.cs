@@ -307,9 +307,9 @@ namespace Elite.galnoFen.App.THD
             // ucTHDChannel1
             // 
             this.ucTHDChannel1.BackColor = System.Drawing.Color.Transparent;
-            this.ucTHDChannel1.Location = new System.Drawing.Point(-6, 40);
+            this.ucTHDChannel1.Location = new System.Drawing.Point(1, 40);
             this.ucTHDChannel1.Name = "ucTHDChannel1";
-            this.ucTHDChannel1.Size = new System.Drawing.Size(200, 78);
+            this.ucTHDChannel1.Size = new System.Drawing.Size(185, 78);
             this.ucTHDChannel1.TabIndex = 20;
             // 
             // label4

@@ -42,13 +42,15 @@ namespace Elite.galnoFen.App.THD
             m_isSoundEvaluation = isSSQE;
             InitChartTHD();
 
+            // 绑定数据源会选中第一项，先记下当前频程
+            string band = THDProcess.Instance.CurrentOctaveBand.BandWidth.ToString();
             List<KeyValuePair<string, string>> init = new List<KeyValuePair<string, string>>();
             init.Add(new KeyValuePair<string, string>("1", "1/1 倍频程"));
             init.Add(new KeyValuePair<string, string>("3", "1/3 倍频程"));
             cbBanding.DisplayMember = "Value";
             cbBanding.ValueMember = "Key";
             cbBanding.DataSource = init;
-            cbBanding.SelectedValue = THDProcess.Instance.CurrentOctaveBand.BandWidth.ToString();
+            cbBanding.SelectedValue = band;
         }
 
         private void InitChartTHD()
@@ -74,7 +76,7 @@ namespace Elite.galnoFen.App.THD
             axisY.Maximum = 100;
             axisY.MajorGrid.LineColor = Color.FromArgb(60, 60, 70);
             axisY.MajorTickMark.Enabled = false;
-            axisY.LabelStyle.Format = "{0}%";
+            axisY.LabelStyle.Format = "{0.##}%";
         }
 
         private void FormTHD_Load(object sender, EventArgs e)
@@ -157,7 +159,7 @@ namespace Elite.galnoFen.App.THD
         }
 
         /// <summary>
-        /// 画一条 THD 曲线（Y 为比值，按百分比显示；0 留空）
+        /// 画一条 THD 曲线（Y 为比值，按百分比显示）
         /// </summary>
         private void ShowTHDCurve(string name, List<PointF> thd, Color color)
         {
@@ -173,7 +175,11 @@ namespace Elite.galnoFen.App.THD
             {
                 float x = THDProcess.Instance.CurrentOctaveBand.GetDecimalX(p.X);
                 float y = p.Y * 100f;
-                series.Points.Add(new DataPoint(x, y) { IsEmpty = y <= 0 });
+                // 对数坐标放不下 0：不画这一点
+                if (y > 0)
+                {
+                    series.Points.Add(new DataPoint(x, y));
+                }
             }
         }
 

@@ -1,7 +1,6 @@
 using Elite.galnoFen.App.Forms;
 using Elite.galnoFen.App.TF;
 using Elite.galnoFen.Business;
-using Elite.galnoFen.Common;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;

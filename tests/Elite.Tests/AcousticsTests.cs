@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Elite.galnoFen.Business;
@@ -12,17 +11,10 @@ namespace Elite.Tests
 {
     /// <summary>
     /// Measurements through the Business callers of the acoustics library, on signals made here.
-    /// Where no caller exists yet (THD) the internal AudioCompute is called.
     /// </summary>
     public class AcousticsTests
     {
         const int Fs = 48000;
-        static readonly Type AC = typeof(RTAProcess).Assembly.GetType("Elite.galnoFen.Business.AudioCompute");
-
-        static object Call(string name, params object[] args)
-        {
-            return AC.GetMethod(name, BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
-        }
 
         static float[] Sine(double f, double amplitude, int n)
         {
@@ -141,11 +133,11 @@ namespace Elite.Tests
         {
             float[] x = Sine(1000, 0.5, Fs), h = Sine(3000, 0.005, Fs);
             for (int i = 0; i < x.Length; i++) x[i] += h[i];
-            float[] thd = new float[2];
-            Call("init_Distorition", 8192, Fs, 0);
-            Assert.Equal(0, Call("acoustics_Distorition", x, x.Length, new float[] { 1000, 250 }, 2, 3, thd));
-            Assert.InRange(thd[0], 0.0095, 0.0105);
-            Assert.Equal(0f, thd[1]);   // no tone there: no reading
+            var process = new THDProcess();
+            process.MeasureAudio.AddRange(x);
+            Assert.Equal(0, process.GetTHD());
+            Assert.InRange(process.THD.Single(p => p.X == 1000).Y, 0.0095, 0.0105);
+            Assert.Equal(0f, process.THD.Single(p => p.X == 250).Y);   // no tone there: no reading
         }
 
         [Fact]

@@ -403,7 +403,7 @@ namespace Elite.galnoFen.App.SSQE
                 // place or reverb change is pushed immediately through UpdateAreaInfo.
                 IsConfigureSuccess = true;
                 FormSSQE.Instance.UpdateSSQEInfo(SSQEAreaInfo);
-                FormSSQE.Instance.NextStep(SSQEStep.SSQEEquipmentConnection);
+                FormSSQE.Instance.NextStep(SSQEStep.Step_SP);
             }
         }
 

@@ -114,7 +114,7 @@ namespace Elite.galnoFen.App.SSQE
                     FormSSQE.Instance.SSQEInfo = JsonConvert.DeserializeObject<SSQEInfo>(jsonString);
                     // Objective data carried in a template is dropped; only the configuration is
                     // reused.
-                    FormSSQE.Instance.SSQEInfo?.objectiveInfo.Clear();
+                    FormSSQE.Instance.SSQEInfo?.objectiveInfo?.Clear();
                     ucssqeNewItem1.SSQEName = FormSSQE.Instance.SSQEInfo?.projectInfo?.Name;
                     ucssqeNewItem1.SSQEDate = FormSSQE.Instance.SSQEInfo?.projectInfo?.Date;
                     ucssqeNewItem1.SSQEPlace = FormSSQE.Instance.SSQEInfo?.projectInfo?.Place;
@@ -243,7 +243,7 @@ namespace Elite.galnoFen.App.SSQE
                 {
                     IsConfigureSuccess = true;
                     FormSSQE.Instance.UpdateSSQEInfo(projectInfo);
-                    FormSSQE.Instance.NextStep(SSQEStep.Configure);
+                    FormSSQE.Instance.NextStep(SSQEStep.Step_NP);
                 }
             }
         }
@@ -310,8 +310,8 @@ namespace Elite.galnoFen.App.SSQE
             // Only this exact mode string selects couple comparison; any other value, including
             // null, gives sequence comparison.
             info.evalPrepareInfo.Method = historyInfo.mode == "对偶比较法"
-                ? EvalMethod.couple_comparison
-                : EvalMethod.sequence_comparison;
+                ? EvalMethod.Dual
+                : EvalMethod.SeriesCategory;
             if (historyInfo.sampleDetails != null)
             {
                 var sampleInfo = JsonConvert.DeserializeObject<List<SSQEHistorySampleInfo>>(historyInfo.sampleDetails);
@@ -405,6 +405,7 @@ namespace Elite.galnoFen.App.SSQE
             // throws out of this method and is caught by the cell-click handler.
             string savePath = Path.Combine(GlobalConfig.instance.CapturePath,
                 "SSQE", "Objective", "HistoryObjective.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(savePath));
             // 下载客观数据文件
             using (WebClient client = new WebClient())
             {

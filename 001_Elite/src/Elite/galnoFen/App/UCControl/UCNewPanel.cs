@@ -45,5 +45,6 @@ namespace Elite.galnoFen.App.UCControl
     /// </summary>
     public class UCScrollPanel : UCNewPanel
     {
+        public UICornerRadiusSides RadiusSides { get; set; }
     }
 }

@@ -635,7 +635,7 @@ namespace Elite.galnoFen.App.SSQE
                         if (result.StatusCode == System.Net.HttpStatusCode.OK)
                         {
                             ApiResult<SSQECreateEvalInfoVo> data = JsonConvert.DeserializeObject<ApiResult<SSQECreateEvalInfoVo>>(result.Content);
-                            if (data.Code == System.Net.HttpStatusCode.OK)
+                            if (data.Code == Code.C200)
                             {
                                 // Shared id used by the link, the polls and the progress updates
                                 // until the form closes.
@@ -677,7 +677,7 @@ namespace Elite.galnoFen.App.SSQE
                         if (result.StatusCode == System.Net.HttpStatusCode.OK)
                         {
                             ApiResult<SSQETitleInfoVo> data = JsonConvert.DeserializeObject<ApiResult<SSQETitleInfoVo>>(result.Content);
-                            if (data.Code == System.Net.HttpStatusCode.OK)
+                            if (data.Code == Code.C200)
                             {
                                 // Starts showing how many listeners have joined, then switches the
                                 // button to link-viewing mode so it does not register the
@@ -933,7 +933,7 @@ namespace Elite.galnoFen.App.SSQE
                 if (results.StatusCode == System.Net.HttpStatusCode.OK)
                 {
                     ApiResult<List<GetUserEvalDataVo>> list = JsonConvert.DeserializeObject<ApiResult<List<GetUserEvalDataVo>>>((results).Content);
-                    if (list.Code == System.Net.HttpStatusCode.OK)
+                    if (list.Code == Code.C200)
                     {
                         // Label changes must run on the UI thread.
                         this.Invoke(new Action(() =>
@@ -1054,7 +1054,7 @@ namespace Elite.galnoFen.App.SSQE
                 if (results.StatusCode == System.Net.HttpStatusCode.OK)
                 {
                     ApiResult<List<AnswerStatus>> data = JsonConvert.DeserializeObject<ApiResult<List<AnswerStatus>>>((results).Content);
-                    if (data.Code == System.Net.HttpStatusCode.OK && data.Data.Count > 0)
+                    if (data.Code == Code.C200 && data.Data.Count > 0)
                     {
                         AnswerStatus answerStatus = data.Data.Where(a => a.serialNumber == serialNum).FirstOrDefault();
                         if (answerStatus != null)
@@ -1109,7 +1109,7 @@ namespace Elite.galnoFen.App.SSQE
             if (results.StatusCode == System.Net.HttpStatusCode.OK)
             {
                 ApiResult<SSQEUpdateProgressVo> ssqeUpdateProgressVo = JsonConvert.DeserializeObject<ApiResult<SSQEUpdateProgressVo>>((results).Content);
-                if (ssqeUpdateProgressVo.Code == System.Net.HttpStatusCode.OK)
+                if (ssqeUpdateProgressVo.Code == Code.C200)
                 {
                 }
                 else
@@ -1180,7 +1180,7 @@ namespace Elite.galnoFen.App.SSQE
                 }
                 // Set only after both uploads succeed. IsFinish exposes it to the parent.
                 isFinish = true;
-                FormSSQE.Instance.NextStep(SSQEStep.SSQEFinish);
+                FormSSQE.Instance.NextStep(SSQEStep.Step_EE);
                 SetButtonStatus(true);
                 FormSSQE.Instance.FinishSSQETest();
             }

@@ -702,7 +702,7 @@ namespace Elite.galnoFen.App.SSQE
 
             switch (step)
             {
-                case SSQEStep.newItem:
+                case SSQEStep.Step_NP:
                     button = this.btnCreateItem;
                     if (!status)
                     {
@@ -710,7 +710,7 @@ namespace Elite.galnoFen.App.SSQE
                     }
 
                     break;
-                case SSQEStep.evalPreparation:
+                case SSQEStep.Step_EP:
                     button = btnEvaluationPreparation;
                     if (!status)
                     {
@@ -718,7 +718,7 @@ namespace Elite.galnoFen.App.SSQE
                     }
 
                     break;
-                case SSQEStep.sitePreparation:
+                case SSQEStep.Step_SP:
                     button = btnSitePreparation;
                     if (!status)
                     {
@@ -726,7 +726,7 @@ namespace Elite.galnoFen.App.SSQE
                     }
 
                     break;
-                case SSQEStep.listeningGroup:
+                case SSQEStep.Step_LG:
                     button = btnListeningGroup;
                     if (!status)
                     {
@@ -734,7 +734,7 @@ namespace Elite.galnoFen.App.SSQE
                     }
 
                     break;
-                case SSQEStep.evaluationExecution:
+                case SSQEStep.Step_EE:
                     button = btnEvaluationExecution;
                     if (!status)
                     {
@@ -742,7 +742,7 @@ namespace Elite.galnoFen.App.SSQE
                     }
 
                     break;
-                case SSQEStep.dataSummary:
+                case SSQEStep.Step_DS:
                     button = btnDataSummary;
                     if (!status)
                     {
@@ -837,7 +837,7 @@ namespace Elite.galnoFen.App.SSQE
         /// </summary>
         public void ShowHistoryStep()
         {
-            SSQEStep step = SSQEStep.dataSummary;
+            SSQEStep step = SSQEStep.Step_DS;
             SetTableStatus(step, true);
             // The summary is closed and built again for the history data. A new one is created
             // only if Instance is null after the close.
@@ -871,10 +871,10 @@ namespace Elite.galnoFen.App.SSQE
         public void FinishSSQETest()
         {
             List<SSQEStep> list = new List<SSQEStep>();
-            list.Add(SSQEStep.evalPreparation);
-            list.Add(SSQEStep.sitePreparation);
-            list.Add(SSQEStep.listeningGroup);
-            list.Add(SSQEStep.evaluationExecution);
+            list.Add(SSQEStep.Step_EP);
+            list.Add(SSQEStep.Step_SP);
+            list.Add(SSQEStep.Step_LG);
+            list.Add(SSQEStep.Step_EE);
             // Only the four middle steps are disabled. New Item and Data Summary keep their
             // current state.
             SetButtonEnabled(list, false);
@@ -886,19 +886,19 @@ namespace Elite.galnoFen.App.SSQE
             // own prerequisite checks and may show a message instead.
             SetTableStatus(step, true);
             
-            if (step == SSQEStep.newItem)
+            if (step == SSQEStep.Step_NP)
             {
                 btnEvaluationPreparation_Click(null, null);
-            }else if (step == SSQEStep.evalPreparation)
+            }else if (step == SSQEStep.Step_EP)
             {
                 btnSitePreparation_Click(null, null);
-            }else if(step == SSQEStep.sitePreparation)
+            }else if(step == SSQEStep.Step_SP)
             {
                 btnListeningGroup_Click(null, null);
-            }else if (step == SSQEStep.listeningGroup)
+            }else if (step == SSQEStep.Step_LG)
             {
                 this.btnEvaluationExecution_Click(null, null);
-            }else if (step == SSQEStep.evaluationExecution)
+            }else if (step == SSQEStep.Step_EE)
             {
                 // Data summary has no next step, so nothing follows it.
                 btnDataSummary_Click(null, null);
@@ -1007,7 +1007,7 @@ namespace Elite.galnoFen.App.SSQE
 
                 // HTTP 200 alone is not success. The body's Code must also be 200, otherwise its
                 // Message is shown and false is returned.
-                if (apiResult.Code == 200)
+                if (apiResult.Code == Code.C200)
                 {
                 }
                 else
@@ -1064,7 +1064,7 @@ namespace Elite.galnoFen.App.SSQE
 
                 // The server's Code must be 200 as well as the HTTP status. Any other code shows
                 // the server message and returns false.
-                if (apiResult.Code == 200)
+                if (apiResult.Code == Code.C200)
                 {
                 }
                 else
@@ -1101,27 +1101,27 @@ namespace Elite.galnoFen.App.SSQE
             {
                 switch (item)
                 {
-                    case SSQEStep.newItem:
+                    case SSQEStep.Step_NP:
                         button = btnCreateItem;
                         button.Enabled = flag;
                         break;
-                    case SSQEStep.evalPreparation:
+                    case SSQEStep.Step_EP:
                         button = btnEvaluationPreparation;
                         button.Enabled = flag;
                         break;
-                    case SSQEStep.sitePreparation:
+                    case SSQEStep.Step_SP:
                         button = btnSitePreparation;
                         button.Enabled = flag;
                         break;
-                    case SSQEStep.listeningGroup:
+                    case SSQEStep.Step_LG:
                         button = btnListeningGroup;
                         button.Enabled = flag;
                         break;
-                    case SSQEStep.evaluationExecution:
+                    case SSQEStep.Step_EE:
                         button = btnEvaluationExecution;
                         button.Enabled = flag;
                         break;
-                    case SSQEStep.dataSummary:
+                    case SSQEStep.Step_DS:
                         button = btnDataSummary;
                         button.Enabled = flag;
                         break;
@@ -1155,25 +1155,25 @@ namespace Elite.galnoFen.App.SSQE
             {
                 switch (item)
                 {
-                    case SSQEStep.newItem:
+                    case SSQEStep.Step_NP:
                         if (FormSSQENewItem.Instance != null)
                         {
                             FormSSQENewItem.Instance.Close();
                         }
                         break;
-                    case SSQEStep.evalPreparation:
+                    case SSQEStep.Step_EP:
                         if (FormEvaluationPreparation.Instance != null)
                         {
                             FormEvaluationPreparation.Instance.Close();
                         }
                         break;
-                    case SSQEStep.sitePreparation:
+                    case SSQEStep.Step_SP:
                         if (FormSSQEArea.Instance != null)
                         {
                             FormSSQEArea.Instance.Close();
                         }
                         break;
-                    case SSQEStep.listeningGroup:
+                    case SSQEStep.Step_LG:
                         if (FormEvalManSet.Instance != null)
                         {
                             FormEvalManSet.Instance.Close();
@@ -1181,7 +1181,7 @@ namespace Elite.galnoFen.App.SSQE
                         break;
                     // The execution step owns two pages, objective and subjective, and both are
                     // closed.
-                    case SSQEStep.evaluationExecution:
+                    case SSQEStep.Step_EE:
                         if (FormSSQEObjective.Instance != null)
                         {
                             FormSSQEObjective.Instance.Close();
@@ -1192,7 +1192,7 @@ namespace Elite.galnoFen.App.SSQE
                         }
 
                         break;
-                    case SSQEStep.dataSummary:
+                    case SSQEStep.Step_DS:
                         if (FormSSQEDataSummary.Instance != null)
                         {
                             FormSSQEDataSummary.Instance.Close();
@@ -1208,16 +1208,16 @@ namespace Elite.galnoFen.App.SSQE
         public void SetStatusHistoryCheck()
         {
             List<SSQEStep> list = new List<SSQEStep>();
-            list.Add(SSQEStep.evalPreparation);
-            list.Add(SSQEStep.sitePreparation);
-            list.Add(SSQEStep.listeningGroup);
-            list.Add(SSQEStep.evaluationExecution);
+            list.Add(SSQEStep.Step_EP);
+            list.Add(SSQEStep.Step_SP);
+            list.Add(SSQEStep.Step_LG);
+            list.Add(SSQEStep.Step_EE);
             SetButtonEnabled(list, false);
 
             // These two steps are added after the enable pass. As a result only the middle four
             // are disabled, while all six get their numbered, not-done image.
-            list.Add(SSQEStep.dataSummary);
-            list.Add(SSQEStep.newItem);
+            list.Add(SSQEStep.Step_DS);
+            list.Add(SSQEStep.Step_NP);
             SetButtonStatus(list, false);
         }
 
@@ -1227,11 +1227,11 @@ namespace Elite.galnoFen.App.SSQE
         public void SetStatusStartEvaluate()
         {
             List<SSQEStep> list = new List<SSQEStep>();
-            list.Add(SSQEStep.newItem);
-            list.Add(SSQEStep.evalPreparation);
-            list.Add(SSQEStep.sitePreparation);
-            list.Add(SSQEStep.listeningGroup);
-            list.Add(SSQEStep.evaluationExecution);
+            list.Add(SSQEStep.Step_NP);
+            list.Add(SSQEStep.Step_EP);
+            list.Add(SSQEStep.Step_SP);
+            list.Add(SSQEStep.Step_LG);
+            list.Add(SSQEStep.Step_EE);
             // Once evaluation has started, only the data summary button stays usable.
             SetButtonEnabled(list, false);
         }
@@ -1242,12 +1242,12 @@ namespace Elite.galnoFen.App.SSQE
         public void SetStatusRecover()
         {
             List<SSQEStep> list = new List<SSQEStep>();
-            list.Add(SSQEStep.newItem);
-            list.Add(SSQEStep.evalPreparation);
-            list.Add(SSQEStep.sitePreparation);
-            list.Add(SSQEStep.listeningGroup);
-            list.Add(SSQEStep.evaluationExecution);
-            list.Add(SSQEStep.dataSummary );
+            list.Add(SSQEStep.Step_NP);
+            list.Add(SSQEStep.Step_EP);
+            list.Add(SSQEStep.Step_SP);
+            list.Add(SSQEStep.Step_LG);
+            list.Add(SSQEStep.Step_EE);
+            list.Add(SSQEStep.Step_DS );
             // Enables all six buttons and leaves the completion images as they are.
             SetButtonEnabled(list, true);
         }
@@ -1258,12 +1258,12 @@ namespace Elite.galnoFen.App.SSQE
         public void SetStatusStartTest()
         {
             List<SSQEStep> list = new List<SSQEStep>();
-            list.Add(SSQEStep.newItem);
-            list.Add(SSQEStep.evalPreparation);
-            list.Add(SSQEStep.sitePreparation);
-            list.Add(SSQEStep.listeningGroup);
-            list.Add(SSQEStep.evaluationExecution);
-            list.Add(SSQEStep.dataSummary);
+            list.Add(SSQEStep.Step_NP);
+            list.Add(SSQEStep.Step_EP);
+            list.Add(SSQEStep.Step_SP);
+            list.Add(SSQEStep.Step_LG);
+            list.Add(SSQEStep.Step_EE);
+            list.Add(SSQEStep.Step_DS);
 
             SetButtonEnabled(list, true);
             // All six images go back to not-done, and the collected data is dropped next. The next
@@ -1275,7 +1275,7 @@ namespace Elite.galnoFen.App.SSQE
 
             // newItem is removed before closing, so the New Item page survives the reset while
             // every other page is closed.
-            list.Remove(SSQEStep.newItem);
+            list.Remove(SSQEStep.Step_NP);
             CloseProject(list);
         }
 

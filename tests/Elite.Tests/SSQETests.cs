@@ -146,7 +146,7 @@ namespace Elite.Tests
         {
             var wav = new MemoryStream();
             using (var writer = new WaveFileWriter(new IgnoreDisposeStream(wav), new WaveFormat(48000, 16, 1)))
-                for (int i = 0; i < 4800; i++)
+                for (int i = 0; i < 48000; i++)
                     writer.WriteSample((float)(0.5 * Math.Sin(2 * Math.PI * 1000 * i / 48000.0)));
             song = wav.ToArray();
             byte[] key = Encoding.UTF8.GetBytes(NAudioPlayFileNew.GetMD5Hash("<audio-decryption-passphrase>"));
@@ -236,6 +236,118 @@ namespace Elite.Tests
             Assert.Equal(low + 0.1f, room.ReverbStandard[7, 1], 4);
             Assert.Equal(new float[] { 65, 47, 35, 25, 19, 15, 11, 9, 8 }, room.NoiseStandard);
             Assert.Empty(messages);
+        }
+        JArray Server(string name)
+        {
+            string file = Path.Combine(server.DataDir, name + ".json");
+            return File.Exists(file) ? JArray.Parse(File.ReadAllText(file)) : new JArray();
+        }
+
+        /// <summary>Listeners join and answer on their phones: the server's records of them.</summary>
+        void Listeners(int infoId, params int[] answered)
+        {
+            var users = new JArray();
+            var answers = new JArray();
+            for (int user = 1; user <= 2; user++)
+            {
+                users.Add(new JObject { ["infoId"] = infoId, ["evalUserId"] = user, ["evalUserName"] = "听众" + user, ["sex"] = user, ["age"] = 30, ["work"] = "" });
+                foreach (int serial in answered)
+                    answers.Add(new JObject
+                    {
+                        ["infoId"] = infoId, ["evalUserId"] = user, ["serialNumber"] = serial, ["option"] = user == 1 ? 0 : serial,
+                        ["titleOption"] = user == 1 || serial == 0 ? "A. 1号" : "B. 2号", ["evalProject"] = serial == 0 ? "丰满" : "平衡",
+                        ["title"] = "t" + serial, ["deviceName"] = "1号 2号"
+                    });
+            }
+            File.WriteAllText(Path.Combine(server.DataDir, "ssqeUsers.json"), users.ToString());
+            File.WriteAllText(Path.Combine(server.DataDir, "ssqeAnswers.json"), answers.ToString());
+        }
+
+        [Fact]
+        public void EvaluationRunsOnTheServerToItsSummary()
+        {
+            WalkToListeningGroup();
+
+            // Step 4: two listeners.
+            FormEvalManSet group = FormEvalManSet.Instance;
+            foreach (var field in new[] { "tbTotal=2", "tbMan=1", "tbWoman=1", "tbWallSpace=1.5", "tbSpeakerSpace=2.5" })
+                Find<UITextBox>(group, field.Split('=')[0]).Text = field.Split('=')[1];
+            Click(group, "btnNext");
+            Assert.Equal(2, host.SSQEInfo.evalManSetInfo.TotalNumOfPeople);
+
+            // Step 5a: the custom objective item typed for each sample.
+            FormSSQEObjective objective = FormSSQEObjective.Instance;
+            Assert.NotNull(objective);
+            Find<UITextBox>(objective, "tbValue0").Text = "86";
+            Click(objective, "btnLoudspeakerBox2");
+            Find<UITextBox>(objective, "tbValue0").Text = "88";
+            Click(objective, "btnSubjective");
+
+            // Step 5b: the score sheet, one column for the pair 1号 2号, and 丰满's song.
+            FormEvalExecute execute = FormEvalExecute.Instance;
+            Assert.NotNull(execute);
+            var completes = Tools.GetAllControls(execute).OfType<UCComplete>().OrderBy(c => (int)c.Tag).ToList();
+            Assert.Equal(2, completes.Count);
+            UCSongPlay play = Tools.GetAllControls(execute).OfType<UCSongPlay>().First();
+            Assert.Equal("测试曲目", play.SongName);
+            string cache = Path.Combine(capture, "SSQE", "Cache", "Temp.cache");
+            Click(play, play.Controls.OfType<PictureBox>().Single());
+            Assert.Equal(song, File.ReadAllBytes(cache));
+            Assert.True(WaitFor(() => !File.Exists(cache), 5000));
+
+            Click(execute, "btnCreateLink");
+            int infoId = GlobalData.Current_SSQE_InfoId;
+            Assert.True(infoId > 0);
+            JObject record = Server("ssqeInfo").Children<JObject>().Single(r => (int)r["infoId"] == infoId);
+            Assert.Equal("书房音箱对比", (string)record["projectName"]);
+            Assert.Equal(90f, (float)record["roomVolume"]);
+            Assert.Equal("对偶比较法", (string)record["mode"]);
+            var items = Server("ssqeItems").Children<JObject>().Where(r => (int)r["infoId"] == infoId).OrderBy(r => (int)r["serialNumber"]).ToList();
+            Assert.Equal(new[] { "丰满", "平衡" }, items.Select(r => (string)r["evalProject"]));
+            Assert.Equal("测试曲目", (string)items[0]["song"]);
+            Assert.Equal("1号 2号", (string)items[1]["deviceName"]);
+
+            Listeners(infoId);
+            Assert.True(WaitFor(() => Find<Label>(execute, "lbPrepareInfo").Text == "2/2"));
+            Click(execute, "btnStartEval");
+            Assert.Equal(1, (int)Server("ssqeItems").Children<JObject>().Single(r => (int)r["infoId"] == infoId && (int)r["serialNumber"] == 0)["startComment"]);
+            Listeners(infoId, 0);
+            Assert.True(WaitFor(() => completes[0].Controls.OfType<Label>().Single().Text == "2/2"));
+            Click(completes[0], completes[0].Controls.OfType<Button>().Single());
+            Assert.Equal(1, (int)Server("ssqeItems").Children<JObject>().Single(r => (int)r["infoId"] == infoId && (int)r["serialNumber"] == 1)["startComment"]);
+            Listeners(infoId, 0, 1);
+            Assert.True(WaitFor(() => completes[1].Controls.OfType<Label>().Single().Text == "2/2"));
+
+            // 完成评价: the objective file goes up and the evaluation is finished.
+            Click(execute, "btnNext");
+            Assert.True(execute.IsFinish);
+            record = Server("ssqeInfo").Children<JObject>().Single(r => (int)r["infoId"] == infoId);
+            Assert.Equal(2, (int)record["status"]);
+            string uploaded = Directory.GetFiles(Path.Combine(server.DataDir, "files", "ssqe", infoId.ToString())).Single();
+            JObject objectiveFile = JObject.Parse(File.ReadAllText(uploaded));
+            Assert.Equal("86", (string)objectiveFile["音箱1-1号"]["custom"][0]["value"]);
+            Assert.Equal("88", (string)objectiveFile["音箱2-2号"]["custom"][0]["value"]);
+
+            // Step 6: the summary shows what the server holds.
+            FormSSQEDataSummary summary = FormSSQEDataSummary.Instance;
+            Assert.NotNull(summary);
+            var rows = Find<DataGridView>(summary, "dgvResult").Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells[1].Value}|{r.Cells[4].Value}").ToList();
+            Assert.Equal(new[] { "丰满|A. 1号：2人", "平衡|A. 1号：1人；B. 2号：1人" }, rows);
+            Assert.Contains("书房音箱对比", Find<Label>(summary, "lbInfo").Text);
+
+            // Step 1's history lists it; 查看 rebuilds it with the objective file from the server.
+            using (var history = new FormSSQENewItem())
+            {
+                history.Show();
+                var grid = Find<UCUIDataGridView>(history, "dgvHistory");
+                Assert.Equal("书房音箱对比", grid.Rows[0].Cells["name"].Value);
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, 0) });
+                Application.DoEvents();
+                Assert.Equal(2, host.SSQEInfo.evalPrepareInfo.SampleInfo.Count);
+                Assert.Equal("88", ((SSQE_O_Item)((ObjectiveInfo)host.SSQEInfo.objectiveInfo["音箱2-2号"]).O_Item["灵敏度"]).Value);
+                Assert.NotNull(FormSSQEDataSummary.Instance);
+            }
+            Assert.Empty(messages.Where(m => m != "请核查评价信息\r\n生成评价链接后不可更改"));
         }
     }
 }

@@ -40,6 +40,7 @@ namespace Elite.Tests
         readonly List<string> messages = new List<string>();
         readonly HashSet<Form> answered = new HashSet<Form>();
         int samples;
+        string template;
         FormSSQE host;
         byte[] song;
 
@@ -86,6 +87,11 @@ namespace Elite.Tests
                 {
                     messages.Add(Tools.GetAllControls(f).OfType<Label>().First(l => l.Text != f.Text).Text);
                     Click(f, Tools.GetAllControls(f).OfType<Button>().First(b => b.Text == "确定"));
+                }
+                else if (f.GetType().FullName.Contains("CommonDialog"))
+                {
+                    Tools.GetAllControls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")).Text = template;
+                    Tools.GetAllControls(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
                 }
                 else if (f is FormSSQEAddSample)
                 {
@@ -336,6 +342,7 @@ namespace Elite.Tests
             Assert.Contains("书房音箱对比", Find<Label>(summary, "lbInfo").Text);
 
             // Step 1's history lists it; 查看 rebuilds it with the objective file from the server.
+            Directory.Delete(Path.Combine(capture, "SSQE", "Objective"), true);
             using (var history = new FormSSQENewItem())
             {
                 history.Show();
@@ -348,6 +355,37 @@ namespace Elite.Tests
                 Assert.NotNull(FormSSQEDataSummary.Instance);
             }
             Assert.Empty(messages.Where(m => m != "请核查评价信息\r\n生成评价链接后不可更改"));
+        }
+        [Fact]
+        public void TemplateWithoutObjectiveDataFillsTheNextPages()
+        {
+            // A template saved from an evaluation that measured nothing objective.
+            var saved = new SSQEInfo
+            {
+                projectInfo = new SSQENewProjectInfo { Name = "模板项目", Date = "2024-05-01", Place = "二号试听室" },
+                evalPrepareInfo = new EvalPrepareInfo { Method = EvalMethod.SeriesCategory, IsObjective = false, Level = 7 },
+                evalManSetInfo = new EvalManSetInfo { TotalNumOfPeople = 3, NumOfMan = 2, NumOfWoman = 1, WallSpace = 1, SpeakerSpace = 2 }
+            };
+            saved.evalPrepareInfo.SampleInfo.Add(new SSQE_SampleInfo { Name = "音箱A", Model = "A1", Version = "V2", Type = "音箱" });
+            saved.evalPrepareInfo.S_Item.Add(new SSQE_S_Item { Item = "清晰" });
+            template = Path.Combine(capture, "模板.essqe");
+            File.WriteAllText(template, JsonConvert.SerializeObject(saved));
+
+            host = new FormSSQE();
+            host.Show();
+            Assert.True(WaitFor(() => FormSSQENewItem.Instance != null && FormSSQENewItem.Instance.Visible));
+            Click(FormSSQENewItem.Instance, "btnLoadMould");
+            Assert.Equal("模板项目", host.SSQEInfo.projectInfo.Name);
+            UCSSQENewItem editor = Tools.GetAllControls(FormSSQENewItem.Instance).OfType<UCSSQENewItem>().Single();
+            Assert.Equal("二号试听室", editor.SSQEPlace);
+            Click(FormSSQENewItem.Instance, "btnNext");
+
+            FormEvaluationPreparation prepare = FormEvaluationPreparation.Instance;
+            Assert.True(Find<RadioButton>(prepare, "rbSeriesCategory").Checked);
+            Assert.Equal("7", Find<ComboBox>(prepare, "cbLevel").Text);
+            Assert.Equal("音箱A", Find<DataGridView>(prepare, "dgvSample").Rows[0].Cells[1].Value);
+            Assert.Equal("清晰", Find<DataGridView>(prepare, "dgvS_Item").Rows[0].Cells[1].Value);
+            Assert.Empty(messages);
         }
     }
 }

@@ -67,7 +67,7 @@ namespace Elite.galnoFen.App.SSQE
                 text.Append($"试听室：{area.Place}  {area.Length:f2}×{area.Width:f2}×{area.Height:f2}m  容积：{area.Length * area.Width * area.Height:f1}m³");
                 if (area.Reverb != null)
                 {
-                    text.Append("  混响时间(s)：" + string.Join(" ", area.Reverb.Select(t => t.ToString("f2"))));
+                    text.Append("  混响时间(s)：" + string.Join(" ", area.Reverb.Select(t => t == 0 ? "--" : t.ToString("f2"))));
                 }
                 text.AppendLine();
             }

@@ -65,11 +65,11 @@ namespace Elite.galnoFen.App.SSQE
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 16.66667F));
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 16.66667F));
             this.tableLayoutPanel3.Controls.Add(this.btnCreateItem, 0, 0);
-            this.tableLayoutPanel3.Controls.Add(this.btnEvaluationExecution, 1, 0);
-            this.tableLayoutPanel3.Controls.Add(this.btnDataSummary, 1, 0);
-            this.tableLayoutPanel3.Controls.Add(this.btnListeningGroup, 1, 0);
+            this.tableLayoutPanel3.Controls.Add(this.btnEvaluationExecution, 4, 0);
+            this.tableLayoutPanel3.Controls.Add(this.btnDataSummary, 5, 0);
+            this.tableLayoutPanel3.Controls.Add(this.btnListeningGroup, 3, 0);
             this.tableLayoutPanel3.Controls.Add(this.btnEvaluationPreparation, 1, 0);
-            this.tableLayoutPanel3.Controls.Add(this.btnSitePreparation, 1, 0);
+            this.tableLayoutPanel3.Controls.Add(this.btnSitePreparation, 2, 0);
             this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel3.Location = new System.Drawing.Point(3, 3);
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";

@@ -39,6 +39,7 @@ namespace Elite.galnoFen.Business
         }
 
         [XmlElement]
+        [JsonIgnore]
         public DelegateConfigChange OnConfigChange;
 
         public void InvokeConfigChange(String[] ParamNames)

@@ -99,5 +99,6 @@ namespace Elite.galnoFen.App.Properties
         internal static Bitmap 话筒测量 => (Bitmap)ResourceManager.GetObject("话筒测量");
         internal static Bitmap 话筒测量_2 => (Bitmap)ResourceManager.GetObject("话筒测量_2");
         internal static Bitmap 音量条 => (Bitmap)ResourceManager.GetObject("音量条");
+        internal static Bitmap 文件 => (Bitmap)ResourceManager.GetObject("文件");
     }
 }

@@ -36,7 +36,9 @@ namespace IWshRuntimeLibrary
 
             public void Save()
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                string folder = Path.GetDirectoryName(path);
+                if (folder != "")
+                    Directory.CreateDirectory(folder);
                 File.WriteAllLines(path, new[] { "TargetPath=" + TargetPath, "Description=" + Description });
             }
         }

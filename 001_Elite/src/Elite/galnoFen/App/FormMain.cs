@@ -444,7 +444,7 @@ namespace Elite.galnoFen.App
             try
             {
                 //记录退出时间
-                RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.EndTime, RecordOperationDurationHelper.ModuleName.LoginTime);
+                RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime, RecordOperationDurationHelper.ModuleName.Main);
 
                 TaskHelper.CloseAllTask();
 
@@ -835,7 +835,7 @@ namespace Elite.galnoFen.App
 
                 // Formal users lose the trial label and the upgrade menu item, and every other
                 // type shows both.
-                if (GlobalData.CurrentUser.Type == ((EnumUserType)EnumUserType.formal).ToInt())
+                if (GlobalData.CurrentUser.Type == ((EnumUserType)EnumUserType.Normal).ToInt())
                 {
                     lbVersionTil.Visible = false;
                     btnUpgradeUse.Visible = false;
@@ -978,7 +978,7 @@ namespace Elite.galnoFen.App
             {
                 //返回数据响应
                 ApiResult<UserInfo> apiResult = JsonConvert.DeserializeObject<ApiResult<UserInfo>>(response.Content);
-                if (apiResult.Code == 200)
+                if (apiResult.Code == Code.C200)
                 {
                     GlobalData.CurrentUser.Name = apiResult.Data.Name;
                     GlobalData.CurrentUser.Company = apiResult.Data.Company;
@@ -1323,9 +1323,9 @@ namespace Elite.galnoFen.App
             {
                 FormTF.Instance.Close();
             }
-            if (FormSPL.Instance != null)
+            if (SPL.FormSPLNew.Instance != null)
             {
-                FormSPL.Instance.Close();
+                SPL.FormSPLNew.Instance.Close();
             }
             if (SPL.FormSPLNew.Instance != null)
             {

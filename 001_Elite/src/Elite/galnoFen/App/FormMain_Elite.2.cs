@@ -327,9 +327,9 @@ namespace Elite.galnoFen.App
                 //更新图标
                 pbUserinfo.Image = Business.Tools.ResizeImage(imageList[Elite.galnoFen.App.Utility.GlobalData.CurrentUser.PhotoColor], pbUserinfo.Size);
                 //升级按钮显示
-                if (Elite.galnoFen.App.Utility.GlobalData.CurrentUser.Type == Common.ExtentMethod.ToInt(EnumUserType.User))
+                if (Elite.galnoFen.App.Utility.GlobalData.CurrentUser.Type == Common.ExtentMethod.ToInt(EnumUserType.Normal))
                 {
-                    // Only EnumUserType.User hides the upgrade button; every other type sees it.
+                    // Only EnumUserType.Normal (a formal user) hides the upgrade button; every other type sees it.
                     // lbVersionTil is hidden either way.
                     lbVersionTil.Visible = false;
                     btnUpgradeUse.Visible = false;
@@ -441,7 +441,7 @@ namespace Elite.galnoFen.App
 
         private void btnParamSetting_Click(object sender, EventArgs e)
         {
-            Setting.DlgSettings dlg = new Setting.DlgSettings();
+            DlgSettings dlg = new DlgSettings();
             dlg.ShowDialog();
         }
 
@@ -483,7 +483,7 @@ namespace Elite.galnoFen.App
                 Business.Vo.ApiResult<Business.Vo.UserInfo> apiResult = Newtonsoft.Json.JsonConvert.DeserializeObject<Business.Vo.ApiResult<Business.Vo.UserInfo>>(response.Content);
                 // HTTP 200 is not enough on its own; the body code must be 200 too, otherwise the
                 // server message is shown and false is returned.
-                if (apiResult.Code == 200)
+                if (apiResult.Code == Code.C200)
                 {
                     Business.Vo.UserInfo NewInfo = apiResult.Data;
                     // Fields are copied onto the existing CurrentUser object, so Phone,

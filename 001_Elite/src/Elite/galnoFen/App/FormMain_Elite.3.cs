@@ -50,9 +50,9 @@ namespace Elite.galnoFen.App
             }
 
             //关闭：噪声界面
-            if (FormSPL.Instance != null)
+            if (SPL.FormSPLNew.Instance != null)
             {
-                FormSPL.Instance.Close();
+                SPL.FormSPLNew.Instance.Close();
             }
             //噪声界面
             if (Elite.galnoFen.App.SPL.FormSPLNew.Instance != null)

@@ -516,7 +516,7 @@ namespace Elite.galnoFen.App
 
                     string path = $@"{GlobalConfig.instance.CapturePath}\module.elite";
 
-                    LoginProcess.Instance.GetFunctionalModule(path, out clientModuleValues);
+                    LoginProcess.Instance.GetFunctionalModule(path, ref clientModuleValues);
 
                     Log.Information($"功能模块：{clientModuleValues}！");
 
@@ -762,7 +762,7 @@ namespace Elite.galnoFen.App
                 // The usage record is written only when a user is logged in.
                 if (GlobalData.CurrentUser != null)
                 {
-                    RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.Update, RecordOperationDurationHelper.ModuleName.ThreeEar);
+                    RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime, RecordOperationDurationHelper.ModuleName.Main);
                 }
 
                 // Tasks, timers and the update checker are stopped before the config is written

@@ -30,6 +30,7 @@ namespace Elite.galnoFen.App.Forms
 
             lbMessage.Text = message;
             lbMessage.Font = new Font("微软雅黑", 11F);
+            lbMessage.ForeColor = btnOk.ForeColor = btnCancel.ForeColor = Color.White;
             lbMessage.TextAlign = ContentAlignment.MiddleCenter;
             lbMessage.Dock = DockStyle.Fill;
 
@@ -46,6 +47,9 @@ namespace Elite.galnoFen.App.Forms
             Controls.Add(lbMessage);
             Controls.Add(buttons);
             lbMessage.BringToFront();
+            // OK is the default: it takes the focus first, so Enter confirms.
+            btnOk.TabIndex = 0;
+            btnCancel.TabIndex = 1;
             AcceptButton = btnOk;
             CancelButton = btnCancel;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
@@ -11,7 +12,13 @@ using AutoUpdate;
 using Elite.galnoFen.App;
 using Elite.galnoFen.App.Main;
 using Elite.galnoFen.App.UCControl;
+using Elite.galnoFen.App.Utility;
 using Elite.galnoFen.Business;
+using Elite.galnoFen.Business.Dto;
+using Elite.galnoFen.Business.Vo;
+using Elite.galnoFen.Business.WebApi;
+using Microsoft.CSharp;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -101,6 +108,77 @@ namespace Elite.Tests
                 foreach (var f in new[] { "update_test_marker.txt", "seller.conf" })
                     File.Delete(Path.Combine(Root, f));
             }
+        }
+
+        /// <summary>
+        /// The external program is a small managed program: Mono starts a .exe under itself, and
+        /// the page reads its file version (a script has none, so the page would fetch it again).
+        /// </summary>
+        [Fact]
+        public void ExternalProgramIsDownloadedUnpackedAndStartedWithTheUserDetails()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "external" + Guid.NewGuid().ToString("N"));
+            var oldConfig = GlobalConfig.instance;
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var host = new Form();
+            try
+            {
+                Directory.CreateDirectory(dir);
+                Directory.CreateDirectory(Path.Combine(server.DataDir, "files", "external"));
+                string exe = Path.Combine(dir, "iStentor.exe");
+                var built = new CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe },
+                    "[assembly: System.Reflection.AssemblyFileVersion(\"2.1.0.0\")] class P { static void Main(string[] a) { " +
+                    "System.IO.File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + \"/started.txt\", string.Join(\" \", a)); } }");
+                Assert.Empty(built.Errors);
+                using (var archive = ZipFile.Open(Path.Combine(server.DataDir, "files", "external", "space.zip"), ZipArchiveMode.Create))
+                    archive.CreateEntryFromFile(exe, "iStentor.exe");
+                var entry = new JObject { ["appType"] = (int)ExternalProgramType.SpaceMeasureApp, ["version"] = "2.1.0.0", ["file"] = "external/space.zip" };
+                File.WriteAllText(Path.Combine(server.DataDir, "versions.json"), new JArray(entry).ToString());
+
+                GlobalConfig.instance.CopyInfo(new GlobalConfig { CapturePath = dir });
+                var login = JsonConvert.DeserializeObject<ApiResult<LoginVo>>(new UserService(server.ServerApi)
+                    .Login(new LoginDto { Phone = "13800000000", Password = "123456" }).Content).Data;
+                GlobalData.CurrentUser = login.UserInfo;
+                GlobalData.CurrentUserToken = login.Token;
+
+                var page = new PageArchitecturalAcousticMeasureNew { Dock = DockStyle.Fill };
+                host.Controls.Add(page);
+                host.Show();
+                var button = Tools.GetAllControls(page).Single(c => c.Name == "btnStartSpaceMeasureApp");
+                var progress = Tools.GetAllControls(page).OfType<UCDownloadProcess>().Single(c => c.Name == "ucDownloadProcess1");
+                var click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                string module = Path.Combine(dir, GlobalConfig.instance.SpaceMeasurePath);
+
+                // Not there yet: the first click downloads and unpacks it.
+                click.Invoke(button, new object[] { EventArgs.Empty });
+                Assert.True(progress.Visible);
+                Assert.True(Pump(() => !progress.Visible, 20000));
+                Assert.Equal(File.ReadAllBytes(exe), File.ReadAllBytes(Path.Combine(module, "iStentor.exe")));
+                Assert.False(File.Exists(module + ".tmp"));
+
+                // Now as new as the server's: the next click starts it with the user's details.
+                click.Invoke(button, new object[] { EventArgs.Empty });
+                string started = Path.Combine(module, "started.txt");
+                Assert.True(Pump(() => File.Exists(started), 20000));
+                Assert.Equal($"1 13800000000 Test 13800000000 test@example.com Test Lab {login.Token}", File.ReadAllText(started));
+            }
+            finally
+            {
+                host.Dispose();
+                SynchronizationContext.SetSynchronizationContext(context);
+                GlobalConfig.instance.CopyInfo(oldConfig);
+                GlobalData.CurrentUser = new UserInfo();
+                GlobalData.CurrentUserToken = string.Empty;
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+
+        static bool Pump(Func<bool> condition, int ms)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(10); }
+            return condition();
         }
     }
 }

@@ -4,11 +4,13 @@ using Elite.galnoFen.Business;
 using Elite.galnoFen.Business.Dto;
 using Elite.galnoFen.Business.WebApi;
 using Elite.galnoFen.App.Forms;
+using Elite.galnoFen.App;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -116,18 +118,49 @@ namespace Elite.Tests
         }
 
         [Fact]
-        public void LogOutAndBackInWithANewLoginForm()
+        public void LogOutThroughTheMainWindowAndBackIn()
         {
+            // As Program.Main: signed in, then the main window.
             SignIn(Phone, "123456").Dispose();
-            // What the main window's log out does before showing the sign-in again.
-            GlobalData.CurrentUser = null;
-            GlobalData.CurrentUserToken = null;
-            using (var again = SignIn(Phone, "123456"))
+            var config = GlobalConfig.instance;
+            var main = new FormMain_Elite();
+            // Its FormClosing ends the process: the test takes it off and disposes the window itself.
+            main.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), main,
+                typeof(FormMain_Elite).GetMethod("FormMain_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance));
+            try
             {
-                Assert.Equal(DialogResult.OK, again.DialogResult);
+                main.Show();
+                Application.DoEvents();
+                bool clearedAndHidden = false;
+                FormLogin again = null;
+                UCLogin ucLogin = null;
+                using (Answer(f =>
+                {
+                    if (f is FormMessage)
+                        Tools.GetAllControls(f).OfType<Button>().First(b => b.Text == "确定").PerformClick();
+                    if (!(f is FormLogin) || !f.Visible) return false;
+                    clearedAndHidden = GlobalData.CurrentUser == null && GlobalData.CurrentUserToken == null && !main.Visible;
+                    again = (FormLogin)f;
+                    ucLogin = Find<UCLogin>(f, "ucLogin");
+                    Find<TextBox>(f, "tbPhone").Text = Phone;
+                    Find<TextBox>(f, "tbPassword").Text = "123456";
+                    Click(f, "btnLogin");
+                    return true;
+                }))
+                    typeof(FormMain_Elite).GetMethod("miSignOut_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+
+                Assert.True(clearedAndHidden);
                 Assert.Same(again, FormLogin.Instance);
-                Assert.Same(Find<UCLogin>(again, "ucLogin"), UCLogin.Instance);
+                Assert.Same(ucLogin, UCLogin.Instance);
                 Assert.Equal(Phone, GlobalData.CurrentUser.Phone);
+                Assert.False(string.IsNullOrEmpty(GlobalData.CurrentUserToken));
+                Assert.True(main.Visible);
+            }
+            finally
+            {
+                SystemUpdate.Instance.Stop();
+                main.Dispose();
+                GlobalConfig.instance.CopyInfo(config);
             }
         }
 

@@ -159,6 +159,13 @@ namespace Elite.Tests
         [Fact]
         public void ChannelSetupSelectsStandInChannelsThatTheRtaOpens()
         {
+            // The main window takes its background from the capture folder, as from the install folder.
+            Directory.CreateDirectory(Path.Combine(dir, "LoadImage"));
+            foreach (var f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LoadImage")))
+                File.Copy(f, Path.Combine(dir, "LoadImage", Path.GetFileName(f)));
+            var main = new FormMain_Elite();
+            Assert.False(main.CheckAudioCard(false));
+
             using (var check = new SoundCardCheckForm())
             {
                 WhenShown<SoundCardCheckForm>(d => Find<UIButton>(d, "btnOK").PerformClick());
@@ -179,6 +186,10 @@ namespace Elite.Tests
             Assert.Equal("Line Out (Stand-in Sound Card)", config.OutputAudioCard.Single(c => c.IsSelected).DeviceName);
             Assert.Equal(new[] { "输入通道1" }, config.ChanelInfos.Where(c => c.IsIn && c.IsSelected).Select(c => c.Name));
             Assert.Equal(2, config.ChanelInfos.Count(c => !c.IsIn && c.IsSelected));
+            // What the main window's tool buttons check before opening a tool, with and without the output.
+            Assert.True(main.CheckAudioCard(false));
+            Assert.True(main.CheckAudioCard(true));
+            main.Dispose();
 
             form = new FormRTA();
             form.Show();

@@ -3,8 +3,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using Elite.galnoFen.App;
+using Elite.galnoFen.App.Forms;
+using Elite.galnoFen.App.Forms.Login;
 using Elite.galnoFen.App.Main;
 using Elite.galnoFen.App.SSQE;
+using Elite.galnoFen.App.Utility;
 using Elite.galnoFen.Business;
 using Xunit;
 
@@ -44,6 +48,47 @@ namespace Elite.Tests
                         .Count(c => c.R > 200 && c.G < 60 && c.B < 60);
                     Assert.True(red > area.Width / 4, red + " red pixels");
                 }
+            }
+        }
+    }
+
+    public class MainWindowTests : IClassFixture<ProgramServerFixture>
+    {
+        static void SignIn(Form login)
+        {
+            var controls = Tools.GetAllControls(login).ToList();
+            controls.OfType<TextBox>().Single(c => c.Name == "tbPhone").Text = "13800000000";
+            controls.OfType<TextBox>().Single(c => c.Name == "tbPassword").Text = "123456";
+            controls.OfType<Button>().Single(c => c.Name == "btnLogin").PerformClick();
+        }
+
+        [Fact]
+        public void LogOutAndBackInShowsTheMainWindowAgain()
+        {
+            using (var login = new FormLogin())
+            {
+                login.Show();
+                SignIn(login);
+            }
+            using (var main = new FormMain_Elite())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                main.Show();
+                Application.DoEvents();
+                // Confirms the question, then signs in on the new sign-in window, as the user would.
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    {
+                        if (f is FormMessage) ((Button)f.AcceptButton).PerformClick();
+                        if (f is FormLogin && f.DialogResult == DialogResult.None) SignIn(f);
+                    }
+                };
+                answer.Start();
+                var avatar = Tools.GetAllControls(main).OfType<PictureBox>().Single(p => p.Name == "pbUserinfo");
+                avatar.ContextMenuStrip.Items["miSignOut"].PerformClick();
+                Assert.True(main.Visible);
+                Assert.Equal("13800000000", GlobalData.CurrentUser.Phone);
             }
         }
     }

@@ -382,13 +382,14 @@ namespace Elite.galnoFen.App
             if (f.DialogResult == DialogResult.OK)
             {
                 // The module list is read from module.elite under CapturePath only when the login
-                // left it empty. The JSON arrives through the ref apikey.
+                // left it empty. The JSON arrives through the ref apikey; an unreadable file gives
+                // none, which is an empty list.
                 if (UCLogin.Instance.clientModuleList.Count <= 0)
                 {
                     string apikey = null;
                     string filePath = GlobalConfig.instance.CapturePath + "\\module.elite";
                     LoginProcess.Instance.GetFunctionalModule(filePath, ref apikey);
-                    UCLogin.Instance.clientModuleList = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<Business.Vo.ClientModuleVo>>(apikey);
+                    UCLogin.Instance.clientModuleList = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<Business.Vo.ClientModuleVo>>(apikey ?? "[]");
                 }
                 // Menus are rebuilt for the new user's modules before the window shows again.
                 initializationMenu();

@@ -27,6 +27,7 @@ namespace AutoUpdate
             lbTitle.Text = Text = "软件升级";
             StartPosition = FormStartPosition.CenterScreen;
             Size = new Size(460, 320);
+            ForeColor = Color.White;
             pbMax.Visible = pbMin.Visible = false;
 
             lbInfo.Dock = DockStyle.Fill;

@@ -317,7 +317,8 @@ namespace UpdateCopy
             Log.Instance.Save($"删除路径<{path}>");
 
             string filename = GetStartFilename(sourcePath);
-            string startPath = Path.Combine(sourcePath, filename);
+            // Resolved, so the started program's folder is the install root and not Import.
+            string startPath = Path.GetFullPath(Path.Combine(sourcePath, filename));
 
             Log.Instance.Save($"开始文件<{startPath}>");
 

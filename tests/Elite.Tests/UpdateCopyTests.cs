@@ -25,11 +25,12 @@ namespace Elite.Tests
             File.WriteAllText(Path.Combine(root, "GlobalConfig.json"), "{\"keep\":1}");
             if (sellerLine2 != null)
                 File.WriteAllText(Path.Combine(root, "seller.conf"), "seller\r\n" + sellerLine2 + "\r\n", Encoding.GetEncoding("gb2312"));
-            // The started programs are scripts that leave a mark of which one ran.
+            // The started programs are scripts that leave the path they were started by: the one in
+            // the install folder, so that the program finds its libraries beside it.
             foreach (var exe in new[] { "谛听声学软件.exe", "itc声场分析平台.exe" })
             {
                 string p = Path.Combine(root, "update", exe);
-                File.WriteAllText(p, "#!/bin/sh\necho " + exe + " > \"$(dirname \"$0\")/started.txt\"\n");
+                File.WriteAllText(p, "#!/bin/sh\necho \"$0\" > \"$(dirname \"$0\")/started.txt\"\n");
                 Process.Start("chmod", "+x \"" + p + "\"").WaitForExit();
             }
             return root;
@@ -60,7 +61,7 @@ namespace Elite.Tests
             Assert.Equal("{\"keep\":1}", File.ReadAllText(Path.Combine(root, "GlobalConfig.json")));
             Assert.False(Directory.Exists(Path.Combine(root, "update")));
             Assert.Contains("文件复制成功", File.ReadAllText(Path.Combine(root, "Import", "日志.log")));
-            Assert.Equal("itc声场分析平台.exe", File.ReadAllText(Path.Combine(root, "started.txt")).Trim());
+            Assert.Equal(Path.Combine(root, "itc声场分析平台.exe"), File.ReadAllText(Path.Combine(root, "started.txt")).Trim());
         }
 
         [Fact]
@@ -68,7 +69,7 @@ namespace Elite.Tests
         {
             string root = MakeInstall(null);
             RunUpdateCopy(root);
-            Assert.Equal("谛听声学软件.exe", File.ReadAllText(Path.Combine(root, "started.txt")).Trim());
+            Assert.Equal(Path.Combine(root, "谛听声学软件.exe"), File.ReadAllText(Path.Combine(root, "started.txt")).Trim());
         }
     }
 }

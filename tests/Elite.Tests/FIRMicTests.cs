@@ -77,7 +77,7 @@ namespace Elite.Tests
                 Environment.SetEnvironmentVariable("ELITE_SOUNDCARD_INPUT", null);
                 Field<Sunny.UI.UIComboBox>(form, "cbSignal").SelectedIndex = 1;
                 Field<Sunny.UI.UISwitch>(form, "btnSignalSwitch").Active = generator;
-                Pump(3000);
+                Pump(6000);
                 Call(form, "btnCapture_Click", null, EventArgs.Empty);
             }
             finally

@@ -22,12 +22,21 @@ namespace Elite.Tests
     /// </summary>
     public class ProgramServerFixture : StubServerFixture
     {
+        /// <summary>The tests that share this one server: a port is bound once per run.</summary>
+        public const string Collection = "program server";
+
         public ProgramServerFixture() : base(new Uri(MyConfigHelper.GetAppConfig("ServerApi")).Port)
         {
         }
     }
 
-    public class LoginTests : IClassFixture<ProgramServerFixture>
+    [CollectionDefinition(ProgramServerFixture.Collection)]
+    public class ProgramServerCollection : ICollectionFixture<ProgramServerFixture>
+    {
+    }
+
+    [Collection(ProgramServerFixture.Collection)]
+    public class LoginTests
     {
         const string Phone = "13800000000";
         readonly ProgramServerFixture server;

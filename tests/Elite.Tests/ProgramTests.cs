@@ -12,17 +12,30 @@ namespace Elite.Tests
     /// Starts the program as a user does, from an install folder of its own, and works its
     /// windows with the keyboard and mouse (xdotool) on the test display.
     /// </summary>
-    public class ProgramTests : IClassFixture<ProgramServerFixture>
+    [Collection(ProgramServerFixture.Collection)]
+    public class ProgramTests
     {
+        // The program gets a display of its own, so that no window of another test takes the keys.
+        static readonly string Display = ":" + new Random().Next(200, 400);
+
         static string Xdo(string args)
         {
             var psi = new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true };
+            psi.EnvironmentVariables["DISPLAY"] = Display;
             using (var p = Process.Start(psi))
             {
                 string output = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
                 return output.Trim();
             }
+        }
+
+        static Process StartScreen()
+        {
+            var screen = Process.Start(new ProcessStartInfo("Xvfb", Display + " -screen 0 1280x1024x24 -nolisten tcp") { UseShellExecute = false });
+            for (int i = 0; i < 50 && Xdo("getdisplaygeometry") == ""; i++)
+                Thread.Sleep(200);
+            return screen;
         }
 
         /// <summary>Waits for a window whose name holds the text; its id, or null.</summary>
@@ -60,6 +73,8 @@ namespace Elite.Tests
 
             var psi = new ProcessStartInfo("mono", "谛听声学软件.exe") { WorkingDirectory = install, UseShellExecute = false };
             psi.EnvironmentVariables["MONO_IOMAP"] = "drive";
+            psi.EnvironmentVariables["DISPLAY"] = Display;
+            using (var screen = StartScreen())
             using (var program = Process.Start(psi))
             {
                 try
@@ -96,6 +111,7 @@ namespace Elite.Tests
                 finally
                 {
                     if (!program.HasExited) program.Kill();
+                    screen.Kill();
                     Directory.Delete(install, true);
                 }
             }

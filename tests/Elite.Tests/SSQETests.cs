@@ -28,7 +28,8 @@ namespace Elite.Tests
     /// The listening test walked through its six pages as a user would, against the stand-in
     /// server on the program's ServerApi port.
     /// </summary>
-    public class SSQETests : IClassFixture<ProgramServerFixture>, IDisposable
+    [Collection(ProgramServerFixture.Collection)]
+    public class SSQETests : IDisposable
     {
         const string Phone = "13800000000";
         readonly ProgramServerFixture server;

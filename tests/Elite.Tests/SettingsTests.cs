@@ -25,7 +25,8 @@ namespace Elite.Tests
     /// Preferences, the sound card check and channel setup, and the calibration files, opened as
     /// the main window's gear menu opens them.
     /// </summary>
-    public class SettingsTests : IClassFixture<ProgramServerFixture>, IDisposable
+    [Collection(ProgramServerFixture.Collection)]
+    public class SettingsTests : IDisposable
     {
         readonly ProgramServerFixture server;
         readonly GlobalConfig oldConfig = GlobalConfig.instance;

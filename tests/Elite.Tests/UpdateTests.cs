@@ -24,7 +24,8 @@ using Xunit;
 
 namespace Elite.Tests
 {
-    public class UpdateTests : IClassFixture<ProgramServerFixture>
+    [Collection(ProgramServerFixture.Collection)]
+    public class UpdateTests
     {
         readonly ProgramServerFixture server;
         static readonly string Root = AppDomain.CurrentDomain.BaseDirectory;
@@ -161,7 +162,8 @@ namespace Elite.Tests
                 click.Invoke(button, new object[] { EventArgs.Empty });
                 string started = Path.Combine(module, "started.txt");
                 Assert.True(Pump(() => File.Exists(started), 20000));
-                Assert.Equal($"1 13800000000 Test 13800000000 test@example.com Test Lab {login.Token}", File.ReadAllText(started));
+                var u = login.UserInfo;
+                Assert.Equal($"{u.Id} {u.Phone} {u.Name} {u.Phone} {u.Email} {u.Company} {login.Token}", File.ReadAllText(started));
             }
             finally
             {

@@ -158,7 +158,8 @@ namespace Elite.Tests
             }
             finally
             {
-                SystemUpdate.Instance.Stop();
+                // The window's update check ends by itself; stopping it aborts it mid-request.
+                ((System.Threading.Thread)typeof(SystemUpdate).GetField("thread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(SystemUpdate.Instance))?.Join(30000);
                 main.Dispose();
                 GlobalConfig.instance.CopyInfo(config);
             }

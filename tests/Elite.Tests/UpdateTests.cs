@@ -160,7 +160,7 @@ namespace Elite.Tests
                 // Now as new as the server's: the next click starts it with the user's details.
                 click.Invoke(button, new object[] { EventArgs.Empty });
                 string started = Path.Combine(module, "started.txt");
-                Assert.True(Pump(() => File.Exists(started), 20000));
+                Assert.True(Pump(() => File.Exists(started) && File.ReadAllText(started) != "", 20000));
                 Assert.Equal($"1 13800000000 Test 13800000000 test@example.com Test Lab {login.Token}", File.ReadAllText(started));
             }
             finally

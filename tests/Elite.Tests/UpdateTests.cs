@@ -161,7 +161,7 @@ namespace Elite.Tests
                 // Now as new as the server's: the next click starts it with the user's details.
                 click.Invoke(button, new object[] { EventArgs.Empty });
                 string started = Path.Combine(module, "started.txt");
-                Assert.True(Pump(() => File.Exists(started), 20000));
+                Assert.True(Pump(() => File.Exists(started) && File.ReadAllText(started) != "", 20000));
                 var u = login.UserInfo;
                 Assert.Equal($"{u.Id} {u.Phone} {u.Name} {u.Phone} {u.Email} {u.Company} {login.Token}", File.ReadAllText(started));
             }

@@ -64,6 +64,9 @@ namespace Elite.Tests
                     for (int band = 2; band <= 6; band++)   // 500 Hz .. 8 kHz
                         Assert.InRange(form.reverbTime.reverb[band].t20, 0.9 * rt, 1.1 * rt);
                     Assert.Single(Directory.GetFiles(Path.Combine(dir, "RT", "Audio"), "*.wav"));
+                    DataGridViewRow noise = Find<DataGridView>(form, "dgvResult").Rows[2];   // 63 Hz .. 8 kHz
+                    for (int cell = 1; cell <= 8; cell++)
+                        Assert.True(float.TryParse((string)noise.Cells[cell].Value, out _), "noise cell " + cell);
 
                     Click(form, "btnCapture");
                 }

@@ -185,7 +185,7 @@ namespace Elite.galnoFen.App.RT
                     elapsed += timerRT.Interval;
                     if (elapsed < Convert.ToInt32(GlobalConfig.instance.RT_NoiseAverageTime) || process.IsCheckPulse || process.IsCheckSweep) return;
                     elapsed = 0;
-                    float[] rta = new float[7], max = new float[7];
+                    float[] rta = new float[8], max = new float[8];
                     if (await process.ReverbRTA(rta, rta.Length, Convert.ToInt32(GlobalConfig.instance.FFTPoints), max) == 0)
                     {
                         process.OldRTA = process.RTA;

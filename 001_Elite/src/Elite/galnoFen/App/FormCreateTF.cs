@@ -31,26 +31,7 @@ namespace Elite.galnoFen.App
             cbDevice.Items.AddRange(GlobalConfig.instance.InputAudioCard.Where(t => t.IsSelected).Select(t => (object)t.DeviceName).ToArray());
             if (cbDevice.Items.Count > 0) cbDevice.SelectedIndex = 0;
 
-            TableLayoutPanel body = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(20, 12, 20, 0) };
-            body.Controls.Add(new Label { Text = "名称", AutoSize = true }, 0, 0);
-            body.Controls.Add(txtName, 1, 0);
-            body.Controls.Add(new Label { Text = "声卡", AutoSize = true }, 0, 1);
-            body.Controls.Add(cbDevice, 1, 1);
-            body.Controls.Add(lbTip, 0, 2);
-            body.SetColumnSpan(lbTip, 2);
-
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 48, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(0, 6, 12, 0) };
-            Button btnCancel = new Button { Text = "取消", Size = new Size(90, 32), DialogResult = DialogResult.Cancel };
-            Button btnOk = new Button { Text = "确定", Size = new Size(90, 32) };
-            btnOk.Click += btnOk_Click;
-            buttons.Controls.Add(btnCancel);
-            buttons.Controls.Add(btnOk);
-
-            Controls.Add(body);
-            Controls.Add(buttons);
-            body.BringToFront();
-            AcceptButton = btnOk;
-            CancelButton = btnCancel;
+            AddFieldsAndButtons(lbTip, btnOk_Click, ("名称", txtName), ("声卡", cbDevice));
         }
 
         private void btnOk_Click(object sender, EventArgs e)

@@ -57,6 +57,35 @@ namespace Elite.galnoFen.App.Forms
         {
             this.tableLayoutPanel1.BackColor = color;
         }
+
+        /// <summary>
+        /// Lays out a code-built dialog: a label and its field a row, the tip under them, and the
+        /// 确定/取消 row at the bottom (取消 closes, 确定 calls okClick).
+        /// </summary>
+        protected void AddFieldsAndButtons(Label tip, EventHandler okClick, params (string Label, Control Field)[] rows)
+        {
+            TableLayoutPanel body = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(20, 12, 20, 0) };
+            for (int i = 0; i < rows.Length; i++)
+            {
+                body.Controls.Add(new Label { Text = rows[i].Label, AutoSize = true }, 0, i);
+                body.Controls.Add(rows[i].Field, 1, i);
+            }
+            body.Controls.Add(tip, 0, rows.Length);
+            body.SetColumnSpan(tip, 2);
+
+            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 48, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(0, 6, 12, 0) };
+            Button btnCancel = new Button { Text = "取消", Size = new Size(90, 32), DialogResult = DialogResult.Cancel };
+            Button btnOk = new Button { Text = "确定", Size = new Size(90, 32) };
+            btnOk.Click += okClick;
+            buttons.Controls.Add(btnCancel);
+            buttons.Controls.Add(btnOk);
+
+            Controls.Add(body);
+            Controls.Add(buttons);
+            body.BringToFront();
+            AcceptButton = btnOk;
+            CancelButton = btnCancel;
+        }
         /// <summary>
         /// Static, so every FormBase window shares one grab point.
         /// </summary>

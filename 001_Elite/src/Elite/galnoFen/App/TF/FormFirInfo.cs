@@ -33,28 +33,7 @@ namespace Elite.galnoFen.App.TF
             foreach (int n in new[] { 1024, 2048, 4096, 8192, 16384, 32768, 65536 }) cbLength.Items.Add(n);
             cbLength.SelectedItem = firInfo.firLength;
 
-            TableLayoutPanel body = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(20, 12, 20, 0) };
-            body.Controls.Add(new Label { Text = "起始频率(Hz)", AutoSize = true }, 0, 0);
-            body.Controls.Add(nudStart, 1, 0);
-            body.Controls.Add(new Label { Text = "截止频率(Hz)", AutoSize = true }, 0, 1);
-            body.Controls.Add(nudFinish, 1, 1);
-            body.Controls.Add(new Label { Text = "滤波器长度", AutoSize = true }, 0, 2);
-            body.Controls.Add(cbLength, 1, 2);
-            body.Controls.Add(lbTip, 0, 3);
-            body.SetColumnSpan(lbTip, 2);
-
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 48, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(0, 6, 12, 0) };
-            Button btnCancel = new Button { Text = "取消", Size = new Size(90, 32), DialogResult = DialogResult.Cancel };
-            Button btnOk = new Button { Text = "确定", Size = new Size(90, 32) };
-            btnOk.Click += btnOk_Click;
-            buttons.Controls.Add(btnCancel);
-            buttons.Controls.Add(btnOk);
-
-            Controls.Add(body);
-            Controls.Add(buttons);
-            body.BringToFront();
-            AcceptButton = btnOk;
-            CancelButton = btnCancel;
+            AddFieldsAndButtons(lbTip, btnOk_Click, ("起始频率(Hz)", nudStart), ("截止频率(Hz)", nudFinish), ("滤波器长度", cbLength));
         }
 
         private void btnOk_Click(object sender, EventArgs e)

@@ -34,28 +34,7 @@ namespace Elite.galnoFen.App.TF
             nudInitial.Value = captureNameRules.InitialAngle;
             nudStepping.Value = captureNameRules.SteppingAngle;
 
-            TableLayoutPanel body = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(20, 12, 20, 0) };
-            body.Controls.Add(new Label { Text = "名称", AutoSize = true }, 0, 0);
-            body.Controls.Add(txtName, 1, 0);
-            body.Controls.Add(new Label { Text = "起始角度", AutoSize = true }, 0, 1);
-            body.Controls.Add(nudInitial, 1, 1);
-            body.Controls.Add(new Label { Text = "步进角度", AutoSize = true }, 0, 2);
-            body.Controls.Add(nudStepping, 1, 2);
-            body.Controls.Add(lbTip, 0, 3);
-            body.SetColumnSpan(lbTip, 2);
-
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 48, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(0, 6, 12, 0) };
-            Button btnCancel = new Button { Text = "取消", Size = new Size(90, 32), DialogResult = DialogResult.Cancel };
-            Button btnOk = new Button { Text = "确定", Size = new Size(90, 32) };
-            btnOk.Click += btnOk_Click;
-            buttons.Controls.Add(btnCancel);
-            buttons.Controls.Add(btnOk);
-
-            Controls.Add(body);
-            Controls.Add(buttons);
-            body.BringToFront();
-            AcceptButton = btnOk;
-            CancelButton = btnCancel;
+            AddFieldsAndButtons(lbTip, btnOk_Click, ("名称", txtName), ("起始角度", nudInitial), ("步进角度", nudStepping));
         }
 
         private void btnOk_Click(object sender, EventArgs e)

@@ -62,13 +62,13 @@ namespace Elite.galnoFen.App
                             nrListTFProcessor.m_tFComputeInfo.TFArray[i] = (float)Math.Round((i * 1.0 * item.SampleRate) / item.FFTPoint, 6, MidpointRounding.AwayFromZero);
                         }
 
-                        points = TFProcess.Instance.GetPointsInfo(item.FFTPoint, 48000, 1000f, 10);
+                        points = TFProcess.Instance.GetPointsInfo(item.FFTPoint, item.SampleRate, 1000f, 10);
                     }
                     else
                     {
                         nrListTFProcessor.m_tFComputeInfo.TFArray = item.Fre;
 
-                        points = TFProcess.Instance.GetPointsInfo(item.FFTPoint, 48000, 1000f, 10);
+                        points = TFProcess.Instance.GetPointsInfo(item.FFTPoint, item.SampleRate, 1000f, 10);
                     }
                     nrListTFProcessor.m_tFComputeInfo.FrequencyArray = item.Frequency;
                     nrListTFProcessor.m_tFComputeInfo.CoherenceArray = item.Coherence;
@@ -195,7 +195,7 @@ namespace Elite.galnoFen.App
                 List<TFSaveFileInfo> list = new List<TFSaveFileInfo>();
                 for (int i = 0; i < files.Length; ++i)
                 {
-                    FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.ReadWrite);
+                    FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.Read);
                     IFormatter formatter = new BinaryFormatter();
                     try
                     {
@@ -548,7 +548,7 @@ namespace Elite.galnoFen.App
                         sw.WriteLine("Frequency (Hz)\tMagnitude (dB)\tPhase (degrees)\tCoherence");
                         for (int i = 0; i < exportNr.TFArray.Length; ++i)
                         {
-                            if (exportNr.TFArray[i] > GlobalConfig.instance.SampleRate / 2)
+                            if (exportNr.TFArray[i] > info.SampleRate / 2)
                             {
                                 break;
                             }

@@ -547,14 +547,14 @@ namespace Elite.galnoFen.App
         {
             try
             {
-                // The usage log is stored per phone number. Empty or whitespace content means no
-                // log exists yet.
-                string jsonUpload = Common.ActionLogHelper.GetJsonFile(GlobalData.CurrentUser.Phone);
-
                 if (GlobalData.CurrentUser == null)
                 {
                     GlobalData.CurrentUser = new UserInfo();
                 }
+
+                // The usage log is stored per phone number. Empty or whitespace content means no
+                // log exists yet.
+                string jsonUpload = Common.ActionLogHelper.GetJsonFile(GlobalData.CurrentUser.Phone);
 
                 DateTime timeTemp = DateTime.Now;
                 // Entry for the session starting now: LoginNum 1 and no end time. OpenTask fills
@@ -610,39 +610,39 @@ namespace Elite.galnoFen.App
                                 DateTime endTime = Convert.ToDateTime(item2Inner.TotalDurationEndTime);
                                 // Seconds are truncated and summed per day. For example, 09:00:00
                                 // to 09:30:15 adds 1815 to totalTime.
-                                totalTime += (int)endTime.Subtract(startTime).TotalSeconds;
+                                totalTime += DurationSeconds(startTime, endTime);
 
                                 startTime = Convert.ToDateTime(item2Inner.SplStartTime);
                                 endTime = Convert.ToDateTime(item2Inner.SplEndTime);
-                                splTime += (int)endTime.Subtract(startTime).TotalSeconds;
+                                splTime += DurationSeconds(startTime, endTime);
 
                                 startTime = Convert.ToDateTime(item2Inner.RtaStartTime);
                                 endTime = Convert.ToDateTime(item2Inner.RtaEndTime);
-                                rtaTime += (int)endTime.Subtract(startTime).TotalSeconds;
+                                rtaTime += DurationSeconds(startTime, endTime);
 
                                 startTime = Convert.ToDateTime(item2Inner.TfStartTime);
                                 endTime = Convert.ToDateTime(item2Inner.TfEndTime);
-                                tfTime += (int)endTime.Subtract(startTime).TotalSeconds;
+                                tfTime += DurationSeconds(startTime, endTime);
 
                                 startTime = Convert.ToDateTime(item2Inner.ReverbStartTime);
                                 endTime = Convert.ToDateTime(item2Inner.ReverbEndTime);
-                                reverbTime += (int)endTime.Subtract(startTime).TotalSeconds;
+                                reverbTime += DurationSeconds(startTime, endTime);
 
                                 startTime = Convert.ToDateTime(item2Inner.ThdStartTime);
                                 endTime = Convert.ToDateTime(item2Inner.ThdEndTime);
-                                thdTime += (int)endTime.Subtract(startTime).TotalSeconds;
+                                thdTime += DurationSeconds(startTime, endTime);
 
                                 startTime = Convert.ToDateTime(item2Inner.StiStartTime);
                                 endTime = Convert.ToDateTime(item2Inner.StiEndTime);
-                                stiTime += (int)endTime.Subtract(startTime).TotalSeconds;
+                                stiTime += DurationSeconds(startTime, endTime);
 
                                 startTime = Convert.ToDateTime(item2Inner.MicStartTime);
                                 endTime = Convert.ToDateTime(item2Inner.MicEndTime);
-                                micTime += (int)endTime.Subtract(startTime).TotalSeconds;
+                                micTime += DurationSeconds(startTime, endTime);
 
                                 startTime = Convert.ToDateTime(item2Inner.DirectivityStartTime);
                                 endTime = Convert.ToDateTime(item2Inner.DirectivityEndTime);
-                                directivityTime += (int)endTime.Subtract(startTime).TotalSeconds;
+                                directivityTime += DurationSeconds(startTime, endTime);
                             }
 
                             Business.Dto.AddActionlogDto.ActionlogListDto actionlogListDtoTemp = new Business.Dto.AddActionlogDto.ActionlogListDto
@@ -806,6 +806,12 @@ namespace Elite.galnoFen.App
                 }
 
             }, TaskCreationOptions.None, 10000);
+        }
+
+        private static int DurationSeconds(DateTime startTime, DateTime endTime)
+        {
+            // A missing end time (DateTime.MinValue) counts as 0 seconds.
+            return endTime < startTime ? 0 : (int)endTime.Subtract(startTime).TotalSeconds;
         }
 
         #endregion

@@ -215,15 +215,17 @@ namespace Elite.galnoFen.App
             if (fileName == "谛听声学软件.exe")
             {
                 // This runs before FormMain_Load calls GlobalConfigInit, so CapturePath has not
-                // yet been checked for existence. A missing image makes Image.FromFile throw out
-                // of the constructor.
+                // yet been checked for existence. A missing image is skipped and the current
+                // background is kept.
                 string backPath = System.IO.Path.Combine(GlobalConfig.instance.CapturePath, "LoadImage", "dtBack1.png");
-                panel2.BackgroundImage = Image.FromFile(backPath);
+                if (File.Exists(backPath))
+                    panel2.BackgroundImage = Image.FromFile(backPath);
             }
             else
             {
                 string backPath = System.IO.Path.Combine(GlobalConfig.instance.CapturePath, "LoadImage", "dtBack.png");
-                panel2.BackgroundImage = Image.FromFile(backPath);
+                if (File.Exists(backPath))
+                    panel2.BackgroundImage = Image.FromFile(backPath);
             }
 
             //移动端菜单调整位置

@@ -148,12 +148,12 @@ namespace Elite.galnoFen.App
                         {
                             ucCaptureList.m_tFComputeInfo.TFArray[TFIndex] = (float)Math.Round(TFIndex * 1.0 * tempItem.SampleRate / tempItem.FFTPoint, 6, MidpointRounding.AwayFromZero);
                         }
-                        pointsInfos = TFProcess.Instance.GetPointsInfo(tempItem.FFTPoint, 48000, 1000, 10);
+                        pointsInfos = TFProcess.Instance.GetPointsInfo(tempItem.FFTPoint, tempItem.SampleRate, 1000, 10);
                     }
                     else
                     {
                         ucCaptureList.m_tFComputeInfo.TFArray = tempItem.Fre;
-                        pointsInfos = TFProcess.Instance.GetPointsInfo(tempItem.FFTPoint, 48000, 1000, 10);
+                        pointsInfos = TFProcess.Instance.GetPointsInfo(tempItem.FFTPoint, tempItem.SampleRate, 1000, 10);
                     }
                     ucCaptureList.m_tFComputeInfo.FrequencyArray = tempItem.Frequency;
                     ucCaptureList.m_tFComputeInfo.CoherenceArray = tempItem.Coherence;

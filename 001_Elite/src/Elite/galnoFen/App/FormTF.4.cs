@@ -684,7 +684,18 @@ namespace Elite.galnoFen.App
                     FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     IFormatter iFormatter = new BinaryFormatter();
                     iFormatter.Binder = new TFSaveFileBinder();
-                    TFSaveFileInfo saveFileInfo = iFormatter.Deserialize(fs) as TFSaveFileInfo;
+                    TFSaveFileInfo saveFileInfo;
+                    try
+                    {
+                        saveFileInfo = iFormatter.Deserialize(fs) as TFSaveFileInfo;
+                    }
+                    catch (Exception ex)
+                    {
+                        fs.Dispose();
+                        Log.Error(string.Format("{0}{1}", "FormTF.cs/" + "btnStartCalculateDelay_Click()", " Exception:" + Environment.NewLine + ex));
+                        ShowInfoTip(ex.Message, 2000, true);
+                        return;
+                    }
                     fs.Flush();
                     fs.Close();
                     fs.Dispose();
@@ -874,7 +885,8 @@ namespace Elite.galnoFen.App
 
         private void cbSelectedSeries_DropDownClosed(object sender, EventArgs e)
         {
-            SeriesBringToFront(cbSelectedSeries.SelectedValue.ToString());
+            if (cbSelectedSeries.SelectedValue != null)
+                SeriesBringToFront(cbSelectedSeries.SelectedValue.ToString());
         }
 
         private void SeriesBringToFront(string sSeriesName)

@@ -73,6 +73,10 @@ namespace Elite.galnoFen.App
             {
                 return false;
             }
+            if (Control.FromHandle(msg.HWnd) is TextBoxBase)
+            {
+                return base.ProcessCmdKey(ref msg, keyData);
+            }
             switch (msg.WParam.ToInt32())
             {
                 case (int)Keys.Up:

@@ -286,6 +286,14 @@ namespace Elite.galnoFen.App.Login
         {
             try
             {
+                if (pbQRCode.Image == null)
+                {
+                    ShowRefreshButton();
+                    ErrorMessage.Text = "二维码已失效";
+                    ErrorMessage.Visible = true;
+                    return;
+                }
+
                 using (MemoryStream mStream = new MemoryStream())
                 {
                     using (MemoryStream mStream2 = new MemoryStream())
@@ -300,6 +308,7 @@ namespace Elite.galnoFen.App.Login
                         MagickImage image = new MagickImage(bytes);
                         image.Colorize(new MagickColor(188, 188, 188), new Percentage(85));
                         image.Write(mStream2);
+                        mStream2.Position = 0;
 
                         // The old image can be disposed here because its pixels are already copied
                         // into the bytes above.
@@ -308,7 +317,10 @@ namespace Elite.galnoFen.App.Login
                             pbQRCode.Image.Dispose();
                             pbQRCode.Image = null;
                         }
-                        pbQRCode.Image = Image.FromStream(mStream2, true);
+                        using (Image streamImage = Image.FromStream(mStream2, true))
+                        {
+                            pbQRCode.Image = new Bitmap(streamImage);
+                        }
 
                         ShowRefreshButton();
                         ErrorMessage.Text = "二维码已失效";

@@ -10,6 +10,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Net;
 using System.Threading.Tasks;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Drawing;
 using Sunny.UI.Win32;
@@ -78,9 +79,9 @@ namespace Elite.galnoFen.App.Main
                         {
                             try
                             {
-                                string loginInfo = GlobalData.CurrentUser.Id + " " + GlobalData.CurrentUser.Phone + " " +
-                                    GlobalData.CurrentUser.Name + " " + GlobalData.CurrentUser.Phone + " " + GlobalData.CurrentUser.Email + " " +
-                                    GlobalData.CurrentUser.Company + " " + GlobalData.CurrentUserToken;
+                                string loginInfo = QuoteArg(GlobalData.CurrentUser.Id) + " " + QuoteArg(GlobalData.CurrentUser.Phone) + " " +
+                                    QuoteArg(GlobalData.CurrentUser.Name) + " " + QuoteArg(GlobalData.CurrentUser.Phone) + " " + QuoteArg(GlobalData.CurrentUser.Email) + " " +
+                                    QuoteArg(GlobalData.CurrentUser.Company) + " " + QuoteArg(GlobalData.CurrentUserToken);
                                 Process process = Process.Start(appFile, loginInfo.ToString());
                                 process.WaitForExit();
                             }
@@ -124,6 +125,14 @@ namespace Elite.galnoFen.App.Main
             uCDownloadingTip.Parent = control;
             uCDownloadingTip.Location = new Point((control.Width - uCDownloadingTip.Width) / 2, (control.Height - uCDownloadingTip.Height) / 2);
             uCDownloadingTip.Visible = visble;
+        }
+
+        private static string QuoteArg(object value)
+        {
+            string s = value == null ? "" : value.ToString();
+            s = Regex.Replace(s, @"(\\*)""", @"$1$1\""");
+            s = Regex.Replace(s, @"(\\+)$", "$1$1");
+            return "\"" + s + "\"";
         }
         WebClient web;
         public async void DownloadFile(string Url, string SavePath, Control control, UCDownloadingTip tip)
@@ -209,9 +218,9 @@ namespace Elite.galnoFen.App.Main
                         {
                             try
                             {
-                                string loginInfo = GlobalData.CurrentUser.Id + " " + GlobalData.CurrentUser.Phone + " " +
-                                    GlobalData.CurrentUser.Name + " " + GlobalData.CurrentUser.Phone + " " + GlobalData.CurrentUser.Email + " " +
-                                    GlobalData.CurrentUser.Company + " " + GlobalData.CurrentUserToken;
+                                string loginInfo = QuoteArg(GlobalData.CurrentUser.Id) + " " + QuoteArg(GlobalData.CurrentUser.Phone) + " " +
+                                    QuoteArg(GlobalData.CurrentUser.Name) + " " + QuoteArg(GlobalData.CurrentUser.Phone) + " " + QuoteArg(GlobalData.CurrentUser.Email) + " " +
+                                    QuoteArg(GlobalData.CurrentUser.Company) + " " + QuoteArg(GlobalData.CurrentUserToken);
                                 Process process = Process.Start(appFile, loginInfo.ToString());
                                 process.WaitForExit();
                             }

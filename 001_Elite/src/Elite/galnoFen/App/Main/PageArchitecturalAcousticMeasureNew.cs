@@ -62,7 +62,7 @@ namespace Elite.galnoFen.App.Main
                     {
                         try
                         {
-                            string cmd = GlobalData.CurrentUser.Id.ToString() + " " + GlobalData.CurrentUser.Phone + " " + GlobalData.CurrentUser.Name + " " + GlobalData.CurrentUser.Phone + " " + GlobalData.CurrentUser.Email + " " + GlobalData.CurrentUser.Company + " " + GlobalData.CurrentUserToken;
+                            string cmd = "\"" + GlobalData.CurrentUser.Id.ToString() + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Name + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Email + "\" \"" + GlobalData.CurrentUser.Company + "\" \"" + GlobalData.CurrentUserToken + "\"";
                             Process tmp = Process.Start(appPath, cmd.ToString());
                             tmp.WaitForExit();
                         }
@@ -136,7 +136,7 @@ namespace Elite.galnoFen.App.Main
                     {
                         try
                         {
-                            string cmd = GlobalData.CurrentUser.Id.ToString() + " " + GlobalData.CurrentUser.Phone + " " + GlobalData.CurrentUser.Name + " " + GlobalData.CurrentUser.Phone + " " + GlobalData.CurrentUser.Email + " " + GlobalData.CurrentUser.Company + " " + GlobalData.CurrentUserToken;
+                            string cmd = "\"" + GlobalData.CurrentUser.Id.ToString() + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Name + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Email + "\" \"" + GlobalData.CurrentUser.Company + "\" \"" + GlobalData.CurrentUserToken + "\"";
                             Process tmp = Process.Start(appPath, cmd.ToString());
                             tmp.WaitForExit();
                         }
@@ -196,6 +196,7 @@ namespace Elite.galnoFen.App.Main
             }
             catch (Exception ex)
             {
+                processBar.Visible = false;
                 Log.Error(string.Format("PageArchitecturalAcousticMeasure.cs/DownloadFile() Exception:{0}{1}", Environment.NewLine, ex));
             }
         }

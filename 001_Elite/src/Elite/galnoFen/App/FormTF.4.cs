@@ -586,7 +586,7 @@ namespace Elite.galnoFen.App
         /// <summary>
         /// 读取传函文件时只允许传函数据本身及基础类型
         /// </summary>
-        private sealed class TFSaveFileBinder : SerializationBinder
+        internal sealed class TFSaveFileBinder : SerializationBinder
         {
             /// <summary>
             /// Only the assembly that defines TFSaveFileInfo, the core library and System.Drawing

@@ -168,7 +168,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 //获取文件路径
                 string localFilePath = openFileDialog.FileName;
                 FileStream fs = new FileStream(localFilePath, FileMode.Open, FileAccess.ReadWrite);
-                IFormatter formatter = new BinaryFormatter();
+                IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                 try
                 {
                     TFSaveFileInfo file = formatter.Deserialize(fs) as TFSaveFileInfo;
@@ -226,7 +226,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 string localFilePath = openFileDialog.FileName;
                 //文件流操作
                 FileStream fs = new FileStream(localFilePath, FileMode.Open, FileAccess.ReadWrite);
-                IFormatter formatter = new BinaryFormatter();
+                IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                 //反序列化
                 try
                 {

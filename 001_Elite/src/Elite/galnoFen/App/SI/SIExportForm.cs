@@ -38,7 +38,11 @@ namespace Elite.galnoFen.App.SI
                     string FileName = _fileDialog.FileName;
                     try
                     {
-                        CreatePdf(FileName);
+                        if (!CreatePdf(FileName))
+                        {
+                            MessageForm.Show("导出报告失败！", false);
+                            return;
+                        }
                         MessageForm.Show("导出报告成功！", false);
                         this.Close();
                     }

@@ -87,10 +87,9 @@ namespace Elite.galnoFen.App.SI
                     // second parent row and a new colour.
                     if (parentCheckBox == null || parentCheckBox.NodeName != s1[0] + "_" + s1[1] + "平均值")
                     {
-                        // Each group takes the next colour in the list. With 15 colours, a 16th
-                        // group raises an index exception, which is caught below and reported as
-                        // false.
-                        colorIndex++;
+                        // Each group takes the next colour in the list. After the last colour the
+                        // list starts again from the first.
+                        colorIndex = (colorIndex + 1) % DefaultColorList.Count;
                         ucChannel.IsParent = true;
                         ucChannel.NodeName = s1[0] + "_" + s1[1] + "平均值";
                         ucChannel.NodeColor = DefaultColorList[colorIndex];

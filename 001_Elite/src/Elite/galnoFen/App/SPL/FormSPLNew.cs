@@ -42,6 +42,7 @@ namespace Elite.galnoFen.App.SPL
         private void FormSPLNew_Load(object sender, EventArgs e)
         {
             LoadAudioChannel();
+            if (GlobalConfig.instance.ChanelInfos.Where(a => a.IsIn).Count() <= 0) return;
             //生成计算SPL的线程
             ShowSplThread = new Thread(() => ShowSpl())
             {

@@ -37,6 +37,7 @@ namespace Elite.galnoFen.App.SSQE
             yaxis.MajorGrid.LineColor = MajorLineColor;
             yaxis.LabelStyle.ForeColor = ChartLabelForeColor;
             yaxis.LabelStyle.Font = new Font("Microsoft Sans Serif", 7.5f);
+            yaxis.IsLogarithmic = false;
             yaxis.Interval = 3;
             yaxis.Minimum = -18;
             yaxis.Maximum = 18;

@@ -171,7 +171,12 @@ namespace Elite.galnoFen.App.THD {
                 string NewName = CapturePath + "\\" +  formCaptureDataRename.ReName + ".edf";
                 // The file is moved before the name fields change. If File.Move throws, the label,
                 // ChannelNo and Name keep the old name.
-                File.Move(oldName, NewName);
+                try {
+                    File.Move(oldName, NewName);
+                } catch (Exception ex) {
+                    MessageForm.Show(ex.Message, false);
+                    return;
+                }
                 this.ChannelName = formCaptureDataRename.ReName;
                 this.ChannelNo = formCaptureDataRename.ReName + ".edf";
                 // Name and ChannelNo both end up as the new name plus ".edf".

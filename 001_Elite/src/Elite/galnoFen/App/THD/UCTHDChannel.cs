@@ -72,6 +72,7 @@ namespace Elite.galnoFen.App.THD {
         }
 
         private void cbMeasureChannel_SelectedIndexChanged(object sender, EventArgs e) {
+            if (this.cbMeasureChannel.SelectedValue is null) return;
             var channel = this.cbMeasureChannel.SelectedValue.ToString();
             THDProcess.Instance.SetChannel(channel);
         }

@@ -432,7 +432,15 @@ namespace Elite.galnoFen.App.UCControl
                 // File.Move throws if the source is missing or the target exists. Because the
                 // names below are updated only after it returns, a failed move leaves them
                 // unchanged.
-                File.Move(oldName, newName);
+                try
+                {
+                    File.Move(oldName, newName);
+                }
+                catch (Exception ex)
+                {
+                    MessageForm.Show(ex.Message, false);
+                    return;
+                }
                 // The bare name goes to the label, while ChannelNo and Name get the ".ert" form.
                 this.ChannelName = FormTF.ReName;
                 this.ChannelNo = FormTF.ReName + ".ert";

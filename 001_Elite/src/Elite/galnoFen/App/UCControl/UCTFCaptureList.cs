@@ -150,8 +150,9 @@ namespace Elite.galnoFen.App.UCControl
         /// </summary>
         private void Rename()
         {
-            // Both Enter and leaving the box call Rename. IsStartRename is cleared at the end, so
-            // any later call returns here instead of appending the extension a second time.
+            // Both Enter and leaving the box call Rename. IsStartRename is cleared before the box
+            // is disabled (which fires Leave), so any later call returns here instead of appending
+            // the extension a second time.
             if (!IsStartRename)//不是重命名阶段，不需要执行重命名操作
             {
                 return;
@@ -176,20 +177,23 @@ namespace Elite.galnoFen.App.UCControl
                 }
                 try
                 {
-                    // A failed move is only logged, and the steps below still run.
+                    // A failed move is logged and leaves rename mode on with the old name restored.
                     File.Move(CapturePath + "\\" + ChannelNo, FileNameOnly);
                 }
                 catch (Exception exp)
                 {
                     Serilog.Log.Error(string.Format("UCTFCaptureList.cs/tbFileName_KeyUp() Exception：{0}{1}",Environment.NewLine, exp));
+                    tbFileName.Text = StringHelper.GetFileNameNoExt(ChannelNo);
+                    tbFileName.Focus();
+                    return;
                 }
                
             }
             ChannelNo = tbFileName.Text;
+            IsStartRename = false;
             tbFileName.Enabled = false;
             // Keeps the control's Name equal to the full file name.
             this.Name = tbFileName.Text;
-            IsStartRename = false;
             Recover(true);
         }
         /// <summary>
@@ -208,8 +212,8 @@ namespace Elite.galnoFen.App.UCControl
                 // Puts back the full stored name, extension included, and leaves rename mode
                 // without touching the file.
                 tbFileName.Text = ChannelNo;
-                tbFileName.Enabled = false;
                 IsStartRename = false;
+                tbFileName.Enabled = false;
                 Recover(true);
             }
             

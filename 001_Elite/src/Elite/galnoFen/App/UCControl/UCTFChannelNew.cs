@@ -414,16 +414,23 @@ namespace Elite.galnoFen.App.UCControl
                 // GetTF runs inside the UI-thread callback, so the UI waits until it returns.
                 this.BeginInvoke(new Action(() =>
                 {
-                    var info = TFProcess.GetTF(channelTFInfo.MeasureDeviceName, channelTFInfo.MeasureChannelNo, channelTFInfo.ReferenceDeviceName, channelTFInfo.ReferenceChannelNo, channelTFInfo.Duration);
-                    if (info != null)
+                    try
                     {
-                        // The value is rounded to two decimals before it is applied, so 3.456 is
-                        // applied as 3.46.
-                        tbDelay.Text = info.Delay.ToString("f2");
-                        InsertDelay();
+                        var info = TFProcess.GetTF(channelTFInfo.MeasureDeviceName, channelTFInfo.MeasureChannelNo, channelTFInfo.ReferenceDeviceName, channelTFInfo.ReferenceChannelNo, channelTFInfo.Duration);
+                        if (info != null)
+                        {
+                            // The value is rounded to two decimals before it is applied, so 3.456 is
+                            // applied as 3.46.
+                            tbDelay.Text = info.Delay.ToString("f2");
+                            InsertDelay();
 
-                        Log.Information("延时查找，结果：" + tbDelay.Text);
-                    }                                    
+                            Log.Information("延时查找，结果：" + tbDelay.Text);
+                        }                                    
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Error(string.Format("UCTFChannel.cs/GetTFTask() Exception:{0}{1}", Environment.NewLine, ex));
+                    }
                 }));              
             }
             catch (Exception ex)

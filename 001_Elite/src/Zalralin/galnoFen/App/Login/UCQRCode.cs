@@ -37,6 +37,7 @@ namespace Elite.galnoFen.App.Login
         /// it.
         /// </summary>
         int ErrCounter = 0; //HTTP Error counter
+        bool Polling = false; //A login result request is awaiting its answer
         /// <summary>
         /// The loop sleeps 1 s per tick, so 300 ticks last at least 300 s, plus the time each
         /// Invoke takes.
@@ -244,9 +245,12 @@ namespace Elite.galnoFen.App.Login
                             {
 
                                 // GetWeChatLoginResult is async void, so Invoke returns at its
-                                // first await. With a slow server, several polls can be in flight
-                                // at once.
-                                GetWeChatLoginResult(state);
+                                // first await. A tick is skipped while the previous poll is still
+                                // awaiting its answer.
+                                if (!Polling)
+                                {
+                                    GetWeChatLoginResult(state);
+                                }
 
                             }));
                         }
@@ -277,6 +281,7 @@ namespace Elite.galnoFen.App.Login
 
         private async void GetWeChatLoginResult(string state)
         {
+            Polling = true;
             try
             {
                 string url = Utility.MyConfigHelper.GetAppConfig("ServerApi");
@@ -434,6 +439,10 @@ namespace Elite.galnoFen.App.Login
             {
                 Log.Error($"UCQRCode.cs/GetWeChatLoginResult() Exception:{e}");
             }
+            finally
+            {
+                Polling = false;
+            }
         }
 
         private void ShowInvalidQRCode()
@@ -454,6 +463,7 @@ namespace Elite.galnoFen.App.Login
                         // as inactive.
                         magickImage.Colorize(new MagickColor(188, 188, 188), new Percentage(85));
                         magickImage.Write(PicStream);
+                        PicStream.Position = 0;
 
                         if (pbQRCode.Image != null)
                         {

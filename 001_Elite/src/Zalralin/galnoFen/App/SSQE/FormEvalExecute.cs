@@ -977,6 +977,11 @@ namespace Elite.galnoFen.App.SSQE
         {
             try
             {
+                // Nothing changes until the server has opened question 0, so start can be pressed again.
+                if (!UpdateTitleProgress(0))
+                {
+                    return;
+                }
                 if (LastCts != null)
                 {
                     LastCts.Cancel();
@@ -984,9 +989,6 @@ namespace Elite.galnoFen.App.SSQE
                 CancellationTokenSource cts = new System.Threading.CancellationTokenSource();
                 LastCts = cts;
 
-                // This call returns only after the server has accepted the update, because
-                // failures retry by calling again.
-                UpdateTitleProgress(0);
                 btnStartEval.Enabled = false;
                 btnCreateLink.Enabled = false;
                 // The cell tagged 0 is the first question in both layouts.
@@ -1081,10 +1083,10 @@ namespace Elite.galnoFen.App.SSQE
         }
 
         /// <summary>
-        /// Marks question serialNum as open on the server by sending startComment 1. Any failed
-        /// attempt calls this method again at once, so it returns only after the server accepts.
+        /// Marks question serialNum as open on the server by sending startComment 1. A failed
+        /// attempt is logged and shown as a tip, and the method returns false without retrying.
         /// </summary>
-        private void UpdateTitleProgress(int serialNum)
+        private bool UpdateTitleProgress(int serialNum)
         {
             SSQEService ssqeService = new SSQEService(MyConfigHelper.GetAppConfig("ServerApi"));
             string timestamp = Tools.GetTimeStamp();
@@ -1103,26 +1105,29 @@ namespace Elite.galnoFen.App.SSQE
             RestResponse results = ssqeService.UpdateProgress(ssqeUpdateProgressDto);
             if (results == null)
             {
-                UpdateTitleProgress(serialNum);
-                return;
+                ShowInfoTip("网络异常，请稍后重试!");
+                Log.Error("FormEvalExecute.cs/UpdateTitleProgress() Error: no response");
+                return false;
             }
             if (results.StatusCode == System.Net.HttpStatusCode.OK)
             {
                 ApiResult<SSQEUpdateProgressVo> ssqeUpdateProgressVo = JsonConvert.DeserializeObject<ApiResult<SSQEUpdateProgressVo>>((results).Content);
                 if (ssqeUpdateProgressVo.Code == Code.C200)
                 {
+                    return true;
                 }
                 else
                 {
-                    UpdateTitleProgress(serialNum);
+                    ShowInfoTip("网络异常，请稍后重试!");
                     Log.Error("FormEvalExecute.cs/UpdateTitleProgress() Error:" + ssqeUpdateProgressVo.Message);
                 }
             }
             else
             {
-                UpdateTitleProgress(serialNum);
-                Log.Error("FormEvalExecute.cs/UpdateTitleProgress() Error:" + results.ErrorException.InnerException.Message);
+                ShowInfoTip("网络异常，请稍后重试!");
+                Log.Error("FormEvalExecute.cs/UpdateTitleProgress() Error:" + results.ErrorException?.InnerException?.Message);
             }
+            return false;
         }
 
         /// <summary>
@@ -1132,19 +1137,23 @@ namespace Elite.galnoFen.App.SSQE
         /// </summary>
         private void Complete_Click(object sender, EventArgs e)
         {
+            UCComplete uCComplete = sender as UCComplete;
+            int serialNum = (int)uCComplete.Tag;
+            UCComplete uCComplete1 = ListOfCompletes.Where(a => (int)a.Tag == serialNum + 1).FirstOrDefault();
+            // Nothing changes until the server has opened the next question, so this cell can be pressed again.
+            if (uCComplete1 != null && !UpdateTitleProgress(serialNum + 1))
+            {
+                return;
+            }
             if (LastCts != null)
             {
                 LastCts.Cancel();
             }
             CancellationTokenSource cts = new System.Threading.CancellationTokenSource();
             LastCts = cts;
-            UCComplete uCComplete = sender as UCComplete;
-            int serialNum = (int)uCComplete.Tag;
             uCComplete.ButtonEnabled = false;
-            UCComplete uCComplete1 = ListOfCompletes.Where(a => (int)a.Tag == serialNum + 1).FirstOrDefault();
             if (uCComplete1 != null)
             {
-                UpdateTitleProgress(serialNum + 1);
                 uCComplete1.ButtonEnabled = true;
                 TaskQuery = Task.Factory.StartNew(async () =>
                 {

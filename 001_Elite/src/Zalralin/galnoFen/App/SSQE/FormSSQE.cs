@@ -233,6 +233,11 @@ namespace Elite.galnoFen.App.SSQE
 
             if (info.Insulation != null)
             {
+                if (this.m_ssqeInfo.ssqeAreaInfo.Insulation.Length != info.Insulation.Length)
+                {
+                    this.m_ssqeInfo.ssqeAreaInfo.Insulation = new float[info.Insulation.Length];
+                }
+
                 for (int i = 0; i < info.Insulation.Length; i++)
                 {
                     this.m_ssqeInfo.ssqeAreaInfo.Insulation[i] = info.Insulation[i];

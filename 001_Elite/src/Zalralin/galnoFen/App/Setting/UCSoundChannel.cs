@@ -83,7 +83,7 @@ namespace Elite.galnoFen.App.Setting
             set
             {
                 name = value;
-                cbMicCalibration.SelectedValue = name;
+                cbMicCalibration.SelectedItem = name;
             }
 
         }

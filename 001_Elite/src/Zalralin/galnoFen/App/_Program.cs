@@ -347,6 +347,7 @@ namespace Elite.galnoFen.App
             }
             else
                 loginform.Dispose();
+            GC.KeepAlive(cMutex);
         }
         /// <summary>
         /// 需要换算

@@ -311,6 +311,8 @@ namespace Elite.Common.Controls
                         ColumnAttribute cAttribute = (_SortColumn[sKey]) as ColumnAttribute;
                         dgvColumn.HeaderText = cAttribute.HeaderText;
                         _SortColumn.Remove(sKey);
+                        DataTable dtSource = this.DataSource as DataTable;
+                        if (_SortColumn.Count < 1 && dtSource != null) dtSource.DefaultView.Sort = string.Empty;
                     }
                 }
                 DoCustomerSort();

@@ -42,14 +42,14 @@ namespace Elite.galnoFen.Business
         /// <param name="datas"></param>
         public void AddBuffer(float[] datas)
         {
-            // Data longer than the cache is truncated to cacheMaxLen, but cacheLen below still
-            // records the full input length.
+            // Data longer than the cache is truncated to cacheMaxLen, and cacheLen below records
+            // the truncated length.
             int cTotal = Math.Min(cacheMaxLen, datas.Length);
             Array.Copy(datas, cacheBuffer, cTotal);
 
             // Replaces the contents rather than appending, and the read position is left
             // unchanged.
-            cacheLen = datas.Length;
+            cacheLen = cTotal;
         }
         /// <summary>
         /// 添加指定数量数据
@@ -125,7 +125,7 @@ namespace Elite.galnoFen.Business
                     int cp = Math.Min(length - cpCount, ln - curPoint);
                     Array.Copy(cacheBuffer, curPoint, data, cpCount, cp);
                     curPoint += cp;
-                    if (curPoint >= cacheMaxLen) curPoint = 0;
+                    if (curPoint >= ln) curPoint = 0;
                     cpCount += cp;
                     if (length - cpCount <= 0) break;
                     ln = cacheLen;

@@ -179,8 +179,8 @@ namespace Elite.galnoFen.Business
                 return;
             }
             info.writer.Seek(0, SeekOrigin.End);
-            info.writer.Write(datas, 0, datas.Length);
-            info.size += datas.Length;
+            info.writer.Write(datas, 0, len);
+            info.size += len;
 
             info.writer.Seek(4, SeekOrigin.Begin);
             info.writer.Write(info.size + 36);
@@ -210,7 +210,7 @@ namespace Elite.galnoFen.Business
             else
             {
                 info = CreateSoundFile(filename);
-                m_hashtable.Add(filename, info);
+                if (info != null) m_hashtable.Add(filename, info);
             }
             if (info == null)
             {

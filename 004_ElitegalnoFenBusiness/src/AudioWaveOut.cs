@@ -117,6 +117,10 @@ namespace Elite.galnoFen.Business
             if (m_bufferedWaveProvider != null)
             {
                 m_bufferedWaveProvider.AddSamples(datas, 0, len);
+                if (m_waveFileWriter != null)
+                {
+                    m_waveFileWriter.Write(datas, 0, len);
+                }
             }
         }
 

@@ -68,7 +68,7 @@ namespace Elite.galnoFen.Business
             Dictionary<int, string> lstDev = new Dictionary<int, string>();
             foreach (var item in lstChanel)
             {
-                if (lstDev.ContainsKey(item.ChannelNO))
+                if (item.DeviceNO != nDeviceNo || lstDev.ContainsKey(item.ChannelNO))
                 {
 
                 }

@@ -27,8 +27,8 @@ namespace Elite.galnoFen.Business
             }
         }
         /// <summary>
-        /// Applied to the channel stream only while a device is open; the device volume itself
-        /// stays at 1.0.
+        /// Applied to the channel stream when playback starts and on each SetPlayVolume while a
+        /// device is open; the device volume itself stays at 1.0.
         /// </summary>
         private float playVolume = 0.1f;
         /// <summary>
@@ -111,6 +111,7 @@ namespace Elite.galnoFen.Business
                 return false;
             }
            
+            StopPlay();
              reader = new WaveFileReader(filename);
             loop = new LoopStream(reader);
             loop.EnableLooping = isLoop;
@@ -119,7 +120,9 @@ namespace Elite.galnoFen.Business
             if (soundOut == null)
             {
                 soundOut = new DirectSoundOut(devGuid);
+                soundOut.PlaybackStopped += OnPlaybackStopped;
                 wc = new WaveChannel32(loop);
+                wc.Volume = playVolume;
                 soundOut.Init(wc);
                 soundOut.Volume = 1.0f;
             }
@@ -135,7 +138,7 @@ namespace Elite.galnoFen.Business
         void OnPlaybackStopped(object sender, StoppedEventArgs e)
         {
             PlayStoppedEvent(this, EventArgs.Empty);
-            if (reader != null)
+            if (reader != null && sender == soundOut)
             {
                 reader.Close();
                 reader = null;

@@ -69,24 +69,30 @@ namespace Elite.galnoFen.Business
         /// <returns>返回长度为len的数据，不存在则返回null</returns>
         public byte[] GetCacheBuffer(int len)
         {
-            // The count is checked before the mutex is taken, so another thread may change the
+            // The count is checked while the mutex is held, so no other thread can change the
             // list in between.
-            if (len > CacheBuffer.Count)
-            {
-                return null;
-            }
-            byte[] b = new byte[len];
             mutexCache.WaitOne();
-            // Removing from the front of a List shifts all remaining bytes, so each removal costs
-            // time proportional to the cache size.
-            for (int i = 0; i < len; i++)
+            try
             {
-                b[i] = CacheBuffer[0];
-                CacheBuffer.RemoveAt(0);
-            }
-            mutexCache.ReleaseMutex();
+                if (len > CacheBuffer.Count)
+                {
+                    return null;
+                }
+                byte[] b = new byte[len];
+                // Removing from the front of a List shifts all remaining bytes, so each removal costs
+                // time proportional to the cache size.
+                for (int i = 0; i < len; i++)
+                {
+                    b[i] = CacheBuffer[0];
+                    CacheBuffer.RemoveAt(0);
+                }
 
-            return b;
+                return b;
+            }
+            finally
+            {
+                mutexCache.ReleaseMutex();
+            }
         }
         private void AddCacheBuffer(byte[] buff)
         {

@@ -68,6 +68,12 @@ namespace Elite.galnoFen.Business
             Marshal.Copy(outCfg.frequency, TFInfo.TFArray, 0, nSize);
             Marshal.Copy(outCfg.response, TFInfo.FrequencyArray, 0, nSize);
             Marshal.Copy(outCfg.phase, TFInfo.PhaseArray, 0, nSize);
+            Marshal.FreeHGlobal(pFrequency1);
+            Marshal.FreeHGlobal(pPhase1);
+            Marshal.FreeHGlobal(pFrequency2);
+            Marshal.FreeHGlobal(pFrequency3);
+            Marshal.FreeHGlobal(pPhase2);
+            Marshal.FreeHGlobal(pPhase3);
             return TFInfo;
         }
 

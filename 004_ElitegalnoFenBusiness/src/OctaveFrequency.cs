@@ -131,6 +131,7 @@ namespace Elite.galnoFen.Business
             // Locked because SetBandWidth may rebuild the list from another thread.
             lock (_obBufferLock)
             {
+                if (BandFrequency == null || BandFrequency.Count == 0) SetBandWidth(1);
                 for (int i = 0; i < BandFrequency.Count; i++)
                 {
                     // Bands exclude their lower edge and include their upper edge, so an edge

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
@@ -413,7 +414,7 @@ namespace Elite.galnoFen.Business
             try
             {
                 FileStream fs = new FileStream(sPath, FileMode.Open, FileAccess.Read);
-                IFormatter format = new BinaryFormatter();
+                IFormatter format = new BinaryFormatter { Binder = new CaptureFileBinder() };
                 RTASaveFileInfo info = format.Deserialize(fs) as RTASaveFileInfo;
                 fMicOffset = info.MicOffset;
                 ndBSet = info.dbOffset;
@@ -497,7 +498,7 @@ namespace Elite.galnoFen.Business
                 for (int i = 0; i < files.Length; i++)
                 {
                     FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.ReadWrite);
-                    IFormatter format = new BinaryFormatter();
+                    IFormatter format = new BinaryFormatter { Binder = new CaptureFileBinder() };
                     RTASaveFileInfo info = format.Deserialize(fs) as RTASaveFileInfo;
                     info.filename = files[i].Name;
                     list.Add(info);
@@ -679,6 +680,36 @@ namespace Elite.galnoFen.Business
             IsHowlBufferInSelf = false;
         }
         #endregion
+
+        /// <summary>
+        /// 只允许采集文件结构中出现的类型
+        /// </summary>
+        private sealed class CaptureFileBinder : SerializationBinder
+        {
+            private static readonly HashSet<Type> AllowedTypes = CollectTypes(typeof(RTASaveFileInfo), new HashSet<Type>());
+
+            private static HashSet<Type> CollectTypes(Type type, HashSet<Type> set)
+            {
+                while (type.IsArray) type = type.GetElementType();
+                if (!set.Add(type) || type.IsPrimitive || type == typeof(string)) return set;
+                if (type.IsGenericType)
+                    foreach (Type arg in type.GetGenericArguments()) CollectTypes(arg, set);
+                for (Type t = type; t != null; t = t.BaseType)
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (!f.IsNotSerialized) CollectTypes(f.FieldType, set);
+                return set;
+            }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                Type element = type;
+                while (element != null && element.IsArray) element = element.GetElementType();
+                if (element != null && (element.IsPrimitive || element == typeof(string) || AllowedTypes.Contains(element)))
+                    return type;
+                throw new SerializationException("Unexpected type in capture file: " + typeName);
+            }
+        }
 
         #region [override]
         public override void AddAudioToAlgorithm(string deviceNo, float[][] ary)

@@ -141,6 +141,10 @@ namespace Elite.galnoFen.Business
                 Marshal.Copy(isInfoRet.DnStandard, result.DnStandard, 0, mLen);
                 Marshal.Copy(isInfoRet.DntStandard, result.DntStandard, 0, mLen);
                 Marshal.Copy(isInfoRet.RStandard, result.RStandard, 0, mLen);
+                Marshal.FreeHGlobal(Lr_intptr);
+                Marshal.FreeHGlobal(Lrb_intptr);
+                Marshal.FreeHGlobal(Ls_intptr);
+                Marshal.FreeHGlobal(reverb_intptr);
                 result.Dw = isInfoRet.Dw;
                 result.Rw = isInfoRet.Rw;
                 result.Dnw = isInfoRet.Dnw;
@@ -192,6 +196,10 @@ namespace Elite.galnoFen.Business
                 result.len = isInfoRet.len;
                 return result;
             }
+            Marshal.FreeHGlobal(Lr_intptr);
+            Marshal.FreeHGlobal(Lrb_intptr);
+            Marshal.FreeHGlobal(Ls_intptr);
+            Marshal.FreeHGlobal(reverb_intptr);
             return null;
         }
 
@@ -245,6 +253,10 @@ namespace Elite.galnoFen.Business
             // The native library fills retVolume with nLen values. A negative return gives null,
             // while zero and positive returns count as success.
             int nRet = AudioCompute.acoustics_SIAverage(pData, infoCount, nLen, retVolume);
+            for (int i = 0; i < infoCount; i++)
+            {
+                Marshal.FreeHGlobal(pData[i]);
+            }
             if (nRet < 0)
             {
                 return null;
@@ -268,6 +280,10 @@ namespace Elite.galnoFen.Business
             }
             float[] retVolume = new float[nLen];
             int nRet = AudioCompute.acoustics_SINoiseAverage(pData, infoCount, nLen, retVolume);
+            for (int i = 0; i < infoCount; i++)
+            {
+                Marshal.FreeHGlobal(pData[i]);
+            }
             if (nRet < 0)
             {
                 return null;

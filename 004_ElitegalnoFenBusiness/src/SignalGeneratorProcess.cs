@@ -170,6 +170,7 @@ namespace Elite.galnoFen.Business
         {
             try
             {
+                bool typeChanged = SignalType != signalType;
                 if (curSoundInfo != null)
                 {
                     if (curSoundInfo.IsAsio)
@@ -210,7 +211,7 @@ namespace Elite.galnoFen.Business
                 SignalRange = signalRange;
                 // A type change clears the queued wave-out bytes so the old signal does not keep
                 // playing ahead of the new one.
-                if (SignalType != signalType)
+                if (typeChanged)
                 {
                     SignalType = signalType;
                     AudioWaveOut?.m_bufferedWaveProvider?.ClearBuffer();
@@ -244,7 +245,7 @@ namespace Elite.galnoFen.Business
 
         public void PlayOnce(int second)
         {
-            GeneratorSignalAudio(second);
+            GeneratorSignalAudio(second * GlobalConfig.instance.SampleRate);
             if (WaveProcess?.AsioCache != null)
             {
                 // Set after generation because GeneratorSignalAudio always resets PlayOnce to

@@ -533,8 +533,9 @@ namespace Elite.galnoFen.Business
                     var outBuffer = AsioCache.GetBuffer(nSampleLenT);
                     if (outBuffer == null)
                     {
-                        // Returning here skips AddAudioToAlgorithm for this buffer while the cache
-                        // is still empty.
+                        // While the cache is still empty the outputs are left unwritten, but the
+                        // input block is still passed to AddAudioToAlgorithm.
+                        AddAudioToAlgorithm(asio.DriverName, fAudioBuffer);
                         return;
                     }
                     byte[] recBytesT = new byte[nBufferLen];

@@ -88,6 +88,7 @@ namespace Elite.galnoFen.Business
         /// </summary>
         public static void RecordStartOrEndTime(string phone, ModifyType modifyType, ModuleName moduleName)
         {
+            bool loaded = false;
             try
             {
                 // The lock is taken inside the try, so every exit path below must release it
@@ -99,6 +100,7 @@ namespace Elite.galnoFen.Business
                 // and the list is never empty; an empty or missing list throws and falls through
                 // to CreateNewFile.
                 Model.ActionLogList item = model.ActionLogLists.Last();
+                loaded = true;
                 // DateDay is compared as a "yyyy-MM-dd" string, so the stored format must match
                 // exactly or every call is treated as a new day.
                 if (item.DateDay.Equals(DateTime.Now.ToString("yyyy-MM-dd")))
@@ -179,9 +181,9 @@ namespace Elite.galnoFen.Business
                 {
                     DateTime now = DateTime.Now;
                     // On the first call of a new day the previous entry is closed at 23:59:59 of
-                    // yesterday, e.g. now 2000-01-02 08:00 gives "2000-01-01 23:59:59", even if
+                    // its own day, e.g. DateDay 2000-01-01 gives "2000-01-01 23:59:59", even if
                     // the last entry is older than one day.
-                    item.TotalDurationEndTime = now.AddDays(-1).ToString("yyyy-MM-dd") + " 23:59:59";
+                    item.TotalDurationEndTime = item.DateDay + " 23:59:59";
                     Model.ActionLogList newItem = new Model.ActionLogList()
                     {
                         Phone = phone,
@@ -240,11 +242,12 @@ namespace Elite.galnoFen.Business
             }
             catch (Exception ex)
             {
-                // After a failure the existing file is replaced by a fresh one-day log, so earlier
-                // days are lost.
+                // If the existing log is missing or holds no entries, it is replaced by a fresh
+                // one-day log.
                 listLock.ExitWriteLock();
                 Log.Error(string.Format("RecordOperationDurationHelper.cs/RecordStartOrEndTime() Error:{0}", ex));
-                CreateNewFile(phone);
+                if (!loaded && (!(ex is System.IO.IOException) || ex is System.IO.FileNotFoundException || ex is System.IO.DirectoryNotFoundException))
+                    CreateNewFile(phone);
             }
         }
 

@@ -21,8 +21,8 @@ namespace UpdateCopy
 
         /// <summary>
         /// Copies every file under path into target, overwriting, then deletes the source file even
-        /// when its copy failed or it was one of the skipped names, so the update folder empties
-        /// either way.
+        /// when it was one of the skipped names; a file whose copy failed is kept so the update can
+        /// be retried.
         /// </summary>
         static void Copy(string path, string target)
         {
@@ -57,6 +57,7 @@ namespace UpdateCopy
                         catch (Exception ex)
                         {
                             Log.Instance.Save($"拷贝文件《{filename}》失败,原因：{ex.Message}");
+                            continue;
                         }
                     }
 

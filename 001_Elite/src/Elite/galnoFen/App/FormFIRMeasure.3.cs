@@ -423,7 +423,15 @@ namespace Elite.galnoFen.App
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 string pathSave = uc.CapturePath + @"\" + dlg.ReName + ".etf";
-                File.Move(pathOriginal, pathSave);
+                try
+                {
+                    File.Move(pathOriginal, pathSave);
+                }
+                catch (Exception ex)
+                {
+                    Elite.galnoFen.App.Forms.MessageForm.Show(ex.Message, false);
+                    return;
+                }
                 uc.ChannelName = dlg.ReName;
                 uc.ChannelNo = dlg.ReName + ".etf";
                 uc.Name = dlg.ReName + ".etf";

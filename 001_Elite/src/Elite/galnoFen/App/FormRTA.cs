@@ -1654,7 +1654,15 @@ namespace Elite.galnoFen.App
             if (tmpForm.ShowDialog() == DialogResult.OK)
             {
                 string destName = uc.CapturePath + "\\" + tmpForm.ReName + ".ert";
-                File.Move(orgName, destName);
+                try
+                {
+                    File.Move(orgName, destName);
+                }
+                catch (Exception ex)
+                {
+                    MessageForm.Show(ex.Message, false);
+                    return;
+                }
                 uc.ChannelName = tmpForm.ReName;
                 uc.ChannelNo = tmpForm.ReName + ".ert";
                 uc.Name = tmpForm.ReName + ".ert";

@@ -484,7 +484,15 @@ namespace Elite.galnoFen.App
                 {
                     string destFileName = uc.CapturePath + "\\" + frmReName.ReName + ".etf"; //目标文件名
                     //重命名系统文件文件名
-                    File.Move(tempFileName, destFileName);
+                    try
+                    {
+                        File.Move(tempFileName, destFileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        Forms.MessageForm.Show(ex.Message, false);
+                        return;
+                    }
                     uc.ChannelName = frmReName.ReName;
                     uc.ChannelNo = frmReName.ReName + ".etf";
                     uc.Name = frmReName.ReName + ".etf";

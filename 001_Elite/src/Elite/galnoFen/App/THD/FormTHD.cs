@@ -286,7 +286,15 @@ namespace Elite.galnoFen.App.THD
             FormTFRename form = new FormTFRename(Path.Combine(path, uc.ChannelNo));
             if (form.ShowDialog() == DialogResult.OK)
             {
-                File.Move(Path.Combine(path, uc.ChannelNo), Path.Combine(path, form.ReName + ".edf"));
+                try
+                {
+                    File.Move(Path.Combine(path, uc.ChannelNo), Path.Combine(path, form.ReName + ".edf"));
+                }
+                catch (Exception ex)
+                {
+                    MessageForm.Show(ex.Message, false);
+                    return;
+                }
                 uc.ChannelName = form.ReName;
                 uc.ChannelNo = form.ReName + ".edf";
                 uc.Name = form.ReName + ".edf";

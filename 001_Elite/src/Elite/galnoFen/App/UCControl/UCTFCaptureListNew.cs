@@ -225,7 +225,15 @@ namespace Elite.galnoFen.App.UCControl
                     string newPathName = CapturePath + "\\" + frmTTFTTName.ReName + ".etf";
                     // The file is moved before any name is updated, so if the move throws, the
                     // entry keeps its old names.
-                    File.Move(oldPathName, newPathName);
+                    try
+                    {
+                        File.Move(oldPathName, newPathName);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageForm.Show(ex.Message, false);
+                        return;
+                    }
                     ChannelName = frmTTFTTName.ReName;
                     ChannelNo = frmTTFTTName.ReName + ".etf";
                     this.Name = frmTTFTTName.ReName + ".etf";

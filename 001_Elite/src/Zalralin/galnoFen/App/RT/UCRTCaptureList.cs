@@ -164,7 +164,15 @@ namespace Elite.galnoFen.App.RT
                 string newname = CapturePath + "\\" + rename.ReName + ".ertf";
                 // The file is moved first; the label, ChannelNo and control Name change only after
                 // Move returns, so a failed move leaves the row unchanged.
-                File.Move(oldname, newname);
+                try
+                {
+                    File.Move(oldname, newname);
+                }
+                catch (Exception ex)
+                {
+                    MessageForm.Show(ex.Message, false);
+                    return;
+                }
                 ChannelName = rename.ReName;
                 ChannelNo = rename.ReName + ".ertf";
                 this.Name = rename.ReName + ".ertf";

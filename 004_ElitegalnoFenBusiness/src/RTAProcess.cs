@@ -684,7 +684,7 @@ namespace Elite.galnoFen.Business
         /// <summary>
         /// 只允许采集文件结构中出现的类型
         /// </summary>
-        private sealed class CaptureFileBinder : SerializationBinder
+        public sealed class CaptureFileBinder : SerializationBinder
         {
             private static readonly HashSet<Type> AllowedTypes = CollectTypes(typeof(RTASaveFileInfo), new HashSet<Type>());
 

@@ -1538,7 +1538,7 @@ namespace Elite.galnoFen.App
                         }
                     }
                     FileStream fileStreamNumberFormater = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
-                    System.Runtime.Serialization.IFormatter formatterNumberFormater = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    System.Runtime.Serialization.IFormatter formatterNumberFormater = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new RTAProcess.CaptureFileBinder() };
                     RTASaveFileInfo ino = formatterNumberFormater.Deserialize(fileStreamNumberFormater) as RTASaveFileInfo;
                     ino.filename = selectListItem.ChannelNo;
                     ino.color = color;
@@ -1624,7 +1624,7 @@ namespace Elite.galnoFen.App
                 return;
             }
             FileStream fileStreamNumberFormater = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
-            System.Runtime.Serialization.IFormatter formatterNumberFormater = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            System.Runtime.Serialization.IFormatter formatterNumberFormater = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new RTAProcess.CaptureFileBinder() };
             RTASaveFileInfo ino = formatterNumberFormater.Deserialize(fileStreamNumberFormater) as RTASaveFileInfo;
             ino.filename = Path.GetFileNameWithoutExtension(selectListItem.ChannelNo);
             fileStreamNumberFormater.Flush();

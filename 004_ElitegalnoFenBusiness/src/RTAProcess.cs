@@ -497,7 +497,7 @@ namespace Elite.galnoFen.Business
                 List<RTASaveFileInfo> list = new List<RTASaveFileInfo>();
                 for (int i = 0; i < files.Length; i++)
                 {
-                    FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.ReadWrite);
+                    FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.Read);
                     IFormatter format = new BinaryFormatter { Binder = new CaptureFileBinder() };
                     RTASaveFileInfo info = format.Deserialize(fs) as RTASaveFileInfo;
                     info.filename = files[i].Name;

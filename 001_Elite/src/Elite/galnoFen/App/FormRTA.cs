@@ -1623,7 +1623,7 @@ namespace Elite.galnoFen.App
                 Elite.galnoFen.App.Forms.MessageForm.Show("文件不存在！", false);
                 return;
             }
-            FileStream fileStreamNumberFormater = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
+            FileStream fileStreamNumberFormater = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             System.Runtime.Serialization.IFormatter formatterNumberFormater = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new RTAProcess.CaptureFileBinder() };
             RTASaveFileInfo ino = formatterNumberFormater.Deserialize(fileStreamNumberFormater) as RTASaveFileInfo;
             ino.filename = Path.GetFileNameWithoutExtension(selectListItem.ChannelNo);

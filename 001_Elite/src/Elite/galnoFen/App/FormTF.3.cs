@@ -281,7 +281,7 @@ namespace Elite.galnoFen.App
                 List<TFSaveFileInfo> captureList = new List<TFSaveFileInfo>();
                 for (int i = 0; i < files.Length; i++)
                 {
-                    FileStream fsRd = new FileStream(files[i].FullName, FileMode.Open, FileAccess.ReadWrite);
+                    FileStream fsRd = new FileStream(files[i].FullName, FileMode.Open, FileAccess.Read);
                     IFormatter formatterRead = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     try
                     {

@@ -167,7 +167,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
             {
                 //获取文件路径
                 string localFilePath = openFileDialog.FileName;
-                FileStream fs = new FileStream(localFilePath, FileMode.Open, FileAccess.ReadWrite);
+                FileStream fs = new FileStream(localFilePath, FileMode.Open, FileAccess.Read);
                 IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                 try
                 {
@@ -225,7 +225,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 //获取文件路径
                 string localFilePath = openFileDialog.FileName;
                 //文件流操作
-                FileStream fs = new FileStream(localFilePath, FileMode.Open, FileAccess.ReadWrite);
+                FileStream fs = new FileStream(localFilePath, FileMode.Open, FileAccess.Read);
                 IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                 //反序列化
                 try
@@ -997,7 +997,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 {
                     //遍历文件
                     int num = (files.Length - 1) - i;
-                    FileStream fs = new FileStream(files[num].FullName, FileMode.Open, FileAccess.ReadWrite);
+                    FileStream fs = new FileStream(files[num].FullName, FileMode.Open, FileAccess.Read);
                     IFormatter formatter = new BinaryFormatter();
                     //反序列化
                     try
@@ -1038,7 +1038,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 {
                     //遍历文件
                     int num = (files.Length - 1) - i;
-                    FileStream fs = new FileStream(files[num].FullName, FileMode.Open, FileAccess.ReadWrite);
+                    FileStream fs = new FileStream(files[num].FullName, FileMode.Open, FileAccess.Read);
                     IFormatter formatter = new BinaryFormatter();
                     //反序列化
                     try
@@ -1077,7 +1077,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 for (int i = 0; i < files.Length; ++i)
                 {
                     //遍历文件
-                    FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.ReadWrite);
+                    FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.Read);
                     IFormatter formatter = new BinaryFormatter();
                     //反序列化
                     try

@@ -196,7 +196,7 @@ namespace Elite.galnoFen.App
                 for (int i = 0; i < files.Length; ++i)
                 {
                     FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.Read);
-                    IFormatter formatter = new BinaryFormatter();
+                    IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                     try
                     {
                         TFSaveFileInfo info = formatter.Deserialize(fs) as TFSaveFileInfo;

@@ -282,7 +282,7 @@ namespace Elite.galnoFen.App
                 for (int i = 0; i < files.Length; i++)
                 {
                     FileStream fsRd = new FileStream(files[i].FullName, FileMode.Open, FileAccess.Read);
-                    IFormatter formatterRead = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    IFormatter formatterRead = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new TFSaveFileBinder() };
                     try
                     {
                         TFSaveFileInfo deserializedData = formatterRead.Deserialize(fsRd) as TFSaveFileInfo;

@@ -998,7 +998,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                     //遍历文件
                     int num = (files.Length - 1) - i;
                     FileStream fs = new FileStream(files[num].FullName, FileMode.Open, FileAccess.Read);
-                    IFormatter formatter = new BinaryFormatter();
+                    IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                     //反序列化
                     try
                     {
@@ -1039,7 +1039,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                     //遍历文件
                     int num = (files.Length - 1) - i;
                     FileStream fs = new FileStream(files[num].FullName, FileMode.Open, FileAccess.Read);
-                    IFormatter formatter = new BinaryFormatter();
+                    IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                     //反序列化
                     try
                     {
@@ -1078,7 +1078,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 {
                     //遍历文件
                     FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.Read);
-                    IFormatter formatter = new BinaryFormatter();
+                    IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                     //反序列化
                     try
                     {

@@ -330,7 +330,7 @@ namespace Elite.galnoFen.App.RT
             {
                 using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read))
                 {
-                    return new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(stream) as RTSaveFileInfo;
+                    return new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() }.Deserialize(stream) as RTSaveFileInfo;
                 }
             }
             catch (Exception ex)

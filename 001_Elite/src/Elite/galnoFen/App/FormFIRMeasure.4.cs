@@ -414,7 +414,18 @@ namespace Elite.galnoFen.App
                     string FilePathName = System.IO.Path.Combine(GlobalConfig.instance.CapturePath, "TF", capturelist[i].ChannelName);
                     FileStream fs = new FileStream(FilePathName, FileMode.Open, FileAccess.Read);
                     IFormatter formatter = new BinaryFormatter();
-                    TFSaveFileInfo itemInfo = formatter.Deserialize(fs) as TFSaveFileInfo;
+                    TFSaveFileInfo itemInfo;
+                    try
+                    {
+                        itemInfo = formatter.Deserialize(fs) as TFSaveFileInfo;
+                    }
+                    catch (Exception ex)
+                    {
+                        fs.Dispose();
+                        Log.Error($"FormFIRMeasure.cs/btnStartCalculateDelay_Click() Exception:{Environment.NewLine}{ex}");
+                        ShowInfoTip(ex.Message, 2000, true);
+                        return;
+                    }
                     fs.Flush();
                     fs.Close();
                     fs.Dispose();
@@ -587,7 +598,8 @@ namespace Elite.galnoFen.App
 
         private void cbSelectedSeries_DropDownClosed(object sender, EventArgs e)
         {
-            SeriesBringToFront(cbSelectedSeries.SelectedValue.ToString());
+            if (cbSelectedSeries.SelectedValue != null)
+                SeriesBringToFront(cbSelectedSeries.SelectedValue.ToString());
         }
 
         private void SeriesBringToFront(string sSeriesName)
@@ -690,6 +702,8 @@ namespace Elite.galnoFen.App
         {
             if (m_isStartRename)
                 return false;
+            if (Control.FromHandle(msg.HWnd) is TextBoxBase)
+                return base.ProcessCmdKey(ref msg, keyData);
 
             int wp = msg.WParam.ToInt32();
             if (wp == 38)//up

@@ -452,7 +452,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 List<TFPointsInfo> TFPoints = TFProcess.Instance.TFPointsInfos;
                 if (ComputeInfo.Fre.Length != Convert.ToInt32(GlobalConfig.instance.TF_FFTPoints))
                 {
-                    TFPoints = TFProcess.Instance.GetPointsInfo(ComputeInfo.Fre.Length, 48000, 1000, 10);
+                    TFPoints = TFProcess.Instance.GetPointsInfo(ComputeInfo.Fre.Length, ComputeInfo.SampleRate, 1000, 10);
                 }
                 TFProcess.Instance.PhaseSmoothProcess(ComputeInfo.Fre, ComputeInfo.Phase, out float[] Phase, 3);
                 float[] Amplitude = null;

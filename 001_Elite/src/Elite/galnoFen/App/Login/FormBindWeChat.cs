@@ -40,6 +40,7 @@ namespace Elite.galnoFen.App.Login
         /// </summary>
         private bool TaskFlag = true;
         private int Counter = 0;
+        private bool Polling = false; //A login result request is awaiting its answer
         public FormBindWeChat()
         {
             InitializeComponent();
@@ -166,12 +167,14 @@ namespace Elite.galnoFen.App.Login
                     Counter--;
                     if (TaskFlag)
                     {
-                        // Invoke returns once GetWeChatLoginResult reaches its first await, not
-                        // when the reply arrives, so a new request starts about every second even
-                        // while earlier ones are still pending.
+                        // Invoke returns once GetWeChatLoginResult reaches its first await. A round
+                        // is skipped while the previous request is still awaiting its answer.
                         this.Invoke(new Action(() =>
                         {
-                            GetWeChatLoginResult(state);
+                            if (!Polling)
+                            {
+                                GetWeChatLoginResult(state);
+                            }
                         }));
                     }
                     else { break; }
@@ -194,6 +197,7 @@ namespace Elite.galnoFen.App.Login
 
         private async void GetWeChatLoginResult(string state)
         {
+            Polling = true;
             try
             {
                 var service = new UserService(MyConfigHelper.GetAppConfig("ServerApi"));
@@ -258,6 +262,10 @@ namespace Elite.galnoFen.App.Login
             catch (Exception ex)
             {
                 Log.Error($"FormBindWeChat.cs/GetWeChatLoginResult() Exception:{ex}");
+            }
+            finally
+            {
+                Polling = false;
             }
         }
 

@@ -449,12 +449,18 @@ namespace Elite.galnoFen.App.Login
         {
             try
             {
+                if (pbQRCode.Image == null)
+                {
+                    ShowRefreshButton();
+                    ErrorMessage.Text = "二维码已失效";
+                    ErrorMessage.Visible = true;
+                    return;
+                }
+
                 using (MemoryStream ms = new MemoryStream())
                 {
                     using (MemoryStream PicStream = new MemoryStream())
                     {
-                        // Needs an image already in pbQRCode. If there is none, the exception is
-                        // logged, and neither the refresh button nor the message appears.
                         pbQRCode.Image.Save(ms, ImageFormat.Png);
                         byte[] buffer = new byte[ms.Length];
                         buffer = ms.ToArray();
@@ -471,7 +477,10 @@ namespace Elite.galnoFen.App.Login
                             pbQRCode.Image = null;
                         }
                         
-                        pbQRCode.Image = System.Drawing.Image.FromStream(PicStream, true);
+                        using (System.Drawing.Image streamImage = System.Drawing.Image.FromStream(PicStream, true))
+                        {
+                            pbQRCode.Image = new Bitmap(streamImage);
+                        }
 
                         ShowRefreshButton();
 

@@ -501,6 +501,7 @@ namespace Elite.galnoFen.App.UCControl
             }
             // Values have the form "device_channel". Anything without an integer after the '_'
             // throws here.
+            if (cbRefChannel.SelectedValue == null) return;
             RefSoundChannel = cbRefChannel.SelectedValue.ToString();
 
 
@@ -544,6 +545,7 @@ namespace Elite.galnoFen.App.UCControl
         private void cbMeasureChannel_SelectedIndexChanged(object sender, EventArgs e)
         {
 
+            if (cbMeasureChannel.SelectedValue == null) return;
             MeasureChannel = cbMeasureChannel.SelectedValue.ToString();
             string[] strs = MeasureChannel.Split('_');
             channelTFInfo.MeasureDeviceName = strs[0];

@@ -87,6 +87,7 @@ namespace Elite.galnoFen.App.RT
         private void cbMeasureChannel_SelectedIndexChanged(object sender, EventArgs e)
         {
             // SelectedValue is the chosen pair's Key, because ValueMember is "Key".
+            if (cbMeasureChannel.SelectedValue == null) return;
             string val = cbMeasureChannel.SelectedValue.ToString();
             RTProcess.Instance.SetChannel(val);
         }

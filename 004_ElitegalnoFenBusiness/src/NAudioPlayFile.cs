@@ -17,12 +17,11 @@ namespace Elite.galnoFen.Business
         public event EventHandler PlayOverEvent = null; //播放完成后回调函数
         /// <summary>
         /// Opens the file on the DirectSound device whose Description equals soundName exactly.
-        /// Returns false when the file or the device is not found. Only the previous device is
-        /// disposed here; the previous reader is not.
+        /// Returns false when the file or the device is not found.
         /// </summary>
         public bool OpenFileDirect(string fileName, string soundName)
         {
-            DisposeDevice();
+            DisposeAll();
             try
             {
                 if (!System.IO.File.Exists(fileName))

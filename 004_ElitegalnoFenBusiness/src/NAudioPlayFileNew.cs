@@ -36,7 +36,7 @@ namespace Elite.galnoFen.Business
 
         public bool OpenFileDirect(string fileName, string soundName)
         {
-            DisposeDevice();
+            DisposeAll();
             try
             {
                 if (!File.Exists(fileName))

@@ -182,6 +182,9 @@ namespace Elite.Tests
             int crossings = Enumerable.Range(1, Fs - 1).Count(i => sine[i - 1] < 0 && sine[i] >= 0);
             Assert.InRange(crossings, 439, 441);
             Assert.InRange(sine.Max(v => Math.Abs(v)), 0.5 * 32767 * down * 0.99, 0.5 * 32767 * down * 1.001);
+            // The sine's block is shorter than the cache: reading on past its end starts it again.
+            var more = System.Threading.Tasks.Task.Run(() => { for (int k = 0; k < 6; k++) gen.GetAudioData(Fs); });
+            Assert.True(more.Wait(5000));
 
             gen.SetSignal(EnumSignalType.PinkNoise, 0.25f);
             float[] pink = gen.GetAudioData(10 * Fs);

@@ -97,6 +97,28 @@ namespace Elite.Tests
         }
 
         [Fact]
+        public void SixteenImportedGroupsAllShow()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "si" + Guid.NewGuid().ToString("N"));
+            GlobalConfig.instance.CapturePath = root;
+            var groups = new[] { "S", "R", "BR", "TR" }.SelectMany(g => Enumerable.Range(1, 4).Select(n => (g + "_" + n + "_01", g == "TR" ? 0.5f : 50f)));
+            string[] files = WriteSIData(Path.Combine(root, "data"), groups.ToArray());
+            var form = new FormSI(false);
+            try
+            {
+                form.Show();
+                Call(form, "ImportFiles", new object[] { files });
+                Assert.Equal(16, Get<Chart>(form, "chartData").Series.Count(s => s.Enabled));
+            }
+            finally
+            {
+                form.Close();
+                GlobalConfig.instance.CapturePath = null;
+                Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
         public void InsulationOfImportedRoomDataAndItsPdfReport()
         {
             string root = Path.Combine(Path.GetTempPath(), "si" + Guid.NewGuid().ToString("N"));

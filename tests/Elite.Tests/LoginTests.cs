@@ -115,6 +115,17 @@ namespace Elite.Tests
         }
 
         [Fact]
+        public void ExpiredQRCodeWithoutItsPictureStillSaysSo()
+        {
+            // The login page never draws the code here, so the picture box is empty when it expires.
+            using (var qr = new Elite.galnoFen.App.Login.UCQRCode())
+            {
+                typeof(Elite.galnoFen.App.Login.UCQRCode).GetMethod("ShowInvalidQRCode", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(qr, null);
+                Assert.Equal("二维码已失效", Find<Sunny.UI.UILabel>(qr, "ErrorMessage").Text);
+            }
+        }
+
+        [Fact]
         public void WrongPasswordShowsTheMessageAndStaysOnTheForm()
         {
             using (var form = SignIn(Phone, "654321"))

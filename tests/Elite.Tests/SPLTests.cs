@@ -122,6 +122,7 @@ namespace Elite.Tests
             Assert.Equal("请选择输入声卡后再进行测试！", said);
             Assert.True(form.IsDisposed || !form.Visible);
             Assert.Null(FormSPLNew.Instance);
+            Assert.DoesNotContain("FormSPLTask", Elite.galnoFen.Common.TaskHelper.GetTaskName() ?? new System.Collections.Generic.List<string>());
         }
     }
 }

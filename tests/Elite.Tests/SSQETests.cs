@@ -316,6 +316,13 @@ namespace Elite.Tests
 
             Listeners(infoId);
             Assert.True(WaitFor(() => Find<Label>(execute, "lbPrepareInfo").Text == "2/2"));
+            // While the server cannot open question 0, nothing starts and start can be pressed again.
+            string itemsFile = Path.Combine(server.DataDir, "ssqeItems.json");
+            string itemsJson = File.ReadAllText(itemsFile);
+            File.WriteAllText(itemsFile, "[]");
+            Click(execute, "btnStartEval");
+            File.WriteAllText(itemsFile, itemsJson);
+            Assert.True(Find<UIButton>(execute, "btnStartEval").Enabled);
             Click(execute, "btnStartEval");
             Assert.Equal(1, (int)Server("ssqeItems").Children<JObject>().Single(r => (int)r["infoId"] == infoId && (int)r["serialNumber"] == 0)["startComment"]);
             Listeners(infoId, 0);

@@ -158,6 +158,13 @@ namespace Elite.Tests
         }
 
         [Fact]
+        public void MainWindowOpensOnACaptureFolderWithoutItsBackgroundImages()
+        {
+            // The preferences may point the capture folder anywhere; this one has no LoadImage.
+            Assert.NotNull(new FormMain_Elite());
+        }
+
+        [Fact]
         public void ChannelSetupSelectsStandInChannelsThatTheRtaOpens()
         {
             // The main window takes its background from the capture folder, as from the install folder.

@@ -114,6 +114,27 @@ namespace Elite.Tests
         }
 
         [Fact]
+        public void SeriesListClosesQuietlyWithEveryCurveHidden()
+        {
+            using (new CardSetup())
+            {
+                var form = new FormTF(false);
+                try
+                {
+                    form.Show();
+                    foreach (string name in Field<List<string>>(form, "ClickTFChannel").ToList())
+                        Call(form, "RemoveFromHistoryClickChannel", name);
+                    Call(form, "cbSelectedSeries_DropDownClosed", null, EventArgs.Empty);
+                }
+                finally
+                {
+                    form.Close();
+                    form.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void ReadBinderAcceptsTheLineColourOfACapture()
         {
             // The binder FormTF reads .etf files with (delay calculation, FIR export).

@@ -65,6 +65,17 @@ namespace Elite.Tests
         }
 
         [Fact]
+        public void AFileThatCannotBeCopiedStaysInTheUpdateFolder()
+        {
+            string root = MakeInstall(null);
+            // A folder where the file goes makes its copy fail, as a locked file does.
+            Directory.CreateDirectory(Path.Combine(root, "a.txt", "a.txt"));
+            RunUpdateCopy(root);
+            Assert.Equal("new", File.ReadAllText(Path.Combine(root, "update", "a.txt")));
+            Assert.Equal("sub", File.ReadAllText(Path.Combine(root, "sub", "b.txt")));
+        }
+
+        [Fact]
         public void WithoutSellerConfStartsTheDefaultEdition()
         {
             string root = MakeInstall(null);

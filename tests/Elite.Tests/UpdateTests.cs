@@ -130,7 +130,7 @@ namespace Elite.Tests
                 string exe = Path.Combine(dir, "iStentor.exe");
                 var built = new CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe },
                     "[assembly: System.Reflection.AssemblyFileVersion(\"2.1.0.0\")] class P { static void Main(string[] a) { " +
-                    "System.IO.File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + \"/started.txt\", string.Join(\" \", a)); } }");
+                    "System.IO.File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + \"/started.txt\", string.Join(\"|\", a)); } }");
                 Assert.Empty(built.Errors);
                 using (var archive = ZipFile.Open(Path.Combine(server.DataDir, "files", "external", "space.zip"), ZipArchiveMode.Create))
                     archive.CreateEntryFromFile(exe, "iStentor.exe");
@@ -151,6 +151,12 @@ namespace Elite.Tests
                 var click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
                 string module = Path.Combine(dir, GlobalConfig.instance.SpaceMeasurePath);
 
+                // A download that fails leaves the button free for the next click.
+                File.WriteAllText(Path.Combine(server.DataDir, "versions.json"), new JArray(new JObject(entry) { ["file"] = "external/missing.zip" }).ToString());
+                click.Invoke(button, new object[] { EventArgs.Empty });
+                Assert.True(Pump(() => !progress.Visible, 20000));
+                File.WriteAllText(Path.Combine(server.DataDir, "versions.json"), new JArray(entry).ToString());
+
                 // Not there yet: the first click downloads and unpacks it.
                 click.Invoke(button, new object[] { EventArgs.Empty });
                 Assert.True(progress.Visible);
@@ -163,7 +169,7 @@ namespace Elite.Tests
                 string started = Path.Combine(module, "started.txt");
                 Assert.True(Pump(() => File.Exists(started) && File.ReadAllText(started) != "", 20000));
                 var u = login.UserInfo;
-                Assert.Equal($"{u.Id} {u.Phone} {u.Name} {u.Phone} {u.Email} {u.Company} {login.Token}", File.ReadAllText(started));
+                Assert.Equal($"{u.Id}|{u.Phone}|{u.Name}|{u.Phone}|{u.Email}|{u.Company}|{login.Token}", File.ReadAllText(started));
             }
             finally
             {

@@ -620,7 +620,7 @@ namespace Elite.galnoFen.App
 
                     for (int i = 0; i < tempTFCmputeInfo.TFArray.Length; i++)
                     {
-                        if (tempTFCmputeInfo.TFArray[i] > GlobalConfig.instance.SampleRate/2)
+                        if (tempTFCmputeInfo.TFArray[i] > deserializedData.SampleRate/2)
                             break;
                         if (tempTFCmputeInfo.TFArray[i] <= 0)
                             continue;

@@ -62,13 +62,13 @@ namespace Elite.galnoFen.App
                             nrListTFProcessor.m_tFComputeInfo.TFArray[i] = (float)Math.Round((i * 1.0 * item.SampleRate) / item.FFTPoint, 6, MidpointRounding.AwayFromZero);
                         }
 
-                        points = TFProcess.Instance.GetPointsInfo(item.FFTPoint, 48000, 1000f, 10);
+                        points = TFProcess.Instance.GetPointsInfo(item.FFTPoint, item.SampleRate, 1000f, 10);
                     }
                     else
                     {
                         nrListTFProcessor.m_tFComputeInfo.TFArray = item.Fre;
 
-                        points = TFProcess.Instance.GetPointsInfo(item.FFTPoint, 48000, 1000f, 10);
+                        points = TFProcess.Instance.GetPointsInfo(item.FFTPoint, item.SampleRate, 1000f, 10);
                     }
                     nrListTFProcessor.m_tFComputeInfo.FrequencyArray = item.Frequency;
                     nrListTFProcessor.m_tFComputeInfo.CoherenceArray = item.Coherence;
@@ -195,8 +195,8 @@ namespace Elite.galnoFen.App
                 List<TFSaveFileInfo> list = new List<TFSaveFileInfo>();
                 for (int i = 0; i < files.Length; ++i)
                 {
-                    FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.ReadWrite);
-                    IFormatter formatter = new BinaryFormatter();
+                    FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.Read);
+                    IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                     try
                     {
                         TFSaveFileInfo info = formatter.Deserialize(fs) as TFSaveFileInfo;
@@ -423,7 +423,15 @@ namespace Elite.galnoFen.App
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 string pathSave = uc.CapturePath + @"\" + dlg.ReName + ".etf";
-                File.Move(pathOriginal, pathSave);
+                try
+                {
+                    File.Move(pathOriginal, pathSave);
+                }
+                catch (Exception ex)
+                {
+                    Elite.galnoFen.App.Forms.MessageForm.Show(ex.Message, false);
+                    return;
+                }
                 uc.ChannelName = dlg.ReName;
                 uc.ChannelNo = dlg.ReName + ".etf";
                 uc.Name = dlg.ReName + ".etf";
@@ -548,7 +556,7 @@ namespace Elite.galnoFen.App
                         sw.WriteLine("Frequency (Hz)\tMagnitude (dB)\tPhase (degrees)\tCoherence");
                         for (int i = 0; i < exportNr.TFArray.Length; ++i)
                         {
-                            if (exportNr.TFArray[i] > GlobalConfig.instance.SampleRate / 2)
+                            if (exportNr.TFArray[i] > info.SampleRate / 2)
                             {
                                 break;
                             }

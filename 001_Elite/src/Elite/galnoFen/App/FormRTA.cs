@@ -1538,7 +1538,7 @@ namespace Elite.galnoFen.App
                         }
                     }
                     FileStream fileStreamNumberFormater = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
-                    System.Runtime.Serialization.IFormatter formatterNumberFormater = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    System.Runtime.Serialization.IFormatter formatterNumberFormater = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new RTAProcess.CaptureFileBinder() };
                     RTASaveFileInfo ino = formatterNumberFormater.Deserialize(fileStreamNumberFormater) as RTASaveFileInfo;
                     ino.filename = selectListItem.ChannelNo;
                     ino.color = color;
@@ -1623,8 +1623,8 @@ namespace Elite.galnoFen.App
                 Elite.galnoFen.App.Forms.MessageForm.Show("文件不存在！", false);
                 return;
             }
-            FileStream fileStreamNumberFormater = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
-            System.Runtime.Serialization.IFormatter formatterNumberFormater = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            FileStream fileStreamNumberFormater = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            System.Runtime.Serialization.IFormatter formatterNumberFormater = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new RTAProcess.CaptureFileBinder() };
             RTASaveFileInfo ino = formatterNumberFormater.Deserialize(fileStreamNumberFormater) as RTASaveFileInfo;
             ino.filename = Path.GetFileNameWithoutExtension(selectListItem.ChannelNo);
             fileStreamNumberFormater.Flush();
@@ -1654,7 +1654,15 @@ namespace Elite.galnoFen.App
             if (tmpForm.ShowDialog() == DialogResult.OK)
             {
                 string destName = uc.CapturePath + "\\" + tmpForm.ReName + ".ert";
-                File.Move(orgName, destName);
+                try
+                {
+                    File.Move(orgName, destName);
+                }
+                catch (Exception ex)
+                {
+                    MessageForm.Show(ex.Message, false);
+                    return;
+                }
                 uc.ChannelName = tmpForm.ReName;
                 uc.ChannelNo = tmpForm.ReName + ".ert";
                 uc.Name = tmpForm.ReName + ".ert";

@@ -148,12 +148,12 @@ namespace Elite.galnoFen.App
                         {
                             ucCaptureList.m_tFComputeInfo.TFArray[TFIndex] = (float)Math.Round(TFIndex * 1.0 * tempItem.SampleRate / tempItem.FFTPoint, 6, MidpointRounding.AwayFromZero);
                         }
-                        pointsInfos = TFProcess.Instance.GetPointsInfo(tempItem.FFTPoint, 48000, 1000, 10);
+                        pointsInfos = TFProcess.Instance.GetPointsInfo(tempItem.FFTPoint, tempItem.SampleRate, 1000, 10);
                     }
                     else
                     {
                         ucCaptureList.m_tFComputeInfo.TFArray = tempItem.Fre;
-                        pointsInfos = TFProcess.Instance.GetPointsInfo(tempItem.FFTPoint, 48000, 1000, 10);
+                        pointsInfos = TFProcess.Instance.GetPointsInfo(tempItem.FFTPoint, tempItem.SampleRate, 1000, 10);
                     }
                     ucCaptureList.m_tFComputeInfo.FrequencyArray = tempItem.Frequency;
                     ucCaptureList.m_tFComputeInfo.CoherenceArray = tempItem.Coherence;
@@ -281,8 +281,8 @@ namespace Elite.galnoFen.App
                 List<TFSaveFileInfo> captureList = new List<TFSaveFileInfo>();
                 for (int i = 0; i < files.Length; i++)
                 {
-                    FileStream fsRd = new FileStream(files[i].FullName, FileMode.Open, FileAccess.ReadWrite);
-                    IFormatter formatterRead = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    FileStream fsRd = new FileStream(files[i].FullName, FileMode.Open, FileAccess.Read);
+                    IFormatter formatterRead = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new TFSaveFileBinder() };
                     try
                     {
                         TFSaveFileInfo deserializedData = formatterRead.Deserialize(fsRd) as TFSaveFileInfo;
@@ -484,7 +484,15 @@ namespace Elite.galnoFen.App
                 {
                     string destFileName = uc.CapturePath + "\\" + frmReName.ReName + ".etf"; //目标文件名
                     //重命名系统文件文件名
-                    File.Move(tempFileName, destFileName);
+                    try
+                    {
+                        File.Move(tempFileName, destFileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        Forms.MessageForm.Show(ex.Message, false);
+                        return;
+                    }
                     uc.ChannelName = frmReName.ReName;
                     uc.ChannelNo = frmReName.ReName + ".etf";
                     uc.Name = frmReName.ReName + ".etf";
@@ -612,7 +620,7 @@ namespace Elite.galnoFen.App
 
                     for (int i = 0; i < tempTFCmputeInfo.TFArray.Length; i++)
                     {
-                        if (tempTFCmputeInfo.TFArray[i] > GlobalConfig.instance.SampleRate/2)
+                        if (tempTFCmputeInfo.TFArray[i] > deserializedData.SampleRate/2)
                             break;
                         if (tempTFCmputeInfo.TFArray[i] <= 0)
                             continue;

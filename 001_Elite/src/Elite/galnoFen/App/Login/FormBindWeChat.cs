@@ -40,6 +40,7 @@ namespace Elite.galnoFen.App.Login
         /// </summary>
         private bool TaskFlag = true;
         private int Counter = 0;
+        private bool Polling = false; //A login result request is awaiting its answer
         public FormBindWeChat()
         {
             InitializeComponent();
@@ -166,12 +167,14 @@ namespace Elite.galnoFen.App.Login
                     Counter--;
                     if (TaskFlag)
                     {
-                        // Invoke returns once GetWeChatLoginResult reaches its first await, not
-                        // when the reply arrives, so a new request starts about every second even
-                        // while earlier ones are still pending.
+                        // Invoke returns once GetWeChatLoginResult reaches its first await. A round
+                        // is skipped while the previous request is still awaiting its answer.
                         this.Invoke(new Action(() =>
                         {
-                            GetWeChatLoginResult(state);
+                            if (!Polling)
+                            {
+                                GetWeChatLoginResult(state);
+                            }
                         }));
                     }
                     else { break; }
@@ -194,6 +197,7 @@ namespace Elite.galnoFen.App.Login
 
         private async void GetWeChatLoginResult(string state)
         {
+            Polling = true;
             try
             {
                 var service = new UserService(MyConfigHelper.GetAppConfig("ServerApi"));
@@ -259,6 +263,10 @@ namespace Elite.galnoFen.App.Login
             {
                 Log.Error($"FormBindWeChat.cs/GetWeChatLoginResult() Exception:{ex}");
             }
+            finally
+            {
+                Polling = false;
+            }
         }
 
         private void GenerateQRCode(string strCode)
@@ -286,6 +294,14 @@ namespace Elite.galnoFen.App.Login
         {
             try
             {
+                if (pbQRCode.Image == null)
+                {
+                    ShowRefreshButton();
+                    ErrorMessage.Text = "二维码已失效";
+                    ErrorMessage.Visible = true;
+                    return;
+                }
+
                 using (MemoryStream mStream = new MemoryStream())
                 {
                     using (MemoryStream mStream2 = new MemoryStream())
@@ -300,6 +316,7 @@ namespace Elite.galnoFen.App.Login
                         MagickImage image = new MagickImage(bytes);
                         image.Colorize(new MagickColor(188, 188, 188), new Percentage(85));
                         image.Write(mStream2);
+                        mStream2.Position = 0;
 
                         // The old image can be disposed here because its pixels are already copied
                         // into the bytes above.
@@ -308,7 +325,10 @@ namespace Elite.galnoFen.App.Login
                             pbQRCode.Image.Dispose();
                             pbQRCode.Image = null;
                         }
-                        pbQRCode.Image = Image.FromStream(mStream2, true);
+                        using (Image streamImage = Image.FromStream(mStream2, true))
+                        {
+                            pbQRCode.Image = new Bitmap(streamImage);
+                        }
 
                         ShowRefreshButton();
                         ErrorMessage.Text = "二维码已失效";

@@ -167,8 +167,8 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
             {
                 //获取文件路径
                 string localFilePath = openFileDialog.FileName;
-                FileStream fs = new FileStream(localFilePath, FileMode.Open, FileAccess.ReadWrite);
-                IFormatter formatter = new BinaryFormatter();
+                FileStream fs = new FileStream(localFilePath, FileMode.Open, FileAccess.Read);
+                IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                 try
                 {
                     TFSaveFileInfo file = formatter.Deserialize(fs) as TFSaveFileInfo;
@@ -225,8 +225,8 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 //获取文件路径
                 string localFilePath = openFileDialog.FileName;
                 //文件流操作
-                FileStream fs = new FileStream(localFilePath, FileMode.Open, FileAccess.ReadWrite);
-                IFormatter formatter = new BinaryFormatter();
+                FileStream fs = new FileStream(localFilePath, FileMode.Open, FileAccess.Read);
+                IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                 //反序列化
                 try
                 {
@@ -452,7 +452,7 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 List<TFPointsInfo> TFPoints = TFProcess.Instance.TFPointsInfos;
                 if (ComputeInfo.Fre.Length != Convert.ToInt32(GlobalConfig.instance.TF_FFTPoints))
                 {
-                    TFPoints = TFProcess.Instance.GetPointsInfo(ComputeInfo.Fre.Length, 48000, 1000, 10);
+                    TFPoints = TFProcess.Instance.GetPointsInfo(ComputeInfo.Fre.Length, ComputeInfo.SampleRate, 1000, 10);
                 }
                 TFProcess.Instance.PhaseSmoothProcess(ComputeInfo.Fre, ComputeInfo.Phase, out float[] Phase, 3);
                 float[] Amplitude = null;
@@ -997,8 +997,8 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 {
                     //遍历文件
                     int num = (files.Length - 1) - i;
-                    FileStream fs = new FileStream(files[num].FullName, FileMode.Open, FileAccess.ReadWrite);
-                    IFormatter formatter = new BinaryFormatter();
+                    FileStream fs = new FileStream(files[num].FullName, FileMode.Open, FileAccess.Read);
+                    IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                     //反序列化
                     try
                     {
@@ -1038,8 +1038,8 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 {
                     //遍历文件
                     int num = (files.Length - 1) - i;
-                    FileStream fs = new FileStream(files[num].FullName, FileMode.Open, FileAccess.ReadWrite);
-                    IFormatter formatter = new BinaryFormatter();
+                    FileStream fs = new FileStream(files[num].FullName, FileMode.Open, FileAccess.Read);
+                    IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                     //反序列化
                     try
                     {
@@ -1077,8 +1077,8 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
                 for (int i = 0; i < files.Length; ++i)
                 {
                     //遍历文件
-                    FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.ReadWrite);
-                    IFormatter formatter = new BinaryFormatter();
+                    FileStream fs = new FileStream(files[i].FullName, FileMode.Open, FileAccess.Read);
+                    IFormatter formatter = new BinaryFormatter { Binder = new FormTF.TFSaveFileBinder() };
                     //反序列化
                     try
                     {

@@ -37,6 +37,7 @@ namespace Elite.galnoFen.App.Login
         /// it.
         /// </summary>
         int ErrCounter = 0; //HTTP Error counter
+        bool Polling = false; //A login result request is awaiting its answer
         /// <summary>
         /// The loop sleeps 1 s per tick, so 300 ticks last at least 300 s, plus the time each
         /// Invoke takes.
@@ -244,9 +245,12 @@ namespace Elite.galnoFen.App.Login
                             {
 
                                 // GetWeChatLoginResult is async void, so Invoke returns at its
-                                // first await. With a slow server, several polls can be in flight
-                                // at once.
-                                GetWeChatLoginResult(state);
+                                // first await. A tick is skipped while the previous poll is still
+                                // awaiting its answer.
+                                if (!Polling)
+                                {
+                                    GetWeChatLoginResult(state);
+                                }
 
                             }));
                         }
@@ -277,6 +281,7 @@ namespace Elite.galnoFen.App.Login
 
         private async void GetWeChatLoginResult(string state)
         {
+            Polling = true;
             try
             {
                 string url = Utility.MyConfigHelper.GetAppConfig("ServerApi");
@@ -434,18 +439,28 @@ namespace Elite.galnoFen.App.Login
             {
                 Log.Error($"UCQRCode.cs/GetWeChatLoginResult() Exception:{e}");
             }
+            finally
+            {
+                Polling = false;
+            }
         }
 
         private void ShowInvalidQRCode()
         {
             try
             {
+                if (pbQRCode.Image == null)
+                {
+                    ShowRefreshButton();
+                    ErrorMessage.Text = "二维码已失效";
+                    ErrorMessage.Visible = true;
+                    return;
+                }
+
                 using (MemoryStream ms = new MemoryStream())
                 {
                     using (MemoryStream PicStream = new MemoryStream())
                     {
-                        // Needs an image already in pbQRCode. If there is none, the exception is
-                        // logged, and neither the refresh button nor the message appears.
                         pbQRCode.Image.Save(ms, ImageFormat.Png);
                         byte[] buffer = new byte[ms.Length];
                         buffer = ms.ToArray();
@@ -454,6 +469,7 @@ namespace Elite.galnoFen.App.Login
                         // as inactive.
                         magickImage.Colorize(new MagickColor(188, 188, 188), new Percentage(85));
                         magickImage.Write(PicStream);
+                        PicStream.Position = 0;
 
                         if (pbQRCode.Image != null)
                         {
@@ -461,7 +477,10 @@ namespace Elite.galnoFen.App.Login
                             pbQRCode.Image = null;
                         }
                         
-                        pbQRCode.Image = System.Drawing.Image.FromStream(PicStream, true);
+                        using (System.Drawing.Image streamImage = System.Drawing.Image.FromStream(PicStream, true))
+                        {
+                            pbQRCode.Image = new Bitmap(streamImage);
+                        }
 
                         ShowRefreshButton();
 

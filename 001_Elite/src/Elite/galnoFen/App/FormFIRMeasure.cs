@@ -1,796 +1,439 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Elite.galnoFen.App.UCControl;
 using Elite.galnoFen.Business;
+using eliteExtControl;
 using Elite.galnoFen.Common;
+using QRCoder;
 using Serilog;
+using Sunny.UI;
+using Series = System.Windows.Forms.DataVisualization.Charting.Series;
 
-namespace Elite.galnoFen.App
-{
-    /// <summary>
-    /// FrequencyResponseMeasurement
-    /// </summary>
-    public partial class FormFIRMeasure : Form
-    {
-        #region 图表初始化
+namespace Elite.galnoFen.App {
+    public partial class FormFIRMeasure : Form {
+        private Utility.ShitMessageFilter shitMessageFilter;
+        private const string m_phaseDelayToolTip = @"延时计算功能开启条件：
+1.选择两条曲线在中间显示区";
+        private static FormFIRMeasure _instance;
+        private const string PhaseLineName = "Phase";
+        private const string FrequencyLineName = "Frequency";
+        private const string CoherenceLineName = "Coherence";
+        private System.Threading.Timer timerRender;
+        public SignalGeneratorProcess TF_signalGeneratorProcess;
+
+        private bool m_isSoundEvaluation = false;
+        private Color MajorLineColor = Color.FromArgb(20, 185, 185, 185);
+        private Color ChartLabelForeColor = Color.FromArgb(184, 255, 255, 255);
+        private int FrequencyDbOffset = 0;
         /// <summary>
-        /// 初始化图表：ChartMagnitude
+        /// Maps a channel name to its dB offset.
         /// </summary>
-        private void InitializeChartMagnitude()
-        {
-            //启用滚动条
-            ChartMagnitude.ChartAreas[0].AxisX.ScrollBar.Enabled = true;
-            //滚动条是否是绘制在图表区域之内。
-            ChartMagnitude.ChartAreas[0].AxisX.ScrollBar.IsPositionedInside = false;
-            //禁止能够放大图表
-            ChartMagnitude.ChartAreas[0].AxisX.ScaleView.Zoomable = false;
-            //启用滚动条
-            ChartMagnitude.ChartAreas[0].AxisY.ScrollBar.Enabled = true;
-            //Y轴滚动条大小
-            ChartMagnitude.ChartAreas[0].AxisY.ScrollBar.Size = 20;
-            //滚动条是否是绘制在图表区域之内。
-            ChartMagnitude.ChartAreas[0].AxisY.ScrollBar.IsPositionedInside = false;
-            //禁止能够放大图表
-            ChartMagnitude.ChartAreas[0].AxisY.ScaleView.Zoomable = false;
+        private Hashtable FrequencyDbOffsetList = new Hashtable();
+        private Mutex dBOffsetMutex = new Mutex();
+        private object LastSelectedCtrl = null;
+        private bool CurrentChannelVisble = true;
+        private UCControl.UCTFCaptureListNew LastSelectedCapture = null;
+        private List<UCControl.UCTFChannelNew> ListOfChannels = new List<UCControl.UCTFChannelNew>();
+        /// <summary>
+        /// Upper limit on how many captures can be selected at once.
+        /// </summary>
+        private int MaxSelectedCapture = 10;
+        private List<UCControl.UCTFCaptureListNew> ListOfCapture = new List<UCControl.UCTFCaptureListNew>();
+        private List<UCControl.UCTFCaptureListNew> ListOfSelectedCapture = new List<UCControl.UCTFCaptureListNew>();
+        private List<string> ClickTFChannel = new List<string>();
+        private List<Color> DefaultColorList = new List<Color>() {
+            ColorTranslator.FromHtml("#06BF8D"),
+            ColorTranslator.FromHtml("0xF70A90"),
+            ColorTranslator.FromHtml("0xE79800"),
+            ColorTranslator.FromHtml("0xE7D000"),
+            ColorTranslator.FromHtml("0x0078E7"),
+            ColorTranslator.FromHtml("0x2000E7"),
+            ColorTranslator.FromHtml("0x9D00E7"),
+            ColorTranslator.FromHtml("0xE7006F"),
+            ColorTranslator.FromHtml("0x00D9E7"),
+            ColorTranslator.FromHtml("0x66E700")
+        };
+        public bool m_isStartRename = false;
+        private bool running = true;
+        private bool MyDown = false;
+        private int CursorAtX = -1;
+        public TFProcessedComputeInfo TFComputeInfo = null;
+        private bool CurrentChannelRunning = false;
+        private int m_tfYRange = 0;
+        private float m_delay = 0f;
+        private float m_reDelay = 0f;
+        private bool m_forwardCheck = false;
+        private bool m_reverseCheck = false;
+        private TFComputeInfo CouplingInfoForward = null;
+        private TFComputeInfo CouplingInfoReverse = null;
+        private TFCaptureNameRules m_captureNameRules = new TFCaptureNameRules();
+        private bool IsMouseDown = false;
+        private Point MouseDownPoint = Point.Empty;
+        private int startLocation = 0;
 
-            ChartMagnitude.ChartAreas[0].CursorX.IsUserSelectionEnabled = false;
-            ChartMagnitude.ChartAreas[0].CursorY.IsUserSelectionEnabled = false;
-
-            ChartMagnitude.ChartAreas[0].CursorX.LineColor = Color.Gray;
-            ChartMagnitude.ChartAreas[0].CursorY.LineColor = Color.Transparent;
-
-
-            ChartMagnitude.ChartAreas[0].BackColor = Color.FromArgb(19, 21, 27); //坐标背景色
-            //Y轴(幅值)
-            System.Windows.Forms.DataVisualization.Charting.Axis AxisY = ChartMagnitude.ChartAreas[0].AxisY;
-            AxisY.MajorGrid.LineColor = MajorLineColor;
-            AxisY.LabelStyle.ForeColor = ChartLabelForeColor;
-            AxisY.LabelStyle.Font = new Font("Microsoft Sans Serif", 7.5f);
-            AxisY.Interval = 3;
-            AxisY.Minimum = -18;
-            AxisY.Maximum = 18;
-            AxisY.MinorGrid.Enabled = false;
-            AxisY.MinorTickMark.Enabled = false;
-            AxisY.MajorTickMark.Enabled = false;
-
-            //Y2轴(相位)
-            System.Windows.Forms.DataVisualization.Charting.Axis AxisY2 = ChartMagnitude.ChartAreas[0].AxisY2;
-            ChartMagnitude.ChartAreas[0].AxisY2.Enabled = System.Windows.Forms.DataVisualization.Charting.AxisEnabled.True;
-            AxisY2.MajorGrid.Enabled = false;
-            AxisY2.LabelStyle.ForeColor = ChartLabelForeColor;
-            AxisY2.LabelStyle.Font = new Font("Microsoft Sans Serif", 7.5f);
-            AxisY2.Interval = 20;
-            AxisY2.Minimum = -140;
-            AxisY2.Maximum = 100;
-            AxisY2.MinorGrid.Enabled = false;
-            AxisY2.MinorTickMark.Enabled = false;
-            AxisY2.MajorTickMark.Enabled = false;
-
-            #region 坐标--Y2轴(相位)
-
-            string[] customStrsY2 = { "0", "20", "40", "60", "80", "100" };
-            for (int i = 0; i < customStrsY2.Length; i++)
-            {
-                System.Windows.Forms.DataVisualization.Charting.CustomLabel customLabel = new System.Windows.Forms.DataVisualization.Charting.CustomLabel();
-                customLabel.GridTicks = System.Windows.Forms.DataVisualization.Charting.GridTickTypes.TickMark;
-
-                // A custom label is centred between FromPosition (0 here) and ToPosition. Setting
-                // ToPosition to twice the value draws each label at its own value, so "20" (to 40)
-                // lands at 20 and "100" (to 200) lands at 100.
-                customLabel.ToPosition = i * 20 * 2;
-                if (i == 0)
-                {
-                    // A From and To of 0 would give an empty range, so "0" gets 0.01 and is
-                    // centred at about 0.005.
-                    customLabel.ToPosition = 0 + 0.01f;
-                }
-                customLabel.Text = customStrsY2[i];
-                AxisY2.CustomLabels.Add(customLabel);//添加custom label
-            }
-            #endregion
-
-            //X轴
-            System.Windows.Forms.DataVisualization.Charting.Axis AxisX = ChartMagnitude.ChartAreas[0].AxisX;
-            AxisX.Interval = 0.1;//跟散点之间的间距有关
-            // 4 - 0.678 × 2 = 2.644, on the same unit scale as the custom labels below.
-            AxisX.Minimum = 4 - 0.678 * 2;
-            // For an AxisXTick of length 12 the right edge is 12 - 1.678 = 10.322.
-            AxisX.Maximum = OctaveBand.AxisXTick.Length - 1.678;
-            AxisX.MinorGrid.Enabled = false;
-            AxisX.MajorTickMark.Enabled = false;
-            AxisX.MajorGrid.Enabled = true;
-            // Each label step doubles the frequency, so grid lines at 0.333 fall about three to a
-            // step.
-            AxisX.MajorGrid.Interval = 0.333;
-            AxisX.MajorGrid.LineColor = MajorLineColor;
-            AxisX.LabelStyle.ForeColor = ChartLabelForeColor;
-            AxisX.LabelStyle.Font = new Font("Microsoft Sans Serif", 7.5f);
-            AxisX.IsLabelAutoFit = false;
-
-            #region 坐标
-            string[] customStrs = { "8", "16", "31.5", "63", "125", "250", "500", "1k", "2k", "4k", "8k", "16k", "32k" };
-            for (int i = 0; i < customStrs.Length; i++)
-            {
-                System.Windows.Forms.DataVisualization.Charting.CustomLabel customLabel = new System.Windows.Forms.DataVisualization.Charting.CustomLabel();
-                customLabel.GridTicks = System.Windows.Forms.DataVisualization.Charting.GridTickTypes.TickMark;
-
-                // The same centring rule applies: ToPosition = i × 2 puts label i at x = i, so "8"
-                // sits at 0 and "1k" at 7, one unit per label. "8", "16" and "31.5" fall left of
-                // the 2.644 minimum.
-                customLabel.ToPosition = i * 2;
-                customLabel.Text = customStrs[i];
-                AxisX.CustomLabels.Add(customLabel);//添加custom label
-            }
-            #endregion
-
-            // Clearing drops every series already in the chart, so the ones added below are the
-            // only ones present. Later lookups by FrequencyLineName and CoherenceLineName depend
-            // on them.
-            ChartMagnitude.Series.Clear();
-            //0轴线
-            System.Windows.Forms.DataVisualization.Charting.Series series0 = new System.Windows.Forms.DataVisualization.Charting.Series("zero");
-            series0.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
-            series0.Color = Color.Gray;
-            series0.IsVisibleInLegend = false;
-            // The zero line reads AxisX.Minimum and Maximum, so it must be added after they are
-            // set for it to span the full width.
-            series0.Points.Add(new System.Windows.Forms.DataVisualization.Charting.DataPoint(AxisX.Minimum, 0));
-            series0.Points.Add(new System.Windows.Forms.DataVisualization.Charting.DataPoint(AxisX.Maximum, 0));
-            ChartMagnitude.Series.Add(series0);
-
-            //init
-            System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series("init");
-            series1.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
-            series1.Color = Color.Black;
-            series1.IsVisibleInLegend = false;
-            series1.Points.Add(new DataPoint(1, 0));
-            ChartMagnitude.Series.Add(series1);
-
-            //频率
-            System.Windows.Forms.DataVisualization.Charting.Series FrequencyLine = new System.Windows.Forms.DataVisualization.Charting.Series(FrequencyLineName);
-            FrequencyLine.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
-            FrequencyLine.YAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Primary;
-            ChartMagnitude.Series.Add(FrequencyLine);
-
-            //相干
-            System.Windows.Forms.DataVisualization.Charting.Series CoherenceLine = new System.Windows.Forms.DataVisualization.Charting.Series(CoherenceLineName);
-            CoherenceLine.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
-            CoherenceLine.Color = Color.Red;
-            // Coherence is drawn against AxisY2 (-140 to 100), magnitude against AxisY (-18 to
-            // 18).
-            CoherenceLine.YAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Secondary;
-            ChartMagnitude.Series.Add(CoherenceLine);
-        }
-        #endregion
-        #region 窗口项目操作
-        private void FormFIRMeasure_Load(object sender, EventArgs e)
-        {
-            Init();
-        }
-
-        private void FormFIRMeasure_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            // Unsubscribing stops the global config from keeping this closed form reachable and
-            // calling into it.
-            if (GlobalConfig.instance.OnConfigChange != null)
-            {
-                GlobalConfig.instance.OnConfigChange -= new DelegateConfigChange(OnConfigChange);
-            }
-
-            // Clearing _instance lets the next request create a fresh window.
-            _instance = null;
-        }
-
-        private void FormFIRMeasure_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            Application.RemoveMessageFilter(this.shitMessageFilter);
-            running = false;
-            if (TF_signalGeneratorProcess != null)
-                TF_signalGeneratorProcess.StopPlay();
-            if (UCTFChannelNew1 != null)
-            {
-                if (UCTFChannelNew1.IsRunning)
-                {
-                    // Passing null sender and args reuses the button's stop path, so that handler
-                    // must not rely on them.
-                    btnStartOrStopChannel_Click(null, null);
-                }
-            }
-            if (timerRender != null) timerRender.Dispose();
-        }
-
-        #endregion  
-     
-        #region Channel切换
+        private TableLayoutPanel tableLayoutPanel2;
+        private UITitlePanel uiTitlePanel1;
+        private TableLayoutPanel tableLayoutPanel3;
+        private UITitlePanel uiTitlePanel3;
+        private UITitlePanel uiTitlePanel2;
+        private Label label2;
+        private UIComboBox cbMagSmooth;
+        private Label label3;
+        private UIComboBox cbPhaseSmooth;
+        private Label label1;
+        private UIComboBox cbAverage;
+        private TableLayoutPanel tableLayoutPanel4;
+        private UISwitch btnSignalSwitch;
+        private UIComboBox cbSignal;
+        private UITextBox tbSignalLevel;
+        private UIButton btnSignalDec;
+        private UIButton btnSignalAdd;
+        private System.Windows.Forms.DataVisualization.Charting.Chart ChartMagnitude;
+        private Label label4;
+        private UIContextMenuStrip uiContextMenuStrip1;
+        private ToolStripMenuItem Detail;
+        private ToolStripMenuItem RealTimeAverage;
+        private ToolStripMenuItem SetColor;
+        private ToolStripMenuItem Delete;
+        private UIButton btnCapture;
+        private Label lbCursorFre;
+        private TableLayoutPanel tableLayoutPanel5;
+        private Label lbCursorCoherence;
+        private Label lbCursorPhase;
+        private Label lbCursorMagnitude;
+        private ContextMenuStrip muCaptureList;
+        private ToolStripMenuItem miDetail;
+        private ToolStripMenuItem miRename;
+        private ToolStripMenuItem miSaveAs;
+        private ToolStripMenuItem miFileLocation;
+        private ToolStripMenuItem miCaptureDelete;
+        private Label label5;
+        private Label label6;
+        private Panel panel1;
+        private Label lbdB;
+        private UIButton btndBAdd;
+        private UIButton btndBReduce;
+        private System.Windows.Forms.DataVisualization.Charting.Chart ChartPhase;
+        private ToolStripMenuItem miExportData;
+        private TableLayoutPanel tableLayoutPanel6;
+        private PanelBuffered panelBuffered1;
+        private UIPanel uiPanel1;
+        private UIPanel uiPanel2;
+        private UISymbolButton UITipOfDelayCalculator;
+        private Label label8;
+        private UIToolTip uiToolTip1;
+        private UISwitch btnDelayEnable;
+        private UCControl.UCTFChannelNew UCTFChannelNew1;
+        private UIImageButton btnStartOrStopChannel;
+        private Label lbName;
+        private PictureBox pbCurrentVisible;
+        private ToolStripMenuItem miAverage;
+        private ToolStripMenuItem miHide;
+        private UIContextMenuStrip uiContextMenuStrip2;
+        private ToolStripMenuItem SetEngineColor;
+        private UIPanel PanelDelayCalculator;
+        private Label label10;
+        private UIButton btnAutoDelay;
+        private UIButton btnManualDelay;
+        private UITextBox tbEndHz;
+        private UITextBox tbStartHz;
+        private Label label13;
+        private UIImageButton btnStartCalculateDelay;
+        private Label label12;
+        private Label label11;
+        private Label lbDelayDescribe;
+        private ToolStripMenuItem ReName;
+        private UIComboBox cbSelectedSeries;
+        private FolderBrowserDialog dlgFolder;
+        private ToolStripMenuItem miSetColor;
+        private ToolStripMenuItem miImportData;
+        private Label label9;
+        private UISwitch btnCoherenceEnabled;
+        private PictureBox pbReverseSave;
+        private PictureBox pbForwardSave;
+        private PictureBox pbReverse;
+        private PictureBox pbForward;
+        private Label lbReDelayDescribe;
+        private ContextMenuStrip contextMenuStrip1;
+        private ToolStripMenuItem miImportDataPanel;
+        private ToolStripMenuItem miHidePanel;
+        private TextBox txtName;
+        private PictureBox pbIcon;
+        private Label lbCompression;
+        private UIPanel uiPanel3;
+        private UISwitch switchNameRules;
+        private Label label14;
+        private UIImageButton btnNameRules;
+        private Panel panel2;
+        private UCControl.UCNewPanel plCapList;
+        private ToolStripMenuItem miExportFIR;
 
         /// <summary>
-        /// 添加Channel到历史队列
+        /// The form subscribes to config changes here, and the newest instance replaces the static
+        /// Instance. Calling AddGlobalConfig without DelGlobalConfig first adds a second
+        /// subscription, so OnConfigChange would run twice per change.
         /// </summary>
-        /// <param name="channelName"></param>
-        private void AddToHistoryClickChannel(string channelName)
-        {
-            // Earlier entries for the name are removed before appending, so the history holds each
-            // name once with the most recent last.
-            int first = ClickTFChannel.FindIndex(t => t.Equals(channelName));
-            if (first >= 0)
-            {
-                ClickTFChannel.RemoveAll(t => t.Equals(channelName));
-            }
+        public FormFIRMeasure(bool isSSQE = false) {
+            InitializeComponent();
+            SetIconHelper.SetFormIcon(this);
+            LoadCaptureList();
+            GlobalConfig.instance.OnConfigChange += OnConfigChange;
+            this.ChartPhase.Series.Clear();
+            this.ChartMagnitude.Series.Clear();
+            InitComboBox();
+            InitializeChartPhase();
+            InitializeChartMagnitude();
+            this.MouseWheel += ChartMagnitude_MouseWheel;
+            uiToolTip1.SetToolTip(UITipOfDelayCalculator, m_phaseDelayToolTip);
 
-            ClickTFChannel.Insert(ClickTFChannel.Count, channelName);
 
-            AddSeriesToCombox();
-           
+            _instance = this;
+            shitMessageFilter = new Utility.ShitMessageFilter(plCapList.Panel);
+            shitMessageFilter.ShiftSelectEvent += ShitMessageFilter_ShiftSelectEvent;
+            m_isSoundEvaluation = isSSQE;
+
         }
 
         /// <summary>
-        /// 移除Channel从历史队列
+        /// Every control in the capture panel is cast to UCTFCaptureListNew, so the panel must hold
+        /// only those. All are deselected first, then exactly the controls in Param1 are selected.
         /// </summary>
-        /// <param name="channelName"></param>
-        private void RemoveFromHistoryClickChannel(string channelName)
-        {
-            int first = ClickTFChannel.FindIndex(t => t.Equals(channelName));
-            if (first >= 0)
-            {
-                ClickTFChannel.RemoveAll(t => t.Equals(channelName));
+        private void ShitMessageFilter_ShiftSelectEvent(object sender, EventArgs e) {
+            var selected = ((MyEventCtrlArgs)e);
+            foreach (var c in plCapList.Panel.Controls) {
+                ((UCControl.UCTFCaptureListNew)c).Selected = false;
             }
-            
-            // The combo box is refreshed even when the name was not in the history.
-            AddSeriesToCombox();
-
-        }
-#endregion
-
-        private void cbAverage_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            foreach (UCTFChannelNew item in ListOfChannels)
-            {
-                item.ChannelTFInfo.Duration = Convert.ToSingle(cbAverage.SelectedValue);
-            }
-            // The averaging time is applied to every channel before this check, but it is written
-            // to the config only when both charts have series.
-            if (ChartPhase.Series.Count == 0 || ChartMagnitude.Series.Count == 0) return;
-            GlobalConfig.instance.TF_AverageTime =cbAverage.SelectedValue.ToString();
-
-        }
-
-
-        private void cbPhaseSmooth_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            foreach (UCTFChannelNew item in ListOfChannels)
-            {
-                item.PhaseOctave = GetBandingValue(cbPhaseSmooth.SelectedText);
-            }
-            if (ChartPhase.Series.Count == 0) return;
-            GlobalConfig.instance.TF_PhaseSmooth=cbPhaseSmooth.SelectedValue.ToString();
-
-            // Visible captures are redrawn so the new phase smoothing shows at once.
-            // GetsResultOfProcessed recomputes only if the band differs from the one cached on the
-            // capture.
-            foreach (UCTFCaptureListNew item in ListOfSelectedCapture)
-            {
-                if (item.IsVisible)//显示该结果之后
-                {
-                    ShowPhaseCapture(item);
-                }
+            foreach (var c2 in selected.Param1) {
+                ((UCControl.UCTFCaptureListNew)c2).Selected = true;
             }
         }
-
-        private void ShowPhaseCapture(UCTFCaptureListNew current)
-        {
-            TFProcessedComputeInfo result = GetsResultOfProcessed(current);
-            // A null result, from missing compute data or an exception while processing, leaves
-            // any existing phase series as it was.
-            if (result == null)
-            {
-                return;
-            }
-            
-
-            // This suffix must match the one DelteCaptureChart looks up, or the series stays on
-            // the chart after the capture is hidden.
-            string phaseName = current.ChannelName + "_phase";
-            Series phaseSeries = ChartPhase.Series.FindByName(phaseName);
-            if (phaseSeries == null)
-            {
-                AddSeries(phaseName, current.ChannelColor, ChartPhase);
-                // Looked up again after AddSeries so phaseSeries refers to the series now in the
-                // chart.
-                phaseSeries = ChartPhase.Series.FindByName(phaseName);
-            }
-
-            //直接清数据绘图
-            phaseSeries.Points.Clear();
-            // Tag links the series back to the capture's ChannelNo.
-            phaseSeries.Tag = current.ChannelNo;//关联
-            phaseSeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
-            phaseSeries.Color = current.ChannelColor;
-
-
-            for (int i = 0; i < result.Phase.Count; i++)
-            {
-                // Samples under 20 Hz are dropped, but the wrap check below still compares against
-                // the dropped neighbour.
-                if (result.Phase[i].X < 20f)
-                {
-                    continue;
-                }
-                float x = TFProcess.Instance.CurrentOctaveBand.GetDecimalX(result.Phase[i].X);
-                if (i > 0)
-                {
-                    // A jump of 180 or more between neighbouring samples is treated as a wrap. An
-                    // empty point breaks the FastLine there, so no stroke is drawn across the
-                    // whole chart.
-                    if (Math.Abs(result.Phase[i].Y - result.Phase[i - 1].Y) >= 180)
-                        phaseSeries.Points.Add(new DataPoint() { IsEmpty = true });
-                }
-                // Only the upper bound is clamped; values below AxisY.Minimum are added unchanged.
-                if (result.Phase[i].Y > ChartPhase.ChartAreas[0].AxisY.Maximum)
-                {
-                    phaseSeries.Points.Add(new System.Windows.Forms.DataVisualization.Charting.DataPoint(x, ChartPhase.ChartAreas[0].AxisY.Maximum));
-                }
-                else
-                {
-                    phaseSeries.Points.Add(new System.Windows.Forms.DataVisualization.Charting.DataPoint(x, result.Phase[i].Y));
-                }
-
-            }
-        }
-
-        private void cbMagSmooth_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            foreach (UCTFChannelNew item in ListOfChannels)
-            {
-                item.FrequencyOctave = GetBandingValue(cbMagSmooth.SelectedText);
-            }
-            if (ChartMagnitude.Series.Count == 0) return;
-            GlobalConfig.instance.TF_OrderSmooth =cbMagSmooth.SelectedValue.ToString();
-
-           // Visible captures are redrawn so the new magnitude smoothing shows at once.
-           foreach (UCTFCaptureListNew item in ListOfSelectedCapture)
-            {
-                if (item.IsVisible)//显示该结果之后
-                {
-                    ShowFrequencyChart(item);
-                }
-            }
-        }
-
-        #region Channel项目
 
         /// <summary>
-        /// 新建传函通道
+        /// Fills the averaging and smoothing combo boxes and selects the stored settings. Each
+        /// combo box gets its own list instance; two combo boxes bound to one list share a currency
+        /// manager in Windows Forms, so changing one would move the other.
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void btnNewTF_Click(object sender, EventArgs e)
-        {
-            FormCreateTF  frm = new FormCreateTF();
-            if (frm.ShowDialog() == DialogResult.OK)
-            {
-                // A new channel is refused if its name or its sound card is already used by an
-                // existing channel.
-                foreach (UCTFChannelNew item in ListOfChannels)
-                {
-                    if (string.Equals(frm.result.Name, item.ChannelTFInfo.Name))
-                    {
-                        ShowInfoTip("该通道名称已存在，请勿重复创建", 2000, true);
-                        return;
+        private void InitComboBox() {
+            var ds = new List<KeyValuePair<string, string>>();
+            ds.Add(new KeyValuePair<string, string>("500", "快"));
+            ds.Add(new KeyValuePair<string, string>("3000", "中"));
+            ds.Add(new KeyValuePair<string, string>("10000", "慢"));
+            cbAverage.DisplayMember = "Value";
+            cbAverage.ValueMember = "Key";
+            cbAverage.DataSource = ds;
+            ds = new List<KeyValuePair<string, string>>();
+            ds.Add(new KeyValuePair<string, string>("0", "None"));
+            ds.Add(new KeyValuePair<string, string>("1/3", "1/3"));
+            ds.Add(new KeyValuePair<string, string>("1/6", "1/6"));
+            ds.Add(new KeyValuePair<string, string>("1/12", "1/12"));
+            ds.Add(new KeyValuePair<string, string>("1/24", "1/24"));
+            ds.Add(new KeyValuePair<string, string>("1/48", "1/48"));
+            cbPhaseSmooth.DisplayMember = "Value";
+            cbPhaseSmooth.ValueMember = "Key";
+            cbPhaseSmooth.DataSource = ds;
+            ds = new List<KeyValuePair<string, string>>();
+            ds.Add(new KeyValuePair<string, string>("0", "None"));
+            ds.Add(new KeyValuePair<string, string>("1/3", "1/3"));
+            ds.Add(new KeyValuePair<string, string>("1/6", "1/6"));
+            ds.Add(new KeyValuePair<string, string>("1/12", "1/12"));
+            ds.Add(new KeyValuePair<string, string>("1/24", "1/24"));
+            ds.Add(new KeyValuePair<string, string>("1/48", "1/48"));
+            cbMagSmooth.DisplayMember = "Value";
+            cbMagSmooth.ValueMember = "Key";
+            cbMagSmooth.DataSource = ds;
+            // A stored averaging time other than the three keys is reset to "500" and written back
+            // to the config, so SelectedValue below always matches an item.
+            if (GlobalConfig.instance.TF_AverageTime != "500" &&
+                GlobalConfig.instance.TF_AverageTime != "3000" &&
+                GlobalConfig.instance.TF_AverageTime != "10000") {
+                GlobalConfig.instance.TF_AverageTime = "500";
+            }
+            cbAverage.SelectedValue = GlobalConfig.instance.TF_AverageTime;
+            cbPhaseSmooth.SelectedValue = GlobalConfig.instance.TF_PhaseSmooth;
+            cbMagSmooth.SelectedValue = GlobalConfig.instance.TF_OrderSmooth;
+            // Assumes cbSignal already has items; with none, setting index 0 throws.
+            cbSignal.SelectedIndex = 0;
+        }
+
+        public static FormFIRMeasure Instance {
+            get { return _instance; }
+        }
+
+        public void AddGlobalConfig() {
+            GlobalConfig.instance.OnConfigChange += OnConfigChange;
+        }
+
+        public void DelGlobalConfig() {
+            if (GlobalConfig.instance.OnConfigChange != null) {
+                GlobalConfig.instance.OnConfigChange -= OnConfigChange;
+            }
+        }
+
+        public int m_measureOctave => GetBandingValue(cbMagSmooth.SelectedText);
+        public int m_phaseOctave => GetBandingValue(cbPhaseSmooth.SelectedText);
+
+        private void Init() {
+            // Fires at once, then every 100 ms on a pool thread, separate from the 300 ms cursor
+            // loop.
+            timerRender = new System.Threading.Timer(TimerCallBack, null, 0, 100);
+            ThreadMousePointPaint = new Thread(() => {
+                     paint();
+                 }) {
+                // A background thread does not keep the process alive after the form's foreground
+                // threads end.
+                IsBackground = true
+            };
+            ThreadMousePointPaint.Start();
+            var ds = new List<KeyValuePair<string, string>>();
+            // Only input channels that are both selected and inputs are offered, keyed by device
+            // channel number. The same list feeds the measurement and reference pickers.
+            foreach (ChanelInfo c in GlobalConfig.instance.ChanelInfos) {
+                if (c.IsSelected && c.IsIn) {
+                    ds.Add(new KeyValuePair<string, string>(c.DeviceChannelNO, $"通道{c.ChannelNO}"));
+                }
+            }
+            UCTFChannelNew1.MeasureChannelSource = ds;
+            UCTFChannelNew1.RefChannelSource = ds;
+            UCTFChannelNew1.SetChannelIndex(0, 1);
+            UCTFChannelNew1.ChannelTFInfo.Name = lbName.Text;
+            // Requires at least one selected input card; with none, FirstOrDefault returns null
+            // and reading DeviceName throws.
+            UCTFChannelNew1.ChannelTFInfo.SoundDeviceName =
+                     GlobalConfig.instance.InputAudioCard.FirstOrDefault(t => t.IsSelected).DeviceName;
+            // The averaging key ("500", "3000" or "10000") is parsed as the duration, so "快" gives
+            // 500.
+            UCTFChannelNew1.ChannelTFInfo.Duration = Convert.ToSingle(cbAverage.SelectedValue);
+            UCTFChannelNew1.PhaseOctave = GetBandingValue(cbPhaseSmooth.SelectedText);
+            UCTFChannelNew1.FrequencyOctave = GetBandingValue(cbMagSmooth.SelectedText);
+            LastSelectedCtrl = UCTFChannelNew1;
+            ListOfChannels.Add(UCTFChannelNew1);
+            // The built-in channel becomes the last selected control and the first entry in
+            // ListOfChannels, and takes the first default color for both its curve and its
+            // start/stop button.
+            SetCurrentChannelVisible(true);
+            UCTFChannelNew1.ChannelColor = DefaultColorList[0];
+            btnStartOrStopChannel.BackColor = DefaultColorList[0];
+            int dBOffset = GetDBOffset(UCTFChannelNew1.ChannelTFInfo.Name);
+            AddDBOffset(UCTFChannelNew1.ChannelTFInfo.Name, dBOffset);
+        }
+
+        private Thread ThreadMousePointPaint;
+
+        /// <summary>
+        /// Paces the cursor repaint to about one pass per 300 ms. A pass taking 120 ms sleeps 180
+        /// ms; a pass taking 300 ms or more starts the next one at once. Exceptions are logged and
+        /// the loop goes on; it ends only when running is false.
+        /// </summary>
+        void paint() {
+            while (running) {
+                try {
+                    DateTime t1 = DateTime.Now;
+
+                    var t = MousePointPaint();
+                    // Blocks until the repaint finishes, so measured time includes the full paint
+                    // and passes never overlap.
+                    t.AsyncWaitHandle.WaitOne();
+                    DateTime t2 = DateTime.Now;
+                    var sw1 = t2 - t1;
+
+                    int sleepTime = 300 - (int)sw1.TotalMilliseconds;
+                    if (sleepTime > 0) Thread.Sleep(sleepTime);
+                    else {
+                        continue;
                     }
-                    if (string.Equals(frm.result.SoundDeviceName, item.ChannelTFInfo.SoundDeviceName))
-                    {
-                        ShowInfoTip("该声卡已创建测试通道，请勿重复创建", 2000, true);
-                        return;
-                    }
-                }
-
-                UCTFChannelNew ucTFChannel = new UCTFChannelNew();
-                ucTFChannel.Name = string.Format("Channel{0}",ListOfChannels.Count);
-                // Default colours are taken from the head of the list and removed, so each is
-                // handed out at most once; otherwise a random colour is used.
-                if (ListOfChannels.Count < DefaultColorList.Count)
-                {
-                    ucTFChannel.ChannelColor = DefaultColorList[0];
-                    DefaultColorList.RemoveAt(0);
-                }
-                else
-                {
-                    ucTFChannel.ChannelColor = RanDomColor();
-                }
-                ucTFChannel.MySelectedChange += new EventHandler(UCTFChannelNew_MySelectedChange);
-                ucTFChannel.ChannelTFInfo = frm.result;
-                // New channels take the current averaging and smoothing settings so they match the
-                // channels already listed.
-                ucTFChannel.ChannelTFInfo.Duration = Convert.ToSingle(cbAverage.SelectedValue);
-                ucTFChannel.PhaseOctave = GetBandingValue(cbPhaseSmooth.SelectedText);
-                ucTFChannel.FrequencyOctave = GetBandingValue(cbMagSmooth.SelectedText);
-                ucTFChannel.ContextMenuStrip = uiContextMenuStrip1;
-                ListOfChannels.Add(ucTFChannel);
-            }
-        }
-
-
-        private void UCTFChannelNew_MySelectedChange(object sender, EventArgs e)
-        {
-            //保存旧值加载新值
-            UCTFChannelNew tfchannel = (UCTFChannelNew)sender;
-            int DbOffset = GetDBOffset(tfchannel.ChannelTFInfo.Name);
-            AddDBOffset(tfchannel.ChannelTFInfo.Name, DbOffset);
-
-            //选中状态
-            UCTFChannelNew current = ((UCTFChannelNew)sender);
-
-            // Only one channel stays selected. Selecting another clears the previous one's flag,
-            // repaints it and drops it from the history.
-            if (LastSelectedCtrl != null && (!sender.Equals(LastSelectedCtrl)))
-            {
-                //之前的选中改为非选中，之前的channel点击历史清除
-                if (LastSelectedCtrl.GetType() == typeof(UCControl.UCTFChannelNew))
-                {
-                    UCControl.UCTFChannelNew nChannel = (UCControl.UCTFChannelNew)LastSelectedCtrl;
-                    nChannel.IsSelected = false;
-                    nChannel.Invalidate();
-                    RemoveFromHistoryClickChannel(nChannel.ChannelTFInfo.Name);
-                }
-            }
-            if (current.IsSelected)//选中则添加，取消选中则移除
-            {
-                //channel的选中历史重置
-                AddToHistoryClickChannel(current.ChannelTFInfo.Name);
-                LastSelectedCtrl =  (UCTFChannelNew)sender;
-            }
-            else
-            {
-                RemoveFromHistoryClickChannel(current.ChannelTFInfo.Name);
-                // Deselecting leaves no current control, so the next selection has nothing to
-                // clear.
-                LastSelectedCtrl = null;//取消后这些空白区域没有点击对象，应为空
-            }
-        }
-
-        #endregion
-
-        public void ucCaptureList_IsCtrlSelectDelegate(object sender, EventArgs e)
-        {
-            MyEventArgs eventArgs = (e as MyEventArgs);
-            UCTFCaptureListNew ctrl = (UCTFCaptureListNew)sender;
-
-            // Changes raised while a rename is in progress are ignored, so renaming does not
-            // change the selection.
-            if (ctrl.IsStartRename) 
-            {
-                //连续的名称变化问题
-                return;
-            }
-            string[] nameArr = StringHelper.GetFileNameNoExt(ctrl.ChannelName).Split('_');
-            if (nameArr.Length == 0)
-            {
-                return;
-            }
-            string prefix = nameArr[0];
-            foreach (UCTFCaptureListNew item in ListOfCapture)
-            {
-                string[] nameArr1 = StringHelper.GetFileNameNoExt(item.ChannelName).Split('_');
-                if (nameArr1.Length == 0)
-                {
-                    continue;
-                }
-                // Captures are grouped by the file name part before the first '_'. Every capture
-                // in the clicked one's group takes the Selected state from Param2 ("True"
-                // selects), and every other capture is deselected, so at most one group stays
-                // selected.
-                if (prefix.Equals(nameArr1[0]))//前序通道名称相同
-                {
-                    item.Selected = eventArgs.Param2 == "True" ? true : false;
-
-                }
-                else
-                {
-                    item.Selected = false;
+                } catch (Exception ex) {
+                    Log.Error($"FormFIRMeasure.cs/paint() Exception:{Environment.NewLine}{ex}");
                 }
             }
         }
 
         /// <summary>
-        /// Channel选中事件
+        /// Sets up the phase chart: both Y axes span -180° to 180° in 30° steps, giving 12 bands,
+        /// with labels on both sides.
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void ucCaptureList_MyVisbleChange(object sender, EventArgs e)
-        {
-            UCTFCaptureListNew current = (UCTFCaptureListNew)sender;
+        private void InitializeChartPhase() {
+            var area = ChartPhase.ChartAreas[0];
+            area.AxisX.ScrollBar.Enabled = true;
+            area.AxisX.ScrollBar.IsPositionedInside = false;
+            area.AxisY.ScrollBar.Enabled = true;
+            area.AxisY.ScrollBar.Size = 20;
+            area.AxisY.ScrollBar.IsPositionedInside = false;
+            area.CursorX.IsUserSelectionEnabled = false;
+            area.CursorY.IsUserSelectionEnabled = false;
+            area.CursorX.LineColor = Color.Gray;
+            area.CursorY.LineColor = Color.Transparent;
+            area.BackColor = Color.FromArgb(19, 21, 27);
 
-            // Changes raised while a rename is in progress are ignored, so renaming does not show
-            // or hide results.
-            if (current.IsStartRename)
-            {
-                //连续的名称变化问题
-                return;
-            }
-            if (current.IsVisible)
-            {
-                ListOfSelectedCapture.Add(current);//列表记录选择用于显示结果
-                // Shown captures work first in, first out. Once the count passes
-                // MaxSelectedCapture, the oldest is hidden, taken off the charts and dropped. If
-                // that capture is no longer in ListOfCapture, nothing is dropped and the list
-                // stays over the limit.
-                if (ListOfSelectedCapture.Count > MaxSelectedCapture)//超过显示数
-                {
-                    int fitst = ListOfCapture.FindIndex(x => x.ChannelNo == ListOfSelectedCapture[0].ChannelNo);
-                    if (fitst >= 0)//存在该ID
-                    {
-                        ListOfCapture[fitst].IsVisible = false;//置为不可视
-                        RemoveFromHistoryClickChannel(ListOfSelectedCapture[0].ChannelNo);//清除历史点击
-                        DelteCaptureChart(ListOfSelectedCapture[0]);//从图表删除
-                        ListOfSelectedCapture.RemoveAt(0);//移除最先显示的
-                    }
-                }
+            var axisY = area.AxisY;
+            axisY.MajorGrid.LineColor = MajorLineColor;
+            axisY.LabelStyle.ForeColor = ChartLabelForeColor;
+            axisY.LabelStyle.Font = new Font("Microsoft Sans Serif", 7.5f);
+            axisY.Interval = 30;
+            axisY.Minimum = -180;
+            axisY.Maximum = 180;
+            axisY.MinorGrid.Enabled = false;
+            axisY.MinorTickMark.Enabled = false;
+            axisY.MajorTickMark.Enabled = false;
+            axisY.LabelStyle.Format = "{0}°";
 
-                ShowCaptureChart(current);//显示
+            var axisY2 = area.AxisY2;
+            axisY2.Enabled = AxisEnabled.True;
+            axisY2.MajorGrid.LineColor = MajorLineColor;
+            axisY2.LabelStyle.ForeColor = ChartLabelForeColor;
+            axisY2.LabelStyle.Font = new Font("Microsoft Sans Serif", 7.5f);
+            axisY2.Interval = 30;
+            axisY2.Minimum = -180;
+            axisY2.Maximum = 180;
+            axisY2.MinorGrid.Enabled = false;
+            axisY2.MinorTickMark.Enabled = false;
+            axisY2.MajorTickMark.Enabled = false;
+            axisY2.LabelStyle.Format = "{0}°";
 
-            }
-            else
-            {
-                //删除已显示结果
-                DelteCaptureChart(current);
-                ListOfSelectedCapture.RemoveAll(t => t.ChannelNo == current.ChannelNo);
-                RemoveFromHistoryClickChannel(current.ChannelNo);
-            }
+            var axisX = area.AxisX;
+            axisX.Interval = 0.1;
+            axisX.Minimum = 1.322;
+            // The X axis is in tick-index units. The range starts at 1.322 and ends 1.678 short of
+            // the last index in OctaveBand.AxisXTick; with 30 ticks it would end at 28.322.
+            axisX.Maximum = OctaveBand.AxisXTick.Length - 1.678;
+            axisX.MinorGrid.Enabled = false;
+            axisX.MajorTickMark.Enabled = false;
+            axisX.MajorGrid.Enabled = true;
+            // Grid lines every 0.333 units put three lines between adjacent labels.
+            axisX.MajorGrid.Interval = 0.333;
+            axisX.MajorGrid.LineColor = MajorLineColor;
+            axisX.LabelStyle.ForeColor = ChartLabelForeColor;
+            axisX.LabelStyle.Font = new Font("Microsoft Sans Serif", 7.5f);
+            axisX.IsLabelAutoFit = false;
 
-            // This runs after both showing and hiding so its state follows the current set of
-            // visible captures.
-            CheckDelayEnable();
-
-        }
-
-
-        private void DelteCaptureChart(UCTFCaptureListNew current)
-        {
-            string freName = current.ChannelName + "_fre";//与Name和Capture的keyName保持一致
-
-            Series freSeries = ChartMagnitude.Series.FindByName(freName);//这个key只是过程量
-            if (freSeries != null)
-            {
-
-                freSeries.Points.Clear();
-                ChartMagnitude.Series.Remove(freSeries);
-            }
-
-
-            string coeName = current.ChannelName + "_coe";//与Name和Capture的keyName保持一致
-            Series coeSeries = ChartMagnitude.Series.FindByName(coeName);//这个key只是过程量
-            if (coeSeries != null)
-            {
-                coeSeries.Points.Clear();
-                ChartMagnitude.Series.Remove(coeSeries);
+            string[] labels = { "8", "16", "31.5", "63", "125", "250", "500", "1k", "2k", "4k", "8k", "16k", "32k" };
+            // Labels sit two units apart, one per doubling of frequency: "8" at 0, "16" at 2, up
+            // to "32k" at 24. Labels below 1.322 fall outside the visible range.
+            for (int i = 0; i < labels.Length; i++) {
+                var label = new CustomLabel();
+                label.GridTicks = GridTickTypes.TickMark;
+                label.ToPosition = i * 2;
+                label.Text = labels[i];
+                axisX.CustomLabels.Add(label);
             }
 
-            string phaseName = current.ChannelName + "_phase";//与Name和Capture的keyName保持一致
-            Series phaseSeries = ChartPhase.Series.FindByName(phaseName);//这个key只是过程量
-            if (phaseSeries != null)
-            {
-                phaseSeries.Points.Clear();
-                ChartPhase.Series.Remove(phaseSeries);
-            }
-        }
-
-        /// <summary>
-        /// Returns the capture's processed result, refreshing smoothed phase and magnitude only
-        /// when the chosen smoothing band has changed.
-        /// </summary>
-        public TFProcessedComputeInfo GetsResultOfProcessed(UCTFCaptureListNew current)
-        {
-            try
-            {
-                if (current.m_tFComputeInfo == null)
-                {
-                    return null;
-                }
-
-                TFProcessedComputeInfo tFPComputeInfo = current.m_tFProcessedComputeInfo;
-                List<TFPointsInfo> tFPointsInfo;
-                // The shared point mapping is reused only when its count matches the stored
-                // frequency list; otherwise a mapping is built from this capture's array length.
-                if (TFProcess.Instance.TFPointsInfos.Count != tFPComputeInfo.Frequency.Count)
-                {
-                    tFPointsInfo = TFProcess.Instance.GetPointsInfo(current.m_tFComputeInfo.FrequencyArray.Length, 48000, 1000, 10);
-                }
-                else
-                {
-                    tFPointsInfo = TFProcess.Instance.TFPointsInfos;
-                }
-                int phaseOctave = GetBandingValue(cbPhaseSmooth.SelectedText);//三分频
-                // Phase is recomputed only when the band differs from the one stored on the
-                // capture. The band is recorded even if smoothing fails, so a failed attempt is
-                // not retried until the setting changes.
-                if (phaseOctave != current.m_phaseOctave)
-                {
-                    current.m_phaseOctave = phaseOctave;
-                    if (tFPComputeInfo.Phase == null) tFPComputeInfo.Phase = new List<PointF>();
-                    tFPComputeInfo.Phase.Clear();
-                    float[] phasearray;
-                    int result = TFProcess.Instance.PhaseSmoothProcess(current.m_tFComputeInfo.TFArray, current.m_tFComputeInfo.PhaseArray, out phasearray, phaseOctave);
-                    // A nonzero result from the smoother means failure; the unsmoothed phase is
-                    // used and the error logged.
-                    if (result == 0)
-                    {
-                        foreach (var point in tFPointsInfo)
-                        {
-                            tFPComputeInfo.Phase.Add(new PointF(point.Frequency, phasearray[point.Index]));
-                        }
-                    }
-                    else
-                    {
-                        foreach (var point in tFPointsInfo)
-                        {
-                            tFPComputeInfo.Phase.Add(new PointF(point.Frequency, current.m_tFComputeInfo.PhaseArray[point.Index]));
-                        }
-                        Log.Error(string.Format("Phase SmoothProcessed Error：Result:{0}", result));
-                    }
-                }
-
-                // Coherence is not smoothed, so it is built once and kept on the capture.
-                if (tFPComputeInfo.Coherence == null)
-                {
-                    tFPComputeInfo.Coherence = new List<PointF>();
-                    foreach (var point in tFPointsInfo)
-                    {
-                        tFPComputeInfo.Coherence.Add(new PointF(point.Frequency, current.m_tFComputeInfo.CoherenceArray[point.Index]));
-                    }
-                }
-
-                int freOctave = GetBandingValue(cbMagSmooth.SelectedText);//三分频
-                // Same caching rule as the phase above, keyed on m_freOctave.
-                if (freOctave != current.m_freOctave)
-                {
-                    current.m_freOctave = freOctave;
-                    if (tFPComputeInfo.Frequency == null) tFPComputeInfo.Frequency = new List<PointF>();
-                    tFPComputeInfo.Frequency.Clear();
-                    float[] array;
-                    int result = TFProcess.Instance.SmoothProcess(current.m_tFComputeInfo.TFArray, current.m_tFComputeInfo.FrequencyArray, out array, freOctave);
-                    if (result == 0)
-                    {
-                        foreach (var point in tFPointsInfo)
-                        {
-                            tFPComputeInfo.Frequency.Add(new PointF(point.Frequency, array[point.Index]));
-                        }
-                    }
-                    else
-                    {
-                        foreach (var point in tFPointsInfo)
-                        {
-                            tFPComputeInfo.Frequency.Add(new PointF(point.Frequency, current.m_tFComputeInfo.FrequencyArray[point.Index]));
-                        }
-                        Log.Error(string.Format("Phase SmoothProcessed Error：Result:{0}", result));
-                    }
-                }
-
-                return tFPComputeInfo;
-            }
-            catch (Exception error)
-            {
-                // Any exception yields null, which callers treat as nothing to draw.
-                Log.Error(string.Format("UCTFChannelNew.cs/GetsResultOfProcessed() Exception:{0}{1}", Environment.NewLine, error));
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// Builds a fresh result on every call; nothing is cached on the input.
-        /// </summary>
-        public TFProcessedComputeInfo GetsResultOfProcessed(TFComputeInfo ComputeInfo)
-        {
-            try
-            {
-                if (ComputeInfo == null)
-                {
-                    return null;
-                }
-                TFComputeInfo tFcomputeInfo = SmoothProcessed(ComputeInfo);
-                List<PointF> FrequencyList = new List<PointF>();
-                List<PointF> phaseList = new List<PointF>();
-                List<PointF> coherenceList = new List<PointF>();
-
-                List<TFPointsInfo> tFPointsInfo = TFProcess.Instance.TFPointsInfos;
-
-                // The shared point mapping is used only when this result's length equals the
-                // configured FFT size; otherwise one is built for its own length.
-                if (ComputeInfo.TFArray.Length != Convert.ToInt32(GlobalConfig.instance.TF_FFTPoints))
-                {
-                    tFPointsInfo = TFProcess.Instance.GetPointsInfo(ComputeInfo.TFArray.Length, 48000, 1000, 10);
-                }
-
-                // If smoothing returns null the lists stay empty, but a result object is still
-                // returned rather than null.
-                if (tFcomputeInfo != null)
-                {
-                    foreach (var point in tFPointsInfo)
-                    {
-                        FrequencyList.Add(new PointF(point.Frequency, tFcomputeInfo.FrequencyArray[point.Index]));
-                        phaseList.Add(new PointF(point.Frequency, tFcomputeInfo.PhaseArray[point.Index]));
-                        coherenceList.Add(new PointF(point.Frequency, tFcomputeInfo.CoherenceArray[point.Index]));
-                    }
-                }
-
-                TFProcessedComputeInfo tFProcessedComputeInfo = new TFProcessedComputeInfo()
-                {
-                    Frequency = FrequencyList,
-                    Phase = phaseList,
-                    Coherence = coherenceList
-                };
-                return tFProcessedComputeInfo;
-            }
-            catch (Exception error)
-            {
-                Log.Error(string.Format("UCTFChannelNew.cs/GetsResultOfProcessed() Exception:{0}{1}", Environment.NewLine, error));
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// 平滑处理传函结果
-        /// </summary>
-        /// <returns></returns>
-        private TFComputeInfo SmoothProcessed(TFComputeInfo computeInfo)
-        {
-            try
-            {
-                if (computeInfo == null)
-                {
-                    return null;
-                }
-                // The copy shares the input's arrays. Smoothing only replaces references on the
-                // copy, so the input's own fields are never reassigned.
-                TFComputeInfo tFcomputeInfo = new TFComputeInfo()
-                {
-                    TFArray = computeInfo.TFArray,
-                    FrequencyArray = computeInfo.FrequencyArray,
-                    PhaseArray = computeInfo.PhaseArray,
-                    CoherenceArray = computeInfo.CoherenceArray
-                };
-                int phaseOctave = GetBandingValue(cbPhaseSmooth.SelectedText);//三分频
-                // A band of 0 leaves the array unsmoothed and shared with the input.
-                if (phaseOctave != 0)
-                {
-                    float[] phasearray;
-                    int result = TFProcess.Instance.PhaseSmoothProcess(computeInfo.TFArray, computeInfo.PhaseArray, out phasearray, phaseOctave);
-                    if (result == 0)
-                    {
-                        tFcomputeInfo.PhaseArray = phasearray;
-                    }
-                    else
-                    {
-                        tFcomputeInfo.PhaseArray = computeInfo.PhaseArray;
-                        Log.Error(string.Format("Phase SmoothProcessed Error：Result:{0}", result));
-                    }
-                }
-
-                int freOctave = GetBandingValue(cbMagSmooth.SelectedText);//三分频
-                if (freOctave != 0)
-                {
-                    float[] array;
-                    int result = TFProcess.Instance.SmoothProcess(computeInfo.TFArray, computeInfo.FrequencyArray, out array, freOctave);
-                    if (result == 0)
-                    {
-                        tFcomputeInfo.FrequencyArray = array;
-                    }
-                    else
-                    {
-                        tFcomputeInfo.FrequencyArray = computeInfo.FrequencyArray;
-                        Log.Error(string.Format("Frequency SmoothProcessed Error：Result:{0}", result));
-                    }
-                }
-
-                return tFcomputeInfo;
-            }
-            catch (Exception error)
-            {
-                Log.Error(string.Format("UCTFChannelNew.cs/SmoothProcessed() Exception:{0}{1}", Environment.NewLine, error));
-                return null;
-            }
+            ChartPhase.Series.Clear();
+            // The one-point "init" series is added before "Phase", so "Phase" is always the second
+            // series in ChartPhase.
+            var initSeries = new Series("init");
+            initSeries.ChartType = SeriesChartType.FastLine;
+            initSeries.Color = Color.Black;
+            initSeries.Points.Add(new DataPoint(1, 0));
+            ChartPhase.Series.Add(initSeries);
+            var phaseSeries = new Series(PhaseLineName);
+            phaseSeries.ChartType = SeriesChartType.FastLine;
+            ChartPhase.Series.Add(phaseSeries);
         }
     }
 }

@@ -58,7 +58,7 @@ namespace Elite.Tests
             using (var key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full"))
                 key.SetValue("Release", 528040, RegistryValueKind.DWord);
 
-            string build = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "001_Elite", "bin", "Debug", "net48"));
+            string build = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "Elite", "bin", "Debug", "net48"));
             string install = Path.Combine(Path.GetTempPath(), "elite" + Guid.NewGuid().ToString("N"));
             foreach (var f in Directory.GetFiles(build, "*", SearchOption.AllDirectories))
             {

@@ -41,7 +41,5 @@ namespace Sunny.UI
     }
 }
 
-// Some files import these namespaces without using anything from them; each needs a type to exist.
+// Some files import this namespace without using anything from it; it needs a type to exist.
 namespace Sunny.UI.Win32 { internal static class NamespaceMarker { } }
-
-namespace SunnyUI { internal static class NamespaceMarker { } }

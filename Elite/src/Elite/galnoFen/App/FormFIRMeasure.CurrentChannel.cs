@@ -2,7 +2,6 @@ using Elite.galnoFen.App.UCControl;
 using Elite.galnoFen.Business;
 using Elite.galnoFen.Common;
 using Serilog;
-using SunnyUI;
 using System;
 using System.Drawing;
 using System.Linq;

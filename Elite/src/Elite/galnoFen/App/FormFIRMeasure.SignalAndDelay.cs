@@ -11,7 +11,6 @@ using Elite.galnoFen.Common;
 using Elite.galnoFen.App.Utility;
 using System.Runtime.Serialization.Formatters.Binary;
 using Serilog;
-using SunnyUI;
 using System.Windows.Forms.DataVisualization.Charting;
 using eliteExtControl;
 using RestSharp;

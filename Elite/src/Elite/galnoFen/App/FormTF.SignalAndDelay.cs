@@ -229,7 +229,7 @@ namespace Elite.galnoFen.App
                 {
                     if (signalInfo.IsAsio == false)
                     {
-                        //fix #76484 传函：声卡选择信号源测试，会通道异常，需要重新选择后才正常
+                        //传函：声卡选择信号源测试，会通道异常，需要重新选择后才正常
                         process.m_inNum = 5;
                     }
                 }
@@ -540,7 +540,7 @@ namespace Elite.galnoFen.App
             {
                 DelayInit();
                 btnDelayEnable.Active = false;
-                CancelCheckFrequency();//fix the bug, 20220216,文件读取检查，fft点数检查
+                CancelCheckFrequency();//文件读取检查，fft点数检查
             }
             else
             {
@@ -700,7 +700,7 @@ namespace Elite.galnoFen.App
                     fs.Close();
                     fs.Dispose();
 
-                    #region fix BUG #76401 传函：传函数据导出来的传递函数数据波形和界面上看到的不一致
+                    #region 传函：传函数据导出来的传递函数数据波形和界面上看到的不一致
                     // Older files carry no frequency axis, only FFTPoint bins. The axis is rebuilt
                     // as i * SampleRate / FFTPoint and rounded to 6 decimals. For example, 48000 /
                     // 16384 gives 2.9296875 Hz for bin 1, stored as 2.929688. Files that have Fre
@@ -719,7 +719,7 @@ namespace Elite.galnoFen.App
                         fre[index] = new float[saveFileInfo.Fre.Length];
                         Array.Copy(saveFileInfo.Fre, fre[index], saveFileInfo.Fre.Length);
                     }
-                    #endregion fix BUG #76401 传函：传函数据导出来的传递函数数据波形和界面上看到的不一致
+                    #endregion 传函：传函数据导出来的传递函数数据波形和界面上看到的不一致
 
                     magnitude[index] = new float[saveFileInfo.Frequency.Length];
                     Array.Copy(saveFileInfo.Frequency, magnitude[index], saveFileInfo.Frequency.Length);

@@ -226,7 +226,6 @@ namespace Elite.galnoFen.App
             // task below and again in FormClosing.
             RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordStartTime, RecordOperationDurationHelper.ModuleName.TF);
 
-            // bug1657 
             TaskHelper.CreateTaskOne("FormTFTask", () =>
             {
                 RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime, RecordOperationDurationHelper.ModuleName.TF);
@@ -355,7 +354,7 @@ namespace Elite.galnoFen.App
                 {
                     continue;
                 }
-                // bug1658 相位频率线某段先密后疏
+                // 相位频率线某段先密后疏
                 float axisframeX = TFProcess.Instance.CurrentOctaveBand.GetDecimalX(processedComputeInfo.Phase[i].X);
 
                 // When neighbouring samples differ by 180 degrees or more, e.g. 170 then -175, an

@@ -186,7 +186,7 @@ namespace Elite.galnoFen.App
 
         private void FormFIRMeasure_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.RemoveMessageFilter(this.shitMessageFilter);
+            Application.RemoveMessageFilter(this.shiftMessageFilter);
             running = false;
             if (TF_signalGeneratorProcess != null)
                 TF_signalGeneratorProcess.StopPlay();

@@ -18,7 +18,7 @@ using Series = System.Windows.Forms.DataVisualization.Charting.Series;
 
 namespace Elite.galnoFen.App {
     public partial class FormFIRMeasure : Form {
-        private Utility.ShitMessageFilter shitMessageFilter;
+        private Utility.ShiftMessageFilter shiftMessageFilter;
         private const string m_phaseDelayToolTip = @"延时计算功能开启条件：
 1.选择两条曲线在中间显示区";
         private static FormFIRMeasure _instance;
@@ -195,8 +195,8 @@ namespace Elite.galnoFen.App {
 
 
             _instance = this;
-            shitMessageFilter = new Utility.ShitMessageFilter(plCapList.Panel);
-            shitMessageFilter.ShiftSelectEvent += ShitMessageFilter_ShiftSelectEvent;
+            shiftMessageFilter = new Utility.ShiftMessageFilter(plCapList.Panel);
+            shiftMessageFilter.ShiftSelectEvent += ShiftMessageFilter_ShiftSelectEvent;
             m_isSoundEvaluation = isSSQE;
 
         }
@@ -205,7 +205,7 @@ namespace Elite.galnoFen.App {
         /// Every control in the capture panel is cast to UCTFCaptureListNew, so the panel must hold
         /// only those. All are deselected first, then exactly the controls in Param1 are selected.
         /// </summary>
-        private void ShitMessageFilter_ShiftSelectEvent(object sender, EventArgs e) {
+        private void ShiftMessageFilter_ShiftSelectEvent(object sender, EventArgs e) {
             var selected = ((MyEventCtrlArgs)e);
             foreach (var c in plCapList.Panel.Controls) {
                 ((UCControl.UCTFCaptureListNew)c).Selected = false;

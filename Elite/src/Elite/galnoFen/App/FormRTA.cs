@@ -28,7 +28,7 @@ namespace Elite.galnoFen.App
     public partial class FormRTA : frmBaseUI
     {
         private static FormRTA _instance;
-        ShitMessageFilter shitMessageFilter;
+        ShiftMessageFilter shiftMessageFilter;
         private System.Threading.Timer timerRender;
         private System.Threading.Timer timerVolume;
         private System.Drawing.Point mouseOff;
@@ -92,12 +92,12 @@ namespace Elite.galnoFen.App
             swPeakLocked.Active = GlobalConfig.instance.RTA_IsPeakLocked;
             swPeakStarted.Active = GlobalConfig.instance.RTA_IsPeakStarted;
 
-            shitMessageFilter = new ShitMessageFilter(plCapList.Panel);
+            shiftMessageFilter = new ShiftMessageFilter(plCapList.Panel);
             // 把在其中按住Shift会导致选中监听列表中部分通道的事件提取出来
-            shitMessageFilter.ShiftSelectEvent += ShitMessageFilter_ShiftSelectEvent;
+            shiftMessageFilter.ShiftSelectEvent += ShiftMessageFilter_ShiftSelectEvent;
         }
 
-        private void ShitMessageFilter_ShiftSelectEvent(object sender, EventArgs e)
+        private void ShiftMessageFilter_ShiftSelectEvent(object sender, EventArgs e)
         {
             MyEventCtrlArgs arg = (MyEventCtrlArgs)e;
             foreach (Control element in plCapList.Panel.Controls)
@@ -1168,7 +1168,7 @@ namespace Elite.galnoFen.App
                 RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone,
                     RecordOperationDurationHelper.ModifyType.RecordEndTime, RecordOperationDurationHelper.ModuleName.RTA);
             }, TaskCreationOptions.None, 10000);
-            Application.AddMessageFilter(shitMessageFilter);
+            Application.AddMessageFilter(shiftMessageFilter);
         }
 
         /// <summary>
@@ -1798,7 +1798,7 @@ namespace Elite.galnoFen.App
         }
         private void FormRTA_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.RemoveMessageFilter(shitMessageFilter);
+            Application.RemoveMessageFilter(shiftMessageFilter);
             timerRender.Dispose();
             timerVolume.Dispose();
             timerHowl?.Dispose();

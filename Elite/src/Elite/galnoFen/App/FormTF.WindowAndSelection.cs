@@ -233,7 +233,7 @@ namespace Elite.galnoFen.App
             #endregion
             // The filter is added last here and removed first in FormClosing. An early return
             // above never adds it.
-            Application.AddMessageFilter(shitMessageFilter);
+            Application.AddMessageFilter(shiftMessageFilter);
         }
 
         private void FormTF_FormClosed(object sender, FormClosedEventArgs e)
@@ -246,7 +246,7 @@ namespace Elite.galnoFen.App
 
         private void FormTF_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.RemoveMessageFilter(shitMessageFilter);
+            Application.RemoveMessageFilter(shiftMessageFilter);
             // running is cleared before playback and capture are stopped.
             running = false;
             if (TF_signalGeneratorProcess != null)

@@ -49,14 +49,14 @@ namespace Elite.galnoFen.App
             // constructed.
             _instance = this;
 
-            shitMessageFilter = new ShitMessageFilter(plCapList.Panel);
-            shitMessageFilter.ShiftSelectEvent += ShitMessageFilter_ShiftSelectEvent;
+            shiftMessageFilter = new ShiftMessageFilter(plCapList.Panel);
+            shiftMessageFilter.ShiftSelectEvent += ShiftMessageFilter_ShiftSelectEvent;
 
             // Set last, so any code that runs earlier in the constructor sees false.
             m_isSoundEvaluation = isSSQE;
         }
 
-        private void ShitMessageFilter_ShiftSelectEvent(object sender, EventArgs e)
+        private void ShiftMessageFilter_ShiftSelectEvent(object sender, EventArgs e)
         {
             // The filter must raise this event with MyEventCtrlArgs, or the cast throws.
             MyEventCtrlArgs e2 = (MyEventCtrlArgs)e;
@@ -134,7 +134,7 @@ namespace Elite.galnoFen.App
             }
         }
 
-        private ShitMessageFilter shitMessageFilter;
+        private ShiftMessageFilter shiftMessageFilter;
 
         public void AddGlobalConfig()
         {

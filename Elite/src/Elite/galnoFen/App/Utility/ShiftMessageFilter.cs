@@ -9,10 +9,10 @@ namespace Elite.galnoFen.App.Utility
     /// Shift-clicking a second row in _parent raises ShiftSelectEvent with every child between the
     /// anchor row and the clicked row. No message is ever consumed.
     /// </summary>
-    public class ShitMessageFilter : IMessageFilter
+    public class ShiftMessageFilter : IMessageFilter
     {
         public event EventHandler ShiftSelectEvent;
-        public ShitMessageFilter(Control parent)
+        public ShiftMessageFilter(Control parent)
         {
             _parent = parent;
         }

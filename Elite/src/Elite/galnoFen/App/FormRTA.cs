@@ -1537,19 +1537,19 @@ namespace Elite.galnoFen.App
                             }
                         }
                     }
-                    FileStream fileStreamNumberFormater = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
-                    System.Runtime.Serialization.IFormatter formatterNumberFormater = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new RTAProcess.CaptureFileBinder() };
-                    RTASaveFileInfo ino = formatterNumberFormater.Deserialize(fileStreamNumberFormater) as RTASaveFileInfo;
-                    ino.filename = selectListItem.ChannelNo;
-                    ino.color = color;
-                    fileStreamNumberFormater.Flush();
-                    fileStreamNumberFormater.Close();
-                    fileStreamNumberFormater.Dispose();
-                    FileStream fileStreamWriteNumber = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Write);
-                    formatterNumberFormater.Serialize(fileStreamWriteNumber, ino);
-                    fileStreamWriteNumber.Flush();
-                    fileStreamWriteNumber.Close();
-                    fileStreamWriteNumber.Dispose();
+                    FileStream readStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
+                    System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new RTAProcess.CaptureFileBinder() };
+                    RTASaveFileInfo saveInfo = formatter.Deserialize(readStream) as RTASaveFileInfo;
+                    saveInfo.filename = selectListItem.ChannelNo;
+                    saveInfo.color = color;
+                    readStream.Flush();
+                    readStream.Close();
+                    readStream.Dispose();
+                    FileStream writeStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Write);
+                    formatter.Serialize(writeStream, saveInfo);
+                    writeStream.Flush();
+                    writeStream.Close();
+                    writeStream.Dispose();
                 }
             }
             catch (Exception ex)
@@ -1623,15 +1623,15 @@ namespace Elite.galnoFen.App
                 Elite.galnoFen.App.Forms.MessageForm.Show("文件不存在！", false);
                 return;
             }
-            FileStream fileStreamNumberFormater = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            System.Runtime.Serialization.IFormatter formatterNumberFormater = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new RTAProcess.CaptureFileBinder() };
-            RTASaveFileInfo ino = formatterNumberFormater.Deserialize(fileStreamNumberFormater) as RTASaveFileInfo;
-            ino.filename = Path.GetFileNameWithoutExtension(selectListItem.ChannelNo);
-            fileStreamNumberFormater.Flush();
-            fileStreamNumberFormater.Close();
-            fileStreamNumberFormater.Dispose();
+            FileStream readStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new RTAProcess.CaptureFileBinder() };
+            RTASaveFileInfo saveInfo = formatter.Deserialize(readStream) as RTASaveFileInfo;
+            saveInfo.filename = Path.GetFileNameWithoutExtension(selectListItem.ChannelNo);
+            readStream.Flush();
+            readStream.Close();
+            readStream.Dispose();
             var dlgResult = new DlgRTADetailInfo();
-            dlgResult.SetRTADetailInfo(ino);
+            dlgResult.SetRTADetailInfo(saveInfo);
             dlgResult.ShowDialog();
             selectListItem.Recover();
         }

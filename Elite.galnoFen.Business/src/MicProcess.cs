@@ -16,41 +16,41 @@ namespace Elite.galnoFen.Business
         /// </summary>
         public TFComputeInfo GetDiffCurve(TFSaveFileInfo info1, TFSaveFileInfo info2)
         {
-            int ndel1 = info1.Phase.Length;
-            int ndel2 = info2.Phase.Length;
+            int len1 = info1.Phase.Length;
+            int len2 = info2.Phase.Length;
             int nSampleRate = GlobalConfig.instance.SampleRate;
 
-            IntPtr pFrequency1 = Marshal.AllocHGlobal(ndel2 * sizeof(float));
-            IntPtr pPhase1 = Marshal.AllocHGlobal(ndel1 * sizeof(float));
-            Marshal.Copy(info1.Fre, 0, pPhase1, ndel1);
-            Marshal.Copy(info2.Fre, 0, pFrequency1, ndel2);
+            IntPtr pFre2 = Marshal.AllocHGlobal(len2 * sizeof(float));
+            IntPtr pFre1 = Marshal.AllocHGlobal(len1 * sizeof(float));
+            Marshal.Copy(info1.Fre, 0, pFre1, len1);
+            Marshal.Copy(info2.Fre, 0, pFre2, len2);
 
-            IntPtr pFrequency2 = Marshal.AllocHGlobal(ndel1 * sizeof(float));
-            Marshal.Copy(info1.Frequency, 0, pFrequency2, ndel1);
-            IntPtr pFrequency3 = Marshal.AllocHGlobal(ndel2 * sizeof(float));
-            Marshal.Copy(info2.Frequency, 0, pFrequency3, ndel2);
+            IntPtr pResponse1 = Marshal.AllocHGlobal(len1 * sizeof(float));
+            Marshal.Copy(info1.Frequency, 0, pResponse1, len1);
+            IntPtr pResponse2 = Marshal.AllocHGlobal(len2 * sizeof(float));
+            Marshal.Copy(info2.Frequency, 0, pResponse2, len2);
 
-            IntPtr pPhase2 = Marshal.AllocHGlobal(ndel1 * sizeof(float));
-            Marshal.Copy(info1.Phase, 0, pPhase2, ndel1);
+            IntPtr pPhase1 = Marshal.AllocHGlobal(len1 * sizeof(float));
+            Marshal.Copy(info1.Phase, 0, pPhase1, len1);
 
-            IntPtr pPhase3 = Marshal.AllocHGlobal(ndel2 * sizeof(float));
-            Marshal.Copy(info2.Phase, 0, pPhase3, ndel2);
+            IntPtr pPhase2 = Marshal.AllocHGlobal(len2 * sizeof(float));
+            Marshal.Copy(info2.Phase, 0, pPhase2, len2);
 
             // The struct holds raw pointers into the HGlobal buffers above, so those buffers must
             // stay allocated until the native call returns.
             AudioCompute.responseInfo cfg1;
-            cfg1.frequency = pPhase1;
-            cfg1.response = pFrequency2;
-            cfg1.phase = pPhase2;
+            cfg1.frequency = pFre1;
+            cfg1.response = pResponse1;
+            cfg1.phase = pPhase1;
             cfg1.coe = IntPtr.Zero;
-            cfg1.len = ndel1;
+            cfg1.len = len1;
 
             AudioCompute.responseInfo cfg2;
-            cfg2.frequency = pFrequency1;
-            cfg2.response = pFrequency3;
-            cfg2.phase = pPhase3;
+            cfg2.frequency = pFre2;
+            cfg2.response = pResponse2;
+            cfg2.phase = pPhase2;
             cfg2.coe = IntPtr.Zero;
-            cfg2.len = ndel2;
+            cfg2.len = len2;
 
             AudioCompute.responseInfo outCfg;
             outCfg = new AudioCompute.responseInfo();
@@ -68,12 +68,12 @@ namespace Elite.galnoFen.Business
             Marshal.Copy(outCfg.frequency, TFInfo.TFArray, 0, nSize);
             Marshal.Copy(outCfg.response, TFInfo.FrequencyArray, 0, nSize);
             Marshal.Copy(outCfg.phase, TFInfo.PhaseArray, 0, nSize);
-            Marshal.FreeHGlobal(pFrequency1);
+            Marshal.FreeHGlobal(pFre2);
+            Marshal.FreeHGlobal(pFre1);
+            Marshal.FreeHGlobal(pResponse1);
+            Marshal.FreeHGlobal(pResponse2);
             Marshal.FreeHGlobal(pPhase1);
-            Marshal.FreeHGlobal(pFrequency2);
-            Marshal.FreeHGlobal(pFrequency3);
             Marshal.FreeHGlobal(pPhase2);
-            Marshal.FreeHGlobal(pPhase3);
             return TFInfo;
         }
 

@@ -253,14 +253,13 @@ namespace Elite.galnoFen.Business
         {
             try
             {
-                // Bytes per sample, from AudioBits/8; it is not a rate. Samples are read as 16-bit
-                // little-endian shorts, so AudioBits is expected to be 16.
-                int sampleRate = GlobalConfig.instance.AudioBits / 8;
-                int sampleCount = data.Length / sampleRate;
+                // Samples are read as 16-bit little-endian shorts, so AudioBits is expected to be 16.
+                int bytesPerSample = GlobalConfig.instance.AudioBits / 8;
+                int sampleCount = data.Length / bytesPerSample;
                 float[] audioDatas = new float[sampleCount];
                 for (int i = 0; i < sampleCount; i++)
                 {
-                    short reshort = BitConverter.ToInt16(data, i * sampleRate);
+                    short reshort = BitConverter.ToInt16(data, i * bytesPerSample);
                     // Values stay in short range, -32768 to 32767, with no scaling to -1..1.
                     float refloat = Convert.ToSingle(reshort);
 

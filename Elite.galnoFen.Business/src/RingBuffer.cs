@@ -147,20 +147,20 @@ namespace Elite.galnoFen.Business
                 }
                 else
                 {
-                    // Despite the name, this is the part that wraps to index 0; e.g. length 8,
+                    // wrappedCount is the part that wraps to index 0; e.g. length 8,
                     // DataEnd 6, count 4 gives 2 at the end and 2 at the start.
-                    int firstpart_count = DataEnd + count - Buffer.Length;//第一段copy 的数量，第二段的copy数量： count - firstpart_count；
-                    int secondpart_count = count - firstpart_count;//第二部分的数量
-                    System.Array.Copy(buffer, offset, Buffer, DataEnd, secondpart_count);
+                    int wrappedCount = DataEnd + count - Buffer.Length;//第一段copy 的数量，第二段的copy数量： count - wrappedCount；
+                    int tailCount = count - wrappedCount;//第二部分的数量
+                    System.Array.Copy(buffer, offset, Buffer, DataEnd, tailCount);
                     DataEnd = 0;
-                    offset += secondpart_count;
-                    DataCount += secondpart_count;
-                    if (firstpart_count != 0)
+                    offset += tailCount;
+                    DataCount += tailCount;
+                    if (wrappedCount != 0)
                     {
-                        System.Array.Copy(buffer, offset, Buffer, DataEnd, firstpart_count);//写入剩余数量至环形缓冲区容量起始位置
+                        System.Array.Copy(buffer, offset, Buffer, DataEnd, wrappedCount);//写入剩余数量至环形缓冲区容量起始位置
                     }
-                    DataEnd += firstpart_count;
-                    DataCount += firstpart_count;
+                    DataEnd += wrappedCount;
+                    DataCount += wrappedCount;
                 }
             }
         }
@@ -184,13 +184,13 @@ namespace Elite.galnoFen.Business
             }
             else
             {
-                int firstpart_count = DataStart + count - Buffer.Length;
-                int secondpart_count = count - firstpart_count;
-                System.Array.Copy(Buffer, DataStart, targetfloats, offset, secondpart_count);
-                offset += secondpart_count;
-                if (firstpart_count != 0)
+                int wrappedCount = DataStart + count - Buffer.Length;
+                int tailCount = count - wrappedCount;
+                System.Array.Copy(Buffer, DataStart, targetfloats, offset, tailCount);
+                offset += tailCount;
+                if (wrappedCount != 0)
                 {
-                    System.Array.Copy(Buffer, 0, targetfloats, offset, firstpart_count);
+                    System.Array.Copy(Buffer, 0, targetfloats, offset, wrappedCount);
                 }
             }
             return true;

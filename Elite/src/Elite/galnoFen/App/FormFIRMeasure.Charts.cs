@@ -395,7 +395,7 @@ namespace Elite.galnoFen.App
                         // channel uses the fixed line names with the global FrequencyXPoint.
                         if (TF == null)
                         {
-                            bool isHaveData = true;
+                            bool isNotInData = true;
                             foreach (UCTFCaptureListNew item in ListOfSelectedCapture)
                             {
                                 if (item.ChannelName == selectedChannelName)
@@ -404,7 +404,7 @@ namespace Elite.galnoFen.App
                                     seriesCoherence = selectedChannelName + "_coe";
                                     seriesPhaseName = selectedChannelName + "_phase";
                                     this.label5.Text = Path.GetFileNameWithoutExtension(selectedChannelName);
-                                    isHaveData = false;
+                                    isNotInData = false;
                                     int dBOffset = GetDBOffset(selectedChannelName);
                                     this.lbdB.Text = dBOffset.ToString();
                                     _fre = item.FrequencyPoint;
@@ -413,7 +413,7 @@ namespace Elite.galnoFen.App
                             }
                             // The selected name matches neither a live channel nor a selected
                             // capture, so the readout is cleared.
-                            if (isHaveData)
+                            if (isNotInData)
                             {
                                 this.label5.Text = string.Empty;
                                 this.lbdB.Text = "0";

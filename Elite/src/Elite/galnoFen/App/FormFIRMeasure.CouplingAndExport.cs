@@ -37,21 +37,21 @@ namespace Elite.galnoFen.App
         {
             DeleteDBOffset(ChanelName);
 
-            string magNmaeStr = ChanelName + "_fre";
-            Series serMag = this.ChartMagnitude.Series.FindByName(magNmaeStr);
+            string magSeriesName = ChanelName + "_fre";
+            Series serMag = this.ChartMagnitude.Series.FindByName(magSeriesName);
             if (serMag != null)
             {
                 serMag.Points.Clear();
             }
-            string cohNmaeStr = ChanelName + "_coe";
-            Series sercoh = this.ChartMagnitude.Series.FindByName(cohNmaeStr);
+            string cohSeriesName = ChanelName + "_coe";
+            Series sercoh = this.ChartMagnitude.Series.FindByName(cohSeriesName);
             if (sercoh != null)
             {
                 sercoh.Points.Clear();
             }
 
-            string phaseNmaeStr = ChanelName + "_phase";
-            Series serPhase = this.ChartPhase.Series.FindByName(phaseNmaeStr);
+            string phaseSeriesName = ChanelName + "_phase";
+            Series serPhase = this.ChartPhase.Series.FindByName(phaseSeriesName);
             if (serPhase != null)
             {
                 serPhase.Points.Clear();
@@ -71,12 +71,12 @@ namespace Elite.galnoFen.App
                 return;
             }
 
-            string magNmaeStr = ChanelName + "_fre";
-            Series serMag = this.ChartMagnitude.Series.FindByName(magNmaeStr);
+            string magSeriesName = ChanelName + "_fre";
+            Series serMag = this.ChartMagnitude.Series.FindByName(magSeriesName);
             if (serMag == null)
             {
-                AddSeries(magNmaeStr, LineColor, this.ChartMagnitude);
-                serMag = this.ChartMagnitude.Series.FindByName(magNmaeStr);
+                AddSeries(magSeriesName, LineColor, this.ChartMagnitude);
+                serMag = this.ChartMagnitude.Series.FindByName(magSeriesName);
             }
             serMag.Tag = ChanelName;
             serMag.ChartType = SeriesChartType.FastLine;
@@ -108,12 +108,12 @@ namespace Elite.galnoFen.App
             }
 
             #region Phase ****
-            string phaseNmaeStr = ChanelName + "_phase";
-            Series serPhase = this.ChartPhase.Series.FindByName(phaseNmaeStr);
+            string phaseSeriesName = ChanelName + "_phase";
+            Series serPhase = this.ChartPhase.Series.FindByName(phaseSeriesName);
             if (serPhase == null)
             {
-                AddSeries(phaseNmaeStr, LineColor, this.ChartPhase);
-                serPhase = this.ChartPhase.Series.FindByName(phaseNmaeStr);
+                AddSeries(phaseSeriesName, LineColor, this.ChartPhase);
+                serPhase = this.ChartPhase.Series.FindByName(phaseSeriesName);
             }
             serPhase.Points.Clear();
             serPhase.Tag = ChanelName;

@@ -824,17 +824,16 @@ namespace Elite.galnoFen.App
             if (file.Length == 0) { return null; }
 
             FileInfo fileInfo = new FileInfo(file[0]);
-            // Despite its name, minTime tracks the newest creation time seen. Ties keep the
-            // earlier file, because only a strictly later time replaces it.
-            DateTime minTime = fileInfo.CreationTime;
+            // Ties keep the earlier file, because only a strictly later time replaces it.
+            DateTime newestTime = fileInfo.CreationTime;
             string result = file[0];
             for (int i = 0; i < file.Length; i++)
             {
                 FileInfo tempInfo = new FileInfo(file[i]);
                 DateTime curTime = tempInfo.CreationTime;
-                if (minTime < curTime)
+                if (newestTime < curTime)
                 {
-                    minTime = curTime;
+                    newestTime = curTime;
                     result = file[i];
                 }
             }

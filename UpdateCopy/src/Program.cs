@@ -26,19 +26,19 @@ namespace UpdateCopy
         /// </summary>
         static void Copy(string path, string target)
         {
-            DirectoryInfo sdir = new DirectoryInfo(path);
+            DirectoryInfo sourceDir = new DirectoryInfo(path);
             if (!Directory.Exists(target))
             {
                 Directory.CreateDirectory(target);
             }
 
-            FileInfo[] fil = sdir.GetFiles();
-            for (int i = 0; i < fil.Length; i++)
+            FileInfo[] files = sourceDir.GetFiles();
+            for (int i = 0; i < files.Length; i++)
             {
                 try
                 {
 
-                    string filename = Path.GetFileName(fil[i].FullName);
+                    string filename = Path.GetFileName(files[i].FullName);
                     // These four names are never copied over: this executable, which is running,
                     // and the settings and background image already in the install folder.
                     if (filename == "UpdateCopy.exe" || filename == "GlobalConfig.json" || filename == "seller.conf"
@@ -50,8 +50,8 @@ namespace UpdateCopy
                     {
                         try
                         {
-                            fil[i].CopyTo(target + "\\" + filename, true);
-                            if (Path.GetExtension(fil[i].FullName) == ".exe")
+                            files[i].CopyTo(target + "\\" + filename, true);
+                            if (Path.GetExtension(files[i].FullName) == ".exe")
                                 Log.Instance.Save($"拷贝文件《{filename}》");
                         }
                         catch (Exception ex)
@@ -63,11 +63,11 @@ namespace UpdateCopy
 
                     // The delete sits outside the inner try, so a delete failure is logged by the
                     // outer catch and the loop goes on to the next file.
-                    if (File.Exists(fil[i].FullName))
+                    if (File.Exists(files[i].FullName))
                     {
-                        if (Path.GetExtension(fil[i].FullName) == ".exe")
+                        if (Path.GetExtension(files[i].FullName) == ".exe")
                             Log.Instance.Save($"删除文件《{filename}》");
-                        File.Delete(fil[i].FullName);
+                        File.Delete(files[i].FullName);
                     }
 
                 }
@@ -77,7 +77,7 @@ namespace UpdateCopy
                 }
             }
 
-            DirectoryInfo[] dirs = sdir.GetDirectories();
+            DirectoryInfo[] dirs = sourceDir.GetDirectories();
             for (int i = 0; i < dirs.Length; i++)
             {
                 try
@@ -131,14 +131,14 @@ namespace UpdateCopy
                 return;
 
             var startPath = path + "..\\" + startfilename + ".config";
-            DirectoryInfo desdir = new DirectoryInfo(Path.Combine(path, ".."));
-            FileInfo[] fol = desdir.GetFiles();
+            DirectoryInfo installDir = new DirectoryInfo(Path.Combine(path, ".."));
+            FileInfo[] installFiles = installDir.GetFiles();
 
             List<string> filenames = new List<string>();
-            for (int i = 0; i < fol.Length; i++)
+            for (int i = 0; i < installFiles.Length; i++)
             {
-                if (Path.GetExtension(fol[i].FullName) != ".config") continue;
-                string filename = Path.GetFileName(fol[i].FullName);
+                if (Path.GetExtension(installFiles[i].FullName) != ".config") continue;
+                string filename = Path.GetFileName(installFiles[i].FullName);
                 if (Regex.IsMatch(filename, "谛听"))
                 {
                     filename = path + "..\\" + filename;
@@ -186,13 +186,13 @@ namespace UpdateCopy
             Log.Instance.Save($"开始文件名称：<{startfilename}>");
 
             var startPath = path + "..\\" + startfilename;
-            DirectoryInfo desdir = new DirectoryInfo(Path.Combine(path, ".."));
-            FileInfo[] fol = desdir.GetFiles();
+            DirectoryInfo installDir = new DirectoryInfo(Path.Combine(path, ".."));
+            FileInfo[] installFiles = installDir.GetFiles();
             List<string> filenames = new List<string>();
-            for (int i = 0; i < fol.Length; i++)
+            for (int i = 0; i < installFiles.Length; i++)
             {
-                if (Path.GetExtension(fol[i].FullName) != ".exe") continue;
-                string filename = Path.GetFileName(fol[i].FullName);
+                if (Path.GetExtension(installFiles[i].FullName) != ".exe") continue;
+                string filename = Path.GetFileName(installFiles[i].FullName);
                 Log.Instance.Save($"exe文件名称：<{filename}>");
                 if (Regex.IsMatch(filename, "谛听"))
                 {
@@ -246,8 +246,8 @@ namespace UpdateCopy
 
         static string GetNewPath(string path)
         {
-            DirectoryInfo sdir = new DirectoryInfo(path);
-            DirectoryInfo[] dirs = sdir.GetDirectories();
+            DirectoryInfo sourceDir = new DirectoryInfo(path);
+            DirectoryInfo[] dirs = sourceDir.GetDirectories();
             for (int i = 0; i < dirs.Length; i++)
             {
                 try

@@ -18,8 +18,8 @@ namespace Elite.galnoFen.App.Main
 {     
     public partial class PageArchitecturalAcousticMeasureNew : UserControl
     {
-        private System.Net.WebClient web1;
-        private System.Net.WebClient web2;
+        private System.Net.WebClient spaceMeasureDownload;
+        private System.Net.WebClient materialMeasureDownload;
 
         public PageArchitecturalAcousticMeasureNew()
         {
@@ -32,8 +32,8 @@ namespace Elite.galnoFen.App.Main
             {
                 if (ucDownloadProcess1.Visible) return;
                 string ProcessName = "iStentor";
-                Process[] temp = Process.GetProcessesByName(ProcessName);
-                if (temp.Length > 0)
+                Process[] running = Process.GetProcessesByName(ProcessName);
+                if (running.Length > 0)
                 {
                     MessageBox.Show("”" + ProcessName + "“正在运行中！请勿重复打开！");
                     return;
@@ -54,17 +54,17 @@ namespace Elite.galnoFen.App.Main
                     string version = info.FileVersion;
                     if (Tools.CompareVersion(version, infoVo.Version))
                     {
-                        web1 = new System.Net.WebClient();
-                        DownloadFile(infoVo.DownAddress, filePath, sender as Control, ucDownloadProcess1, web1);
+                        spaceMeasureDownload = new System.Net.WebClient();
+                        DownloadFile(infoVo.DownAddress, filePath, sender as Control, ucDownloadProcess1, spaceMeasureDownload);
                         return;
                     }
                     Task.Factory.StartNew(() => 
                     {
                         try
                         {
-                            string cmd = "\"" + GlobalData.CurrentUser.Id.ToString() + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Name + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Email + "\" \"" + GlobalData.CurrentUser.Company + "\" \"" + GlobalData.CurrentUserToken + "\"";
-                            Process tmp = Process.Start(appPath, cmd.ToString());
-                            tmp.WaitForExit();
+                            string arguments = "\"" + GlobalData.CurrentUser.Id.ToString() + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Name + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Email + "\" \"" + GlobalData.CurrentUser.Company + "\" \"" + GlobalData.CurrentUserToken + "\"";
+                            Process process = Process.Start(appPath, arguments);
+                            process.WaitForExit();
                         }
                         catch (System.ComponentModel.Win32Exception ex)
                         {
@@ -81,8 +81,8 @@ namespace Elite.galnoFen.App.Main
                     });
                     return;
                 }
-                web1 = new System.Net.WebClient();
-                DownloadFile(infoVo.DownAddress, filePath, sender as Control, ucDownloadProcess1, web1);
+                spaceMeasureDownload = new System.Net.WebClient();
+                DownloadFile(infoVo.DownAddress, filePath, sender as Control, ucDownloadProcess1, spaceMeasureDownload);
                 return;
 
             }
@@ -106,8 +106,8 @@ namespace Elite.galnoFen.App.Main
             {
                 if (ucDownloadProcess2.Visible) return;
                 string ProcessName = "Ecouster";
-                Process[] temp = Process.GetProcessesByName(ProcessName);
-                if (temp.Length > 0)
+                Process[] running = Process.GetProcessesByName(ProcessName);
+                if (running.Length > 0)
                 {
                     MessageBox.Show("”" + ProcessName + "“正在运行中！请勿重复打开！");
                     return;
@@ -128,17 +128,17 @@ namespace Elite.galnoFen.App.Main
                     string version = info.FileVersion;
                     if (Tools.CompareVersion(version, infoVo.Version))
                     {
-                        web2 = new System.Net.WebClient();
-                        DownloadFile(infoVo.DownAddress, filePath, sender as Control, ucDownloadProcess2, web2);
+                        materialMeasureDownload = new System.Net.WebClient();
+                        DownloadFile(infoVo.DownAddress, filePath, sender as Control, ucDownloadProcess2, materialMeasureDownload);
                         return;
                     }
                     Task.Factory.StartNew(() =>
                     {
                         try
                         {
-                            string cmd = "\"" + GlobalData.CurrentUser.Id.ToString() + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Name + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Email + "\" \"" + GlobalData.CurrentUser.Company + "\" \"" + GlobalData.CurrentUserToken + "\"";
-                            Process tmp = Process.Start(appPath, cmd.ToString());
-                            tmp.WaitForExit();
+                            string arguments = "\"" + GlobalData.CurrentUser.Id.ToString() + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Name + "\" \"" + GlobalData.CurrentUser.Phone + "\" \"" + GlobalData.CurrentUser.Email + "\" \"" + GlobalData.CurrentUser.Company + "\" \"" + GlobalData.CurrentUserToken + "\"";
+                            Process process = Process.Start(appPath, arguments);
+                            process.WaitForExit();
                         }
                         catch (System.ComponentModel.Win32Exception ex)
                         {
@@ -155,8 +155,8 @@ namespace Elite.galnoFen.App.Main
                     });
                     return;
                 }
-                web2 = new System.Net.WebClient();
-                DownloadFile(infoVo.DownAddress, filePath, sender as Control, ucDownloadProcess2, web2);
+                materialMeasureDownload = new System.Net.WebClient();
+                DownloadFile(infoVo.DownAddress, filePath, sender as Control, ucDownloadProcess2, materialMeasureDownload);
                 return;
 
             }
@@ -203,13 +203,13 @@ namespace Elite.galnoFen.App.Main
 
         protected override void Dispose(bool disposing)
         {
-            if (web1 != null)
+            if (spaceMeasureDownload != null)
             {
-                web1.CancelAsync();
+                spaceMeasureDownload.CancelAsync();
             }
-            if (web2 != null)
+            if (materialMeasureDownload != null)
             {
-                web2.CancelAsync();
+                materialMeasureDownload.CancelAsync();
             }
             if (disposing && (components != null))
             {

@@ -26,10 +26,10 @@ namespace Elite.galnoFen.App.UCControl
         {
             InitializeComponent();
             //筛选出本控件及其下属的所有控件，以达到更好的显示效果3
-            List<Control> toSetster = Tools.GetAllControls(this);
+            List<Control> controls = Tools.GetAllControls(this);
             // Every child gets the enter and leave handlers, so moving from the panel onto the
             // label or icon keeps the border highlighted.
-            foreach (Control item in toSetster)
+            foreach (Control item in controls)
             {
                 item.MouseEnter += new EventHandler(control_MouseEnter);
                 item.MouseLeave += new EventHandler(control_MouseLeave);
@@ -219,10 +219,10 @@ namespace Elite.galnoFen.App.UCControl
             {
                 CapturePath = Path.Combine(GlobalConfig.instance.CapturePath, "TF");
                 string oldPathName = CapturePath + "\\" + ChannelName;
-                TF.FormTFRename frmTTFTTName = new TF.FormTFRename(oldPathName);
-                if (frmTTFTTName.ShowDialog() == DialogResult.OK)
+                TF.FormTFRename renameForm = new TF.FormTFRename(oldPathName);
+                if (renameForm.ShowDialog() == DialogResult.OK)
                 {
-                    string newPathName = CapturePath + "\\" + frmTTFTTName.ReName + ".etf";
+                    string newPathName = CapturePath + "\\" + renameForm.ReName + ".etf";
                     // The file is moved before any name is updated, so if the move throws, the
                     // entry keeps its old names.
                     try
@@ -234,9 +234,9 @@ namespace Elite.galnoFen.App.UCControl
                         MessageForm.Show(ex.Message, false);
                         return;
                     }
-                    ChannelName = frmTTFTTName.ReName;
-                    ChannelNo = frmTTFTTName.ReName + ".etf";
-                    this.Name = frmTTFTTName.ReName + ".etf";
+                    ChannelName = renameForm.ReName;
+                    ChannelNo = renameForm.ReName + ".etf";
+                    this.Name = renameForm.ReName + ".etf";
                 }
             }
         }

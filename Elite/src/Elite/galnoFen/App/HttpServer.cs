@@ -71,32 +71,32 @@ namespace Elite.galnoFen.App
         {
             try
             {
-                Stream Stream;
+                Stream responseStream;
                 long totalDownloadedByte = 0;
-                float Update = 0;
-                HttpWebRequest WebRequest = (HttpWebRequest)HttpWebRequest.Create(URL);
-                HttpWebResponse WebResponse = (HttpWebResponse)WebRequest.GetResponse();
-                long totallength = WebResponse.ContentLength;
-                Stream = WebResponse.GetResponseStream();
-                Stream stream = new FileStream(filename, FileMode.Create);
+                float percent = 0;
+                HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(URL);
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                long totallength = response.ContentLength;
+                responseStream = response.GetResponseStream();
+                Stream fileStream = new FileStream(filename, FileMode.Create);
                 byte[] bytes = new byte[1024];
-                int count = Stream.Read(bytes, 0, bytes.Length);
-                Update = 0;
+                int count = responseStream.Read(bytes, 0, bytes.Length);
+                percent = 0;
                 while (count > 0)
                 {
-                    totalDownloadedByte = (long)(count + totalDownloadedByte);
-                    stream.Write(bytes, 0, count);
-                    count = Stream.Read(bytes, 0, bytes.Length);
-                    Update = (float)totalDownloadedByte / (float)totallength * 100;
-                    if (action != null) action((int)totallength, (int)Update);
+                    totalDownloadedByte += count;
+                    fileStream.Write(bytes, 0, count);
+                    count = responseStream.Read(bytes, 0, bytes.Length);
+                    percent = (float)totalDownloadedByte / totallength * 100;
+                    if (action != null) action((int)totallength, (int)percent);
 
                 }
-                stream.Close();
-                Stream.Close();
+                fileStream.Close();
+                responseStream.Close();
             }
             catch (Exception ex)
             {
-                Log.Error("下载更新包失败。" + ex.Message.ToString());
+                Log.Error("下载更新包失败。" + ex.Message);
             }
         }
 

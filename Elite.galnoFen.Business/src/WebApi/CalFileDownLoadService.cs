@@ -30,8 +30,7 @@ namespace Elite.galnoFen.Business.WebApi
                 // The DTO is sent as a JSON body; the response is returned raw, or null if the
                 // call throws.
                 request.AddJsonBody(info, "application/json");
-                var response = await client.ExecuteAsync(request);
-                return response;
+                return await client.ExecuteAsync(request);
             }
             catch (Exception ex)
             {

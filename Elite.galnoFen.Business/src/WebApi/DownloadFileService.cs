@@ -32,8 +32,7 @@ namespace Elite.galnoFen.Business.WebApi
                     appType = (int)type
                 };
                 request.AddJsonBody(dto, "application/json");
-                var response = client.Execute(request);
-                return response;
+                return client.Execute(request);
             }
             catch (Exception ex)
             {

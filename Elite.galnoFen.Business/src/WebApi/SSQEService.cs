@@ -29,8 +29,7 @@ namespace Elite.galnoFen.Business.WebApi
                 var request = new RestRequest("ssqeEvalUser/getTitleUser", Method.Post);
                 request.AddHeader("Content-type", "application/json");
                 request.AddJsonBody(getUserEvalDataDto, "application/json");
-                var response = client.Execute(request);
-                return response;
+                return client.Execute(request);
             }
             catch (Exception ex)
             {
@@ -47,8 +46,7 @@ namespace Elite.galnoFen.Business.WebApi
                 var request = new RestRequest("ssqeEvalUser/getTitleUserEval", Method.Post);
                 request.AddHeader("Content-type", "application/json");
                 request.AddJsonBody(getUserEvalTitleOptionDto, "application/json");
-                var response = client.Execute(request);
-                return response;
+                return client.Execute(request);
             }
             catch (Exception ex)
             {
@@ -65,8 +63,7 @@ namespace Elite.galnoFen.Business.WebApi
                 var request = new RestRequest("ssqeInfo/ssqeInfoData", Method.Post);
                 request.AddHeader("Content-type", "application/json");
                 request.AddJsonBody(getEvalUserListDto, "application/json");
-                var response = client.Execute(request);
-                return response;
+                return client.Execute(request);
             }
             catch (Exception ex)
             {
@@ -90,8 +87,7 @@ namespace Elite.galnoFen.Business.WebApi
             info["infoId"] = objectiveDto.infoId;
             info["type"] = objectiveDto.type;
 
-            var json = JsonConvert.SerializeObject(info);
-            return json;
+            return JsonConvert.SerializeObject(info);
         }
 
 
@@ -121,8 +117,7 @@ namespace Elite.galnoFen.Business.WebApi
                 // Sent under the form name "files"; the path must point to an existing file.
                 request.AddFile("files", files);
 
-                var response = client.Execute(request);
-                return response;
+                return client.Execute(request);
             }
             catch (Exception ex)
             {
@@ -141,8 +136,7 @@ namespace Elite.galnoFen.Business.WebApi
             var request = new RestRequest("SsqeInfo/UpdateSsqeInfoStatusData", Method.Post);
             request.AddHeader("Content-type", "application/json");
             request.AddJsonBody(statusDto, "application/json");
-            var response = client.Execute(request);
-            return response;
+            return client.Execute(request);
         }
 
         public RestResponse GetHistoryInfo(SSQEHistoryDto dto)
@@ -152,8 +146,7 @@ namespace Elite.galnoFen.Business.WebApi
             var request = new RestRequest("SsqeInfo/list", Method.Post);
             request.AddHeader("Content-type", "application/json");
             request.AddJsonBody(dto, "application/json");
-            var response = client.Execute(request);
-            return response;
+            return client.Execute(request);
         }
 
         /// <summary>
@@ -212,8 +205,7 @@ namespace Elite.galnoFen.Business.WebApi
                 var request = new RestRequest("ssqeEvalItem/AddSsqeEvalItemData", Method.Post);
                 request.AddHeader("Content-type", "application/json");
                 request.AddJsonBody(info, "application/json");
-                var response = client.Execute(request);
-                return response;
+                return client.Execute(request);
             }
             catch (Exception ex)
             {
@@ -230,8 +222,7 @@ namespace Elite.galnoFen.Business.WebApi
                 var request = new RestRequest("ssqeEvalItem/IsStartAnswer", Method.Post);
                 request.AddHeader("Content-type", "application/json");
                 request.AddJsonBody(info, "application/json");
-                var response = client.Execute(request);
-                return response;
+                return client.Execute(request);
             }
             catch (Exception ex)
             {
@@ -248,8 +239,7 @@ namespace Elite.galnoFen.Business.WebApi
                 var request = new RestRequest("SsqeEval/GetTitleNum", Method.Post);
                 request.AddHeader("Content-type", "application/json");
                 request.AddJsonBody(info, "application/json");
-                var response = client.Execute(request);
-                return response;
+                return client.Execute(request);
             }
             catch (Exception ex)
             {
@@ -267,8 +257,7 @@ namespace Elite.galnoFen.Business.WebApi
                 var request = new RestRequest("SsqeFileDown/EvalProjectSongList", Method.Post);
                 request.AddHeader("Content-type", "application/json");
                 request.AddJsonBody(info, "application/json");
-                var response = client.Execute(request);
-                return response;
+                return client.Execute(request);
             }
             catch (Exception ex)
             {
@@ -288,8 +277,7 @@ namespace Elite.galnoFen.Business.WebApi
                 var client = new RestClient(ApiDomain);
                 var request = new RestRequest("SsqeFileDown/GetSongFile", Method.Post);
                 request.AddJsonBody(info, "application/json");
-                var response = await client.ExecuteAsync(request);
-                return response;
+                return await client.ExecuteAsync(request);
             }
             catch (Exception ex)
             {

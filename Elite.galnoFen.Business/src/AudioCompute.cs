@@ -543,7 +543,7 @@ namespace Elite.galnoFen.Business
             // Both buffers are allocated here with nFrequencyCount elements and passed with that
             // count as outLen. The native side writes into them in place, so the count must never
             // exceed the array sizes. nLength goes through as the separate length argument.
-            int ret = AudioCompute.acoustics_RTA(ci.frame, ci.fre, ci.length, (int)nLength,sDeviceChannelNo, isPause);
+            int ret = AudioCompute.acoustics_RTA(ci.frame, ci.fre, ci.length, nLength,sDeviceChannelNo, isPause);
             // Any negative result means no spectrum was produced, and the caller gets null instead
             // of a frame of zeros. A caller must check for null before reading frame or fre.
             if (ret < 0)

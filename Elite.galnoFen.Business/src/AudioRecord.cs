@@ -34,7 +34,7 @@ namespace Elite.galnoFen.Business
         /// <returns></returns>
         private MyWaveFormat CreateWaveFormat()
         {
-            MyWaveFormat format = new MyWaveFormat(48000, (int)16, (int)1);
+            MyWaveFormat format = new MyWaveFormat(48000, 16, 1);
             format.wFormatTag = 1;
             format.nSamplesPerSec = 48000;
             format.wBitsPerSample = 16;
@@ -101,7 +101,7 @@ namespace Elite.galnoFen.Business
             info.writer.Write(blockAlign);
             info.writer.Write(info.format.wBitsPerSample);
             info.writer.Write(char_data);
-            info.writer.Write((int)0);
+            info.writer.Write(0);
             return info;
         }
 

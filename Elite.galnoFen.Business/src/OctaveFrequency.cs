@@ -80,7 +80,7 @@ namespace Elite.galnoFen.Business
                 fXValue = f;
             }
             else
-                fXValue =(float) GetDecimalX(f);
+                fXValue = GetDecimalX(f);
 
             return nIndex;
         }

@@ -341,7 +341,7 @@ namespace Elite.galnoFen.Business
             // The font is loaded from the ReportFontPath setting with Identity-H encoding and is
             // not embedded. CreateFont throws if the file is absent, and this runs on every call.
             var bfSize = iTextSharp.text.pdf.BaseFont.CreateFont(GlobalConfig.instance.ReportFontPath, "Identity-H", false);
-            iTextSharp.text.Font font = new iTextSharp.text.Font(bfSize, (float)size, iTextSharp.text.Font.NORMAL, color);
+            iTextSharp.text.Font font = new iTextSharp.text.Font(bfSize, size, iTextSharp.text.Font.NORMAL, color);
 
             return font;
         }

@@ -26,7 +26,7 @@ namespace Elite.galnoFen.Common
         {
             // Value types must match the boxed type exactly; a mismatch throws
             // InvalidCastException.
-            return (T)((object)obj);
+            return (T)obj;
         }
 
         public static string GetDescription(this Enum value)

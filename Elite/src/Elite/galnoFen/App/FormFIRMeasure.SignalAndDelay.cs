@@ -293,7 +293,7 @@ namespace Elite.galnoFen.App
             PanelDelayCalculator.Visible = false;
             if (m_forwardCheck)
             {
-                pbForward.Image = (Image)Properties.Resources.diseye;
+                pbForward.Image = Properties.Resources.diseye;
                 ClearConnectingChart("正向延时");
                 m_forwardCheck = false;
                 pbForwardSave.Image = Properties.Resources.saveIcon;
@@ -301,7 +301,7 @@ namespace Elite.galnoFen.App
             }
             if (m_reverseCheck)
             {
-                pbReverse.Image = (Image)Properties.Resources.diseye;
+                pbReverse.Image = Properties.Resources.diseye;
                 ClearConnectingChart("反向延时");
                 m_reverseCheck = false;
                 pbReverseSave.Image = Properties.Resources.saveIcon;

@@ -568,7 +568,7 @@ namespace Elite.galnoFen.App
             {
                 foreach (UCTFCaptureListNew uctemp in ListOfCapture)
                 {
-                    if ((bool)uctemp.Selected != true)
+                    if (!uctemp.Selected)
                     {
                         continue;
                     }

@@ -205,7 +205,7 @@ namespace Elite.galnoFen.App.SSQE
             }
 
             var res = JsonConvert.DeserializeObject<ApiResult<SSQEHistoryVo>>(response.Content);
-            if ((int)res.Code != 200)
+            if (res.Code != Code.C200)
             {
                 Log.Error("FormSSQENewItem.cs/GetHistoryInfo() Error:" + res.Message);
                 return null;

@@ -72,9 +72,9 @@ namespace Elite.galnoFen.App
             list = new List<KeyValuePair<string, string>>();//400 1000 3000  快slow 中mid 慢
             // The keys must stay integer strings, because the handler converts them with
             // Convert.ToInt32.
-            list.Add(new KeyValuePair<string, string>("400", "快"));
-            list.Add(new KeyValuePair<string, string>("1000", "中"));
-            list.Add(new KeyValuePair<string, string>("3000", "慢"));
+            list.Add(new KeyValuePair<string, string>(Const.RTA_AverageFast, "快"));
+            list.Add(new KeyValuePair<string, string>(Const.RTA_AverageMid, "中"));
+            list.Add(new KeyValuePair<string, string>(Const.RTA_AverageSlow, "慢"));
             cbRTAAverageTimeNew.DisplayMember = "Value";
             cbRTAAverageTimeNew.ValueMember = "Key";
             cbRTAAverageTimeNew.DataSource = list;
@@ -146,9 +146,9 @@ namespace Elite.galnoFen.App
             list = new List<KeyValuePair<string, string>>();//500 3000 10000 快slow 中mid 慢
             // TF average time is stored as a string. Load only accepts these three keys and falls
             // back to "500" for anything else.
-            list.Add(new KeyValuePair<string, string>("500", "快"));
-            list.Add(new KeyValuePair<string, string>("3000", "中"));
-            list.Add(new KeyValuePair<string, string>("10000", "慢"));
+            list.Add(new KeyValuePair<string, string>(Const.TF_AverageFast, "快"));
+            list.Add(new KeyValuePair<string, string>(Const.TF_AverageMid, "中"));
+            list.Add(new KeyValuePair<string, string>(Const.TF_AverageSlow, "慢"));
 
             cbTFAverageTimeNew.DisplayMember = "Value";
             cbTFAverageTimeNew.ValueMember = "Key";
@@ -206,9 +206,9 @@ namespace Elite.galnoFen.App
             List<KeyValuePair<string, string>> RT_setNoiseTime = new List<KeyValuePair<string, string>>();
             // The key is kept as a string in RT_NoiseAverageTime. btReverberationTime_Click falls
             // back to "400" when nothing is selected.
-            RT_setNoiseTime.Add(new KeyValuePair<string, string>("400", "快"));
-            RT_setNoiseTime.Add(new KeyValuePair<string, string>("1000", "中"));
-            RT_setNoiseTime.Add(new KeyValuePair<string, string>("3000", "慢"));
+            RT_setNoiseTime.Add(new KeyValuePair<string, string>(Const.RT_AverageFast, "快"));
+            RT_setNoiseTime.Add(new KeyValuePair<string, string>(Const.RT_AverageMid, "中"));
+            RT_setNoiseTime.Add(new KeyValuePair<string, string>(Const.RT_AverageSlow, "慢"));
 
 
             cbMeanNoiseTime.DisplayMember = "Value";

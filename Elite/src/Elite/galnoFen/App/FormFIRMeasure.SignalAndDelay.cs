@@ -820,15 +820,15 @@ namespace Elite.galnoFen.App
         {
             int t = -18 + m_tfYRange;
             int b = 18 + m_tfYRange;
-            if (t < -35)
+            if (t < Const.TF_ChartYMin)
             {
-                t = -35;
+                t = Const.TF_ChartYMin;
                 b = t + 36;
                 m_tfYRange = t + 18;
             }
-            else if (b > 35)
+            else if (b > Const.TF_ChartYMax)
             {
-                b = 35;
+                b = Const.TF_ChartYMax;
                 t = b - 36;
                 m_tfYRange = b - 18;
             }

@@ -222,9 +222,9 @@ namespace Elite.galnoFen.App {
         /// </summary>
         private void InitComboBox() {
             var ds = new List<KeyValuePair<string, string>>();
-            ds.Add(new KeyValuePair<string, string>("500", "快"));
-            ds.Add(new KeyValuePair<string, string>("3000", "中"));
-            ds.Add(new KeyValuePair<string, string>("10000", "慢"));
+            ds.Add(new KeyValuePair<string, string>(Const.TF_AverageFast, "快"));
+            ds.Add(new KeyValuePair<string, string>(Const.TF_AverageMid, "中"));
+            ds.Add(new KeyValuePair<string, string>(Const.TF_AverageSlow, "慢"));
             cbAverage.DisplayMember = "Value";
             cbAverage.ValueMember = "Key";
             cbAverage.DataSource = ds;

@@ -165,9 +165,9 @@ namespace Elite.galnoFen.App
             cbBanding.DataSource = source;
 
             source = new List<KeyValuePair<string, string>>();
-            source.Add(new KeyValuePair<string, string>("400", "快"));
-            source.Add(new KeyValuePair<string, string>("1000", "中"));
-            source.Add(new KeyValuePair<string, string>("3000", "慢"));
+            source.Add(new KeyValuePair<string, string>(Const.RTA_AverageFast, "快"));
+            source.Add(new KeyValuePair<string, string>(Const.RTA_AverageMid, "中"));
+            source.Add(new KeyValuePair<string, string>(Const.RTA_AverageSlow, "慢"));
             cbAverageTime.DisplayMember = "Value";
             cbAverageTime.ValueMember = "Key";
             cbAverageTime.DataSource = source;

@@ -185,15 +185,15 @@ namespace Elite.galnoFen.App
         {
             int start = -18 + m_tfYRange;
             int end = 18 + m_tfYRange;
-            if (start < -35)
+            if (start < Const.TF_ChartYMin)
             {
-                start = -35;
+                start = Const.TF_ChartYMin;
                 end = start + 36;
                 m_tfYRange = start + 18;
             }
-            else if (end > 35)
+            else if (end > Const.TF_ChartYMax)
             {
-                end = 35;
+                end = Const.TF_ChartYMax;
                 start = end - 36;
                 m_tfYRange = end - 18;
             }

@@ -77,9 +77,9 @@ namespace Elite.galnoFen.App
         private void InitComboBox()
         {
             List<KeyValuePair<string, string>> init = new List<KeyValuePair<string, string>>();
-            init.Add(new KeyValuePair<string, string>("500", "快"));
-            init.Add(new KeyValuePair<string, string>("3000", "中"));
-            init.Add(new KeyValuePair<string, string>("10000", "慢"));
+            init.Add(new KeyValuePair<string, string>(Const.TF_AverageFast, "快"));
+            init.Add(new KeyValuePair<string, string>(Const.TF_AverageMid, "中"));
+            init.Add(new KeyValuePair<string, string>(Const.TF_AverageSlow, "慢"));
 
             cbAverage.DisplayMember = "Value";
             cbAverage.ValueMember = "Key";

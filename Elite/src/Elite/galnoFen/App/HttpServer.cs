@@ -155,7 +155,7 @@ namespace Elite.galnoFen.App
                 JObject rtnMsgInfo = (JObject)JsonConvert.DeserializeObject(rtnStr);
                 UpdateInfo rtn = new UpdateInfo();
                 rtn.code = (int)rtnMsgInfo["code"];
-                if (rtn.code != 200)
+                if (rtn.code != Const.success_code)
                 {
                     rtn.message = rtnMsgInfo["message"].ToString();
                 }

@@ -174,7 +174,7 @@ namespace Elite.galnoFen.App
 		{
 			UpdateInfo updateInfo = HttpServer.Instance.GetUpdateInfo(version);
 			if (updateInfo is null) return false;
-			if (updateInfo.code != 200)
+			if (updateInfo.code != Const.success_code)
 			{
 				Log.Error("UpdateForm.cs/CheckUpdate() Exception:" + Environment.NewLine + updateInfo.message);
 				return false;

@@ -934,15 +934,15 @@ namespace Elite.galnoFen.App.MicrophoneMeasurement
         {
             int min = -18 + m_tfYRange;
             int max = 18 + m_tfYRange;
-            if (min < -35)
+            if (min < Const.TF_ChartYMin)
             {
-                min = -35;
+                min = Const.TF_ChartYMin;
                 max = min + 36;
                 m_tfYRange = min + 18;
             }
-            else if (max > 35)
+            else if (max > Const.TF_ChartYMax)
             {
-                max = 35;
+                max = Const.TF_ChartYMax;
                 min = max - 36;
                 m_tfYRange = max - 18;
             }

@@ -104,19 +104,19 @@ namespace UpdateCopy
         {
             var configpath = Path.Combine(path, "seller.conf");
             if (!File.Exists(configpath))
-                return $"谛听声学软件.exe";
+                return "谛听声学软件.exe";
             var lines = File.ReadAllLines(configpath, Encoding.GetEncoding("gb2312"));
             if (lines.Length <= 1)
-                return $"谛听声学软件.exe";
+                return "谛听声学软件.exe";
 
             Log.Instance.Save($"开始文件名称：<{lines[1]}>");
 
             // A substring match, so any second line containing "prisatro" selects the other
             // edition.
             if (Regex.IsMatch(lines[1], "prisatro"))
-                return $"itc声场分析平台.exe";
+                return "itc声场分析平台.exe";
             else
-                return $"谛听声学软件.exe";
+                return "谛听声学软件.exe";
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace UpdateCopy
             Thread.Sleep(1000);
             Copy(path, sourcePath);
 
-            Log.Instance.Save($"文件复制成功！");
+            Log.Instance.Save("文件复制成功！");
 
             try
             {

@@ -748,7 +748,7 @@ namespace Elite.galnoFen.App
             // does not change the mutex name or the edition checks in Main.
             get
             {
-                return Assembly.GetExecutingAssembly().GetName().Name.ToString();
+                return Assembly.GetExecutingAssembly().GetName().Name;
             }
         }
         /// <summary>

@@ -19,7 +19,7 @@ namespace Elite.galnoFen.App.Utility
             Configuration cfa = ConfigurationManager.OpenExeConfiguration(file);
             // The name must exist; for a missing name the indexer returns null and this line
             // throws.
-            string connectionStr = cfa.ConnectionStrings.ConnectionStrings[connectionName].ConnectionString.ToString();
+            string connectionStr = cfa.ConnectionStrings.ConnectionStrings[connectionName].ConnectionString;
 
             return connectionStr;
         }

@@ -6,5 +6,5 @@ namespace Elite.galnoFen.Business
     /// <summary>
     /// Called per captured NAudio buffer, with the device number given as a string.
     /// </summary>
-    internal delegate void DelegateWaveCapture(string deviceNumber, object sener, WaveInEventArgs args);
+    internal delegate void DelegateWaveCapture(string deviceNumber, object sender, WaveInEventArgs args);
 }

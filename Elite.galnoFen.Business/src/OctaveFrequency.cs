@@ -196,7 +196,7 @@ namespace Elite.galnoFen.Business
         /// <summary>
         /// 此倍频程对应的频率表
         /// </summary>
-        private float[,] Ocatave1 = new float[,] {
+        private float[,] Octave1 = new float[,] {
             {11.2f,16.0f,22.4f},
             {22.4f,31.5f,45.0f},
             {45.0f,63.0f,90.0f},
@@ -209,7 +209,7 @@ namespace Elite.galnoFen.Business
             {5600.0f,8000.0f,11200.0f},
             {11200.0f,16000.0f,22400.0f}};
 
-        private float[,] Ocatave3 = new float[,] {
+        private float[,] Octave3 = new float[,] {
             {11.2f,12.5f,14.1f},
             {14.1f,16.0f,17.8f},
             {17.8f,20.0f,22.4f},
@@ -260,10 +260,10 @@ namespace Elite.galnoFen.Business
                 else
                     BandFrequency.Clear();
                 // Widths 1 and 3 use the standard tables. Any other width splits each octave of
-                // Ocatave1 into equal logarithmic parts.
+                // Octave1 into equal logarithmic parts.
                 if (nBandWidth == 1 || nBandWidth == 3)
                 {
-                    float[,] ncarry = (nBandWidth == 1) ? Ocatave1 : Ocatave3;
+                    float[,] ncarry = (nBandWidth == 1) ? Octave1 : Octave3;
                     for (int i = 0; i < ncarry.GetLength(0); i++)
                     {
                         OctaveFrequency bandValue = new OctaveFrequency();
@@ -282,10 +282,10 @@ namespace Elite.galnoFen.Business
                         OctaveFrequency bandValue = new OctaveFrequency();
                         // Edges are rounded to 0.1 Hz. For example, with BandWidth 2 and a lower
                         // edge of 11.2, the bands are 11.2–15.8 and 15.8–22.4.
-                        double farry = Ocatave1[i, 0] * Math.Pow(2, (Convert.ToDouble(j) / BandWidth));
+                        double farry = Octave1[i, 0] * Math.Pow(2, (Convert.ToDouble(j) / BandWidth));
                         bandValue.Lower = (float)Math.Round(farry, 1);
 
-                        farry = Ocatave1[i, 0] * Math.Pow(2, (Convert.ToDouble(j + 1) / BandWidth));
+                        farry = Octave1[i, 0] * Math.Pow(2, (Convert.ToDouble(j + 1) / BandWidth));
                         bandValue.Upper = (float)Math.Round(farry, 1);
 
                         // The center is the geometric mean of the rounded edges. For example,

@@ -30,7 +30,7 @@ namespace Elite.galnoFen.Business
         /// <summary>
         /// Third-octave centre frequencies from 12.5 Hz to 20 kHz, 33 entries in ascending order.
         /// </summary>
-        private float[] Ocatave = new float[] { 12.5f, 16, 20, 25, 31.5f, 40, 50, 63, 80, 100, 125, 160, 200, 250, 315, 400, 500,
+        private float[] Octave = new float[] { 12.5f, 16, 20, 25, 31.5f, 40, 50, 63, 80, 100, 125, 160, 200, 250, 315, 400, 500,
                                                         630, 800, 1000, 1250, 1600, 2000, 2500, 3150, 4000, 5000, 6300, 8000, 10000,
                                                         12500, 16000, 20000 };
         public SIProcess()
@@ -210,15 +210,15 @@ namespace Elite.galnoFen.Business
         /// </summary>
         public float[] GetFrequency(float minF, float maxF)
         {
-            int Len = Ocatave.Length;
+            int Len = Octave.Length;
             float[] IR_F = new float[Len];
 
             int realCount = 0;
             for (int k = 0; k < Len; k++)
             {
-                if (Ocatave[k] >= minF && Ocatave[k] <= maxF)
+                if (Octave[k] >= minF && Octave[k] <= maxF)
                 {
-                    IR_F[realCount] = Ocatave[k];
+                    IR_F[realCount] = Octave[k];
                     realCount = realCount + 1;
                 }
             }

@@ -18,9 +18,9 @@ namespace Elite.galnoFen.Business
             AudioCompute.init_SPL(GlobalConfig.instance.SampleRate);
         }
 
-        public void InitSPL(string SoundDeiceNo, int channelNo)
+        public void InitSPL(string soundDeviceNo, int channelNo)
         {
-            string key = string.Format("{0}_{1}", SoundDeiceNo, channelNo);
+            string key = string.Format("{0}_{1}", soundDeviceNo, channelNo);
             AudioCompute.init_ChannelSPL(key);
         }
 
@@ -30,11 +30,11 @@ namespace Elite.galnoFen.Business
         /// channel key over 0.125 s. Their return codes are ignored, so a failed weighting leaves
         /// its field at 0.
         /// </summary>
-        public CalibrationInfo GetCalibrationNoise(string SoundDeiceNo, int channelNo)
+        public CalibrationInfo GetCalibrationNoise(string soundDeviceNo, int channelNo)
         {
             CalibrationInfo info = new CalibrationInfo();
             SetDataBufferTime(1000);
-            string key = string.Format("{0}_{1}", SoundDeiceNo, channelNo);
+            string key = string.Format("{0}_{1}", soundDeviceNo, channelNo);
             if (!DataBuffers.Contains(key))
             {
                 return null;

@@ -58,12 +58,12 @@ namespace Elite.galnoFen.Business
         /// Reads the gain over a 200 ms window, e.g. 48000 Hz * 200 / 1000 = 9600 samples.
         /// float.MaxValue signals failure, so callers must check for it before using the value.
         /// </summary>
-        public float GetGainData(string SoundDeiceNo)
+        public float GetGainData(string soundDeviceNo)
         {
             try
             {
                 int nSampleCount = GlobalConfig.instance.SampleRate * 200 / 1000;
-                float gain = AudioCompute.acoustics_SoundAmplificationGain(nSampleCount, SoundDeiceNo);
+                float gain = AudioCompute.acoustics_SoundAmplificationGain(nSampleCount, soundDeviceNo);
                 return gain;
             }
             catch (Exception ex)
@@ -95,12 +95,12 @@ namespace Elite.galnoFen.Business
         /// Returns null when the buffer for "device_channel" is missing, is not an AudioDataBuffer
         /// or yields no samples.
         /// </summary>
-        public SplComputeInfo GetNoise(string SoundDeiceNo, int channelNo)
+        public SplComputeInfo GetNoise(string soundDeviceNo, int channelNo)
         {
             // The buffer length is set to 1000 before reading, so the noise is computed over that
             // window.
             SetDataBufferTime(1000);
-            string key = string.Format("{0}_{1}", SoundDeiceNo, channelNo);
+            string key = string.Format("{0}_{1}", soundDeviceNo, channelNo);
             if (!DataBuffers.Contains(key))
             {
                 return null;

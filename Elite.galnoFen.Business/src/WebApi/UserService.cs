@@ -77,10 +77,10 @@ namespace Elite.galnoFen.Business.WebApi
             {
                 return 0;
             }
-            int fatoryID = 0;
-            if (int.TryParse(arr[0], out fatoryID))
+            int factoryId = 0;
+            if (int.TryParse(arr[0], out factoryId))
             {
-                return fatoryID;
+                return factoryId;
             }
             // product_ver3.0.0_21.dll or product_ver3.0.0_21.exe
             string[] name = arr[0].Split('.');
@@ -98,11 +98,11 @@ namespace Elite.galnoFen.Business.WebApi
             {
                 return 0;
             }
-            if (!int.TryParse(seller[seller.Length - 1], out fatoryID))
+            if (!int.TryParse(seller[seller.Length - 1], out factoryId))
             {
                 return 0;
             }
-            return fatoryID;
+            return factoryId;
         }
 
 

@@ -277,10 +277,10 @@ namespace Elite.galnoFen.App
         /// <param name="e"></param>
         private void BtClose_Click(object sender, EventArgs e)
         {
-            FormMessage federalWindow = new FormMessage("温馨提示", "确定要退出程序么?");
-            federalWindow.ShowDialog();
+            FormMessage confirmWindow = new FormMessage("温馨提示", "确定要退出程序么?");
+            confirmWindow.ShowDialog();
             // The exit continues only when the dialog's IsAccessible is true.
-            if (federalWindow.IsAccessible == false)
+            if (confirmWindow.IsAccessible == false)
             {
                 return;
             }
@@ -853,9 +853,9 @@ namespace Elite.galnoFen.App
         }
         private void miSignOut_Click(object sender, EventArgs e)
         {
-            FormMessage federalWindow = new FormMessage("温馨提示", "确定要退出登录么?");
-            federalWindow.ShowDialog();
-            if (federalWindow.IsAccessible == false)
+            FormMessage confirmWindow = new FormMessage("温馨提示", "确定要退出登录么?");
+            confirmWindow.ShowDialog();
+            if (confirmWindow.IsAccessible == false)
             {
                 return;
             }

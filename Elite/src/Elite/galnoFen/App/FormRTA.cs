@@ -388,7 +388,7 @@ namespace Elite.galnoFen.App
                         try
                         {
                             UcChannelPlay uc = ctl as UcChannelPlay;
-                            if (!uc.IsRuning)
+                            if (!uc.IsRunning)
                             {
                                 continue;
                             }
@@ -1567,7 +1567,7 @@ namespace Elite.galnoFen.App
         private void muPlayList_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             var tmp = (UcChannelPlay)muPlayList.SourceControl;
-            miRun.Text = tmp.IsRuning ? "停止" : "运行";
+            miRun.Text = tmp.IsRunning ? "停止" : "运行";
         }
 
         private void miColor_Click(object sender, EventArgs e)

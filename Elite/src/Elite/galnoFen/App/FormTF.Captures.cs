@@ -85,9 +85,9 @@ namespace Elite.galnoFen.App
             }
             LoadCaptureList();
 
-            var czlSmaartTFInfo = ListOfCapture.Find(t => t.Name.Equals(filename));
+            var savedCapture = ListOfCapture.Find(t => t.Name.Equals(filename));
             // 显示
-            czlSmaartTFInfo.pbVisible_Click(null, null);
+            savedCapture.pbVisible_Click(null, null);
             // 录制模式 则保存打开页面 关闭测量
             if (GlobalConfig.instance.TF_AutoStopPlay == true)
             {
@@ -99,7 +99,7 @@ namespace Elite.galnoFen.App
                 FormSSQEMessage formSSQEMessage = new FormSSQEMessage("是否将该条数据\r\n作为评价客观数据","");
                 if (formSSQEMessage.ShowDialog() == DialogResult.OK)
                 {
-                    this.IsAccessible = true; TFComputeInfo = czlSmaartTFInfo.m_tFProcessedComputeInfo;
+                    this.IsAccessible = true; TFComputeInfo = savedCapture.m_tFProcessedComputeInfo;
                     m_isSoundEvaluation = false;
                     this.Close();
                 }

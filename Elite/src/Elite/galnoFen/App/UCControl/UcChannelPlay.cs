@@ -37,7 +37,7 @@ namespace Elite.galnoFen.App.UcControl
         /// 设备编号+通道编号
         /// </summary>
         public string ChannelNo { get; set; }
-        public bool IsRuning { get; private set; }
+        public bool IsRunning { get; private set; }
         public bool IsVisible { get; private set; }
 
         public string ChannelName
@@ -92,11 +92,11 @@ namespace Elite.galnoFen.App.UcControl
         /// </summary>
         public void Run()
         {
-            IsRuning = !IsRuning;
-            pbPlay.Image = IsRuning ? Resources.btnStopTF : Resources.btnStartTF;
-            if (!IsRuning) Percent = -90;
-            Raise(MyPlayClick, ChannelName, IsRuning.ToString());
-            if (IsRuning && !IsVisible) pbVisible_Click(null, null);
+            IsRunning = !IsRunning;
+            pbPlay.Image = IsRunning ? Resources.btnStopTF : Resources.btnStartTF;
+            if (!IsRunning) Percent = -90;
+            Raise(MyPlayClick, ChannelName, IsRunning.ToString());
+            if (IsRunning && !IsVisible) pbVisible_Click(null, null);
         }
 
         private void Raise(EventHandler handler, string param1, string param2, string param3 = null)
@@ -147,10 +147,10 @@ namespace Elite.galnoFen.App.UcControl
             string oldName = Name;
             var chanel = RTAProcess.Instance.GetChanelByName(cbChannel.SelectedItem as string);
             if (chanel == null || chanel.Name == oldName) return;
-            if (IsRuning) Raise(MyPlayClick, oldName, "False");
+            if (IsRunning) Raise(MyPlayClick, oldName, "False");
             ChannelNo = chanel.DeviceChannelNO;
             Raise(MyChannelChange, oldName, chanel.Name, chanel.DeviceChannelNO);
-            if (IsRuning) Raise(MyPlayClick, chanel.Name, "True");
+            if (IsRunning) Raise(MyPlayClick, chanel.Name, "True");
         }
     }
 }

@@ -9,19 +9,19 @@ namespace Elite.galnoFen.App.Utility
 {
     public class HotKeyHelper
     {
-        static MyMessageFilter msgFliter = new MyMessageFilter();
+        static MyMessageFilter msgFilter = new MyMessageFilter();
         /// <summary>
         /// Call once at startup. The filter is removed again when the application exits.
         /// </summary>
         public static void Init()
         {
             Application.ApplicationExit += new EventHandler(Form_OnExit);
-            Application.AddMessageFilter(msgFliter);
+            Application.AddMessageFilter(msgFilter);
         }
 
         static void Form_OnExit(Object sender, EventArgs evArgs)
         {
-            Application.RemoveMessageFilter(msgFliter);
+            Application.RemoveMessageFilter(msgFilter);
         }
     }
 

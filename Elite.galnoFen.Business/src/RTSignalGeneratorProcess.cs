@@ -218,11 +218,11 @@ namespace Elite.galnoFen.Business
                             // The sweep buffer begins with SampleRate*2 zero bytes of lead-in
                             // before PlayNumber copies of the sweep; with a sweep of 1000 bytes,
                             // PlayNumber 3 and 48000 Hz it is 3000 + 96000 bytes.
-                            int before_PinkTimes = GlobalConfig.instance.SampleRate * 2;
-                            AudioDatas = new byte[(sweepByteCount * PlayNumber) + before_PinkTimes];
+                            int leadInBytes = GlobalConfig.instance.SampleRate * 2;
+                            AudioDatas = new byte[(sweepByteCount * PlayNumber) + leadInBytes];
                             for (int i = 0; i < PlayNumber; i++)
                             {
-                                Array.Copy(sweepData, 0, AudioDatas, i * sweepByteCount + before_PinkTimes, sweepByteCount);
+                                Array.Copy(sweepData, 0, AudioDatas, i * sweepByteCount + leadInBytes, sweepByteCount);
                             }
 
 

@@ -662,24 +662,24 @@ namespace Elite.galnoFen.App
                     dlgConfirm.ShowDialog();
                     if (!dlgConfirm.IsAccessible) return;
 
-                    List<UCTFCaptureListNew> temp = new List<UCTFCaptureListNew>();
-                    List<UCTFCaptureListNew> vsible = new List<UCTFCaptureListNew>();
+                    List<UCTFCaptureListNew> hiddenSelected = new List<UCTFCaptureListNew>();
+                    List<UCTFCaptureListNew> visibleSelected = new List<UCTFCaptureListNew>();
                     for (int i = ListOfCapture.Count - 1; i > -1; --i)
                     {
                         UCTFCaptureListNew item = ListOfCapture[i];
                         if (!item.Selected) continue;
                         if (item.IsVisible)
                         {
-                            vsible.Add(item);
+                            visibleSelected.Add(item);
                         }
                         else
-                            temp.Add(item);
+                            hiddenSelected.Add(item);
                     }
-                    if (vsible.Count > 0)
+                    if (visibleSelected.Count > 0)
                     {
                         string names = string.Empty;
                         int j = 0;
-                        foreach (UCTFCaptureListNew item in vsible)
+                        foreach (UCTFCaptureListNew item in visibleSelected)
                         {
                             if (j == 0)
                                 names += Path.GetFileNameWithoutExtension(item.ChannelNo);
@@ -696,7 +696,7 @@ namespace Elite.galnoFen.App
                         Elite.galnoFen.App.Forms.MessageForm.Show("数据\"" + names + "\"正在显示，无法删除！", false);
                     }
 
-                    foreach (var item in temp)
+                    foreach (var item in hiddenSelected)
                     {
                         File.Delete(GlobalConfig.instance.CapturePath + @"\TF\" + item.ChannelNo);//移除对应文件
 

@@ -266,7 +266,7 @@ namespace Elite.galnoFen.App
             return -1;
         }
 
-        private Color RanDomColor()
+        private Color RandomColor()
         {
             // Each Random gets its own Guid-based seed, so two instances made in the same tick do
             // not produce the same sequence.
@@ -963,9 +963,9 @@ namespace Elite.galnoFen.App
             {
                 // The list is reloaded so the new file can be found by name.
                 LoadCaptureList(); //加载捕获数据文件
-                UCTFCaptureListNew TempNews = ListOfCapture.Find(t => t.Name.Equals(stringNewName)); //将捕获数据文件的一个文件添加进去
+                UCTFCaptureListNew savedCapture = ListOfCapture.Find(t => t.Name.Equals(stringNewName)); //将捕获数据文件的一个文件添加进去
 
-                TempNews.pbVisible_Click(null, null); //保存数据后刷新测量数据文件
+                savedCapture.pbVisible_Click(null, null); //保存数据后刷新测量数据文件
                 if (GlobalConfig.instance.TF_AutoStopPlay)
                 {
                     btnSignalSwitch.Active = false;
@@ -980,7 +980,7 @@ namespace Elite.galnoFen.App
                         // The form's IsAccessible carries the result to its caller, together with
                         // TFComputeInfo. The flag is cleared before closing.
                         this.IsAccessible = true;
-                        TFComputeInfo = TempNews.m_tFProcessedComputeInfo;
+                        TFComputeInfo = savedCapture.m_tFProcessedComputeInfo;
                         m_isSoundEvaluation = false;
                         this.Close();
                     }

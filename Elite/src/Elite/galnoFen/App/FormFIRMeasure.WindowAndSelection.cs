@@ -398,7 +398,7 @@ namespace Elite.galnoFen.App
                 }
                 else
                 {
-                    ucTFChannel.ChannelColor = RanDomColor();
+                    ucTFChannel.ChannelColor = RandomColor();
                 }
                 ucTFChannel.MySelectedChange += new EventHandler(UCTFChannelNew_MySelectedChange);
                 ucTFChannel.ChannelTFInfo = frm.result;
@@ -519,10 +519,10 @@ namespace Elite.galnoFen.App
                 // stays over the limit.
                 if (ListOfSelectedCapture.Count > MaxSelectedCapture)//超过显示数
                 {
-                    int fitst = ListOfCapture.FindIndex(x => x.ChannelNo == ListOfSelectedCapture[0].ChannelNo);
-                    if (fitst >= 0)//存在该ID
+                    int firstIndex = ListOfCapture.FindIndex(x => x.ChannelNo == ListOfSelectedCapture[0].ChannelNo);
+                    if (firstIndex >= 0)//存在该ID
                     {
-                        ListOfCapture[fitst].IsVisible = false;//置为不可视
+                        ListOfCapture[firstIndex].IsVisible = false;//置为不可视
                         RemoveFromHistoryClickChannel(ListOfSelectedCapture[0].ChannelNo);//清除历史点击
                         DelteCaptureChart(ListOfSelectedCapture[0]);//从图表删除
                         ListOfSelectedCapture.RemoveAt(0);//移除最先显示的

@@ -1650,10 +1650,10 @@ namespace Elite.galnoFen.App
             }
             uc.CapturePath = Elite.galnoFen.Business.GlobalConfig.instance.CapturePath + "\\RTA";
             var orgName = uc.CapturePath + "\\" + uc.ChannelName;
-            var tmpForm = new FormTFRename(orgName);
-            if (tmpForm.ShowDialog() == DialogResult.OK)
+            var renameForm = new FormTFRename(orgName);
+            if (renameForm.ShowDialog() == DialogResult.OK)
             {
-                string destName = uc.CapturePath + "\\" + tmpForm.ReName + ".ert";
+                string destName = uc.CapturePath + "\\" + renameForm.ReName + ".ert";
                 try
                 {
                     File.Move(orgName, destName);
@@ -1663,9 +1663,9 @@ namespace Elite.galnoFen.App
                     MessageForm.Show(ex.Message, false);
                     return;
                 }
-                uc.ChannelName = tmpForm.ReName;
-                uc.ChannelNo = tmpForm.ReName + ".ert";
-                uc.Name = tmpForm.ReName + ".ert";
+                uc.ChannelName = renameForm.ReName;
+                uc.ChannelNo = renameForm.ReName + ".ert";
+                uc.Name = renameForm.ReName + ".ert";
             }
         }
 

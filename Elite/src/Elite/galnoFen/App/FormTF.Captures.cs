@@ -582,28 +582,28 @@ namespace Elite.galnoFen.App
                     IFormatter formatterRead = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     TFSaveFileInfo deserializedData = formatterRead.Deserialize(fsRd) as TFSaveFileInfo;
                     deserializedData.Filename = uctemp.ChannelNo;
-                    TFComputeInfo tempTFCmputeInfo = new TFComputeInfo();
+                    TFComputeInfo computeInfo = new TFComputeInfo();
                     if (deserializedData.FFTPoint == deserializedData.Phase.Length)
                     {
-                        tempTFCmputeInfo.TFArray = new float[deserializedData.FFTPoint];
+                        computeInfo.TFArray = new float[deserializedData.FFTPoint];
                         for (int TFIndex = 0; TFIndex < deserializedData.FFTPoint; TFIndex++)
                         {
-                            tempTFCmputeInfo.TFArray[TFIndex] = (float)Math.Round(TFIndex * 1.0 * deserializedData.SampleRate / deserializedData.FFTPoint, 6, MidpointRounding.AwayFromZero);
+                            computeInfo.TFArray[TFIndex] = (float)Math.Round(TFIndex * 1.0 * deserializedData.SampleRate / deserializedData.FFTPoint, 6, MidpointRounding.AwayFromZero);
                         }
                     }
                     else
                     {
-                        tempTFCmputeInfo.TFArray = new float[deserializedData.Fre.Length];
-                        Array.Copy(deserializedData.Fre, tempTFCmputeInfo.TFArray, deserializedData.Fre.Length);
+                        computeInfo.TFArray = new float[deserializedData.Fre.Length];
+                        Array.Copy(deserializedData.Fre, computeInfo.TFArray, deserializedData.Fre.Length);
                     }
-                    tempTFCmputeInfo.FrequencyArray = new float[deserializedData.Frequency.Length];
-                    tempTFCmputeInfo.PhaseArray = new float[deserializedData.Phase.Length];
-                    tempTFCmputeInfo.CoherenceArray = new float[deserializedData.Coherence.Length];
+                    computeInfo.FrequencyArray = new float[deserializedData.Frequency.Length];
+                    computeInfo.PhaseArray = new float[deserializedData.Phase.Length];
+                    computeInfo.CoherenceArray = new float[deserializedData.Coherence.Length];
                     
-                    Array.Copy(deserializedData.Frequency, tempTFCmputeInfo.FrequencyArray, deserializedData.Frequency.Length);
-                    Array.Copy(deserializedData.Phase,tempTFCmputeInfo.PhaseArray, deserializedData.Phase.Length);
-                    Array.Copy(deserializedData.Coherence,tempTFCmputeInfo.CoherenceArray, deserializedData.Coherence.Length);
-                    tempTFCmputeInfo = SmoothProcessed(tempTFCmputeInfo);
+                    Array.Copy(deserializedData.Frequency, computeInfo.FrequencyArray, deserializedData.Frequency.Length);
+                    Array.Copy(deserializedData.Phase,computeInfo.PhaseArray, deserializedData.Phase.Length);
+                    Array.Copy(deserializedData.Coherence,computeInfo.CoherenceArray, deserializedData.Coherence.Length);
+                    computeInfo = SmoothProcessed(computeInfo);
                     fsRd.Flush();
                     fsRd.Close();
                     fsRd.Dispose();
@@ -618,13 +618,13 @@ namespace Elite.galnoFen.App
                     //写入表头字符
                     w.WriteLine("Frequency (Hz)\tMagnitude (dB)\tPhase (degrees)\tCoherence");
 
-                    for (int i = 0; i < tempTFCmputeInfo.TFArray.Length; i++)
+                    for (int i = 0; i < computeInfo.TFArray.Length; i++)
                     {
-                        if (tempTFCmputeInfo.TFArray[i] > deserializedData.SampleRate/2)
+                        if (computeInfo.TFArray[i] > deserializedData.SampleRate/2)
                             break;
-                        if (tempTFCmputeInfo.TFArray[i] <= 0)
+                        if (computeInfo.TFArray[i] <= 0)
                             continue;
-                        w.WriteLine(tempTFCmputeInfo.TFArray[i].ToString("F6") + "\t" + tempTFCmputeInfo.FrequencyArray[i].ToString("F2") + "\t" + tempTFCmputeInfo.PhaseArray[i].ToString("F2") + "\t" + tempTFCmputeInfo.CoherenceArray[i].ToString("F2"));   
+                        w.WriteLine(computeInfo.TFArray[i].ToString("F6") + "\t" + computeInfo.FrequencyArray[i].ToString("F2") + "\t" + computeInfo.PhaseArray[i].ToString("F2") + "\t" + computeInfo.CoherenceArray[i].ToString("F2"));   
                     }
 
                     w.Close();

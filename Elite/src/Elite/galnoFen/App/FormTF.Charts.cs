@@ -296,7 +296,7 @@ namespace Elite.galnoFen.App
             else return -1;
         }
 
-        private Color RanDomColor()
+        private Color RandomColor()
         {
             // Each Random is seeded from a fresh Guid hash, so generators created in the same
             // clock tick still differ.

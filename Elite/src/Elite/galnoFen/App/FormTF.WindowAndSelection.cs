@@ -426,7 +426,7 @@ namespace Elite.galnoFen.App
                 }
                 else
                 {
-                    uCTFChannelNew.ChannelColor = RanDomColor();
+                    uCTFChannelNew.ChannelColor = RandomColor();
                 }
                 uCTFChannelNew.MySelectedChange += UCTFChannelNew_MySelectedChange;
                 uCTFChannelNew.ChannelTFInfo = fromCreate.result;

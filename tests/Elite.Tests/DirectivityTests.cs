@@ -25,6 +25,7 @@ namespace Elite.Tests
 
             public User()
             {
+                FileDialogs.StartInTestFolder();
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())

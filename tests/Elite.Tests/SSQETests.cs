@@ -48,6 +48,7 @@ namespace Elite.Tests
         public SSQETests(ProgramServerFixture server)
         {
             this.server = server;
+            FileDialogs.StartInTestFolder();
             GlobalConfig config = GlobalConfig.instance;
             capturePath = config.CapturePath;
             channels = config.ChanelInfos;

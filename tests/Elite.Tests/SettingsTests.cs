@@ -36,6 +36,7 @@ namespace Elite.Tests
         public SettingsTests(ProgramServerFixture server)
         {
             this.server = server;
+            FileDialogs.StartInTestFolder();
             Directory.CreateDirectory(dir);
             GlobalConfig.instance.CopyInfo(new GlobalConfig { CapturePath = dir });
         }

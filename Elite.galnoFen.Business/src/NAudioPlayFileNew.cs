@@ -208,6 +208,8 @@ namespace Elite.galnoFen.Business
 
         private void Device_OnPlaybackStopped(object obj, StoppedEventArgs arg)
         {
+            // The device also stops by itself at the end of the file, before the timer sees it.
+            IsPlaying = false;
             try
 
             {

@@ -1,6 +1,7 @@
 using Elite.galnoFen.App.Forms.Login;
 using Elite.galnoFen.App.Utility;
 using Elite.galnoFen.Business;
+using Elite.galnoFen.Common;
 using Elite.galnoFen.Business.Dto;
 using Elite.galnoFen.Business.WebApi;
 using Elite.galnoFen.App.Forms;
@@ -143,6 +144,15 @@ namespace Elite.Tests
             // As Program.Main: signed in, then the main window.
             SignIn(Phone, "123456").Dispose();
             var config = GlobalConfig.instance;
+            // The usage log holds yesterday's session, not yet uploaded, and one of today; the
+            // server's log store is broken, so the upload at this start fails.
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ActionLog", Phone + ".json");
+            string store = Path.Combine(server.DataDir, "actionlog.json");
+            Func<DateTime, JObject> session = t => new JObject { ["Phone"] = Phone, ["LoginNum"] = 1, ["DateDay"] = t.ToString("yyyy-MM-dd"),
+                ["TotalDurationStartTime"] = t.ToString("yyyy-MM-dd HH:mm:ss"), ["TotalDurationEndTime"] = t.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss") };
+            Directory.CreateDirectory(Path.GetDirectoryName(log));
+            File.WriteAllText(log, new JObject { ["ActionLogLists"] = new JArray(session(DateTime.Now.AddDays(-1)), session(DateTime.Today)) }.ToString());
+            File.WriteAllText(store, "broken");
             var main = new FormMain_Elite();
             // Its FormClosing ends the process: the test takes it off and disposes the window itself.
             main.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), main,
@@ -151,6 +161,9 @@ namespace Elite.Tests
             {
                 main.Show();
                 Application.DoEvents();
+                // The failed upload keeps yesterday for the next start, and this login follows today's.
+                Assert.True(WaitFor(() => Sessions(log).Count() == 3), Sessions(log).ToString());
+                File.Delete(store);
                 bool clearedAndHidden = false;
                 FormLogin again = null;
                 UCLogin ucLogin = null;
@@ -175,9 +188,16 @@ namespace Elite.Tests
                 Assert.Equal(Phone, GlobalData.CurrentUser.Phone);
                 Assert.False(string.IsNullOrEmpty(GlobalData.CurrentUserToken));
                 Assert.True(main.Visible);
+                // The new login's upload succeeds: yesterday is sent and dropped, today's two sessions
+                // stay with the new one after them, and the log goes on.
+                string today = DateTime.Today.ToString("yyyy-MM-dd");
+                Assert.True(WaitFor(() => Sessions(log).Count() == 3 && Sessions(log).All(e => (string)e["DateDay"] == today)), Sessions(log).ToString());
+                Assert.Single(JArray.Parse(File.ReadAllText(store)));
+                Assert.Contains("FormMainAtionLog", TaskHelper.GetTaskName());
             }
             finally
             {
+                TaskHelper.CloseAllTask();
                 // The window's update check ends by itself; stopping it aborts it mid-request.
                 ((System.Threading.Thread)typeof(SystemUpdate).GetField("thread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(SystemUpdate.Instance))?.Join(30000);
                 main.Dispose();
@@ -291,6 +311,13 @@ namespace Elite.Tests
                 Assert.Equal("您不在有效期内，请激活使用！", Find<Label>(form, "ErrorMessage").Text);
                 Assert.NotNull(status);
             }
+        }
+
+        /// <summary>The sessions in the usage log; none while the file is being written.</summary>
+        static JArray Sessions(string log)
+        {
+            try { return (JArray)JObject.Parse(File.ReadAllText(log))["ActionLogLists"]; }
+            catch (Exception) { return new JArray(); }
         }
 
         static bool Close(Form f, string button)

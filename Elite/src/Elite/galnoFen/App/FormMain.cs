@@ -439,12 +439,13 @@ namespace Elite.galnoFen.App
         {
             // Order: record the LoginTime end, stop background tasks, stop the memory timer, close
             // measurement windows, save settings, end the process. Any exception skips every
-            // remaining step, including Environment.Exit, and the form then closes normally. This
-            // happens, for example, when CurrentUser is null after a sign-out without a new login.
+            // remaining step, including Environment.Exit, and the form then closes normally. The
+            // LoginTime end is recorded only while a user is signed in.
             try
             {
                 //记录退出时间
-                RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime, RecordOperationDurationHelper.ModuleName.Main);
+                if (GlobalData.CurrentUser != null)
+                    RecordOperationDurationHelper.RecordStartOrEndTime(GlobalData.CurrentUser.Phone, RecordOperationDurationHelper.ModifyType.RecordEndTime, RecordOperationDurationHelper.ModuleName.Main);
 
                 TaskHelper.CloseAllTask();
 
@@ -880,6 +881,8 @@ namespace Elite.galnoFen.App
                 loginForm.Dispose();
                 RefreshUserPhoto();
                 this.Show();
+                // The usage log of the new login starts again.
+                this.AtionLogTask();
             }
             else
             {
@@ -1184,11 +1187,8 @@ namespace Elite.galnoFen.App
                         if (response == null)
                         {
                             MessageBox.Show("网络异常，请稍后重试!");
-                            // Returning here also skips OpenTask at the end of the method, so the
-                            // periodic end-time updates do not start for this session.
-                            return;
                         }
-                        if (response.StatusCode == HttpStatusCode.OK)
+                        if (response != null && response.StatusCode == HttpStatusCode.OK)
                         {
 
                             // This is reached only after an HTTP 200 answer. The uploaded past
@@ -1211,17 +1211,22 @@ namespace Elite.galnoFen.App
                             }
                             else
                             {
-                                //只存储今天的数据
+                                //只存储今天的数据，并追加本次登录
                                 actionLogNew.ActionLogLists = listToday.ToList();
+                                data.LoginNum = actionLogNew.ActionLogLists.Count + 1;
+                                actionLogNew.ActionLogLists.Add(data);
                                 RecordOperationDurationHelper.SerializeObjectSaveJson(GlobalData.CurrentUser.Phone, actionLogNew);
                             }
 
                         }
                         else
                         {
-                            // On any other status the file is left as it was, so the same past
-                            // days are sent again on a later start.
-                            Log.Error($"FormMain.cs/AtionLogTask() UploadError: code:{response.StatusCode} message:{response.ErrorMessage}");
+                            // With no answer or any other status the past days stay in the file, so
+                            // they are sent again on a later start; this login is appended after them.
+                            Log.Error($"FormMain.cs/AtionLogTask() UploadError: code:{response?.StatusCode} message:{response?.ErrorMessage}");
+                            data.LoginNum = actionLogNew.ActionLogLists.Count(x => x.DateDay == data.DateDay) + 1;
+                            actionLogNew.ActionLogLists.Add(data);
+                            RecordOperationDurationHelper.SerializeObjectSaveJson(GlobalData.CurrentUser.Phone, actionLogNew);
 
                         }
                     }

@@ -397,6 +397,8 @@ namespace Elite.galnoFen.App
                 f.Dispose();
                 RefreshUserPhoto();
                 Show();
+                // The usage log of the new login starts again.
+                AtionLogTask();
             }
             else
             {
@@ -685,19 +687,19 @@ namespace Elite.galnoFen.App
                         if (response == null)
                         {
                             System.Windows.Forms.MessageBox.Show("网络异常，请稍后重试!");
-                            return;
                         }
 
                         //更新本地文件，替换掉之前上传成功的数据
-                        if (response.StatusCode == System.Net.HttpStatusCode.OK)
+                        if (response != null && response.StatusCode == System.Net.HttpStatusCode.OK)
                         {
                             IEnumerable<Business.Model.ActionLogList> listToday = actionLog.ActionLogLists.Where(x => x.DateDay.Equals(DateTime.Now.ToString("yyyy-MM-dd")));
-                            if (listToday.Count() >= 1)//说明今天有数据，就不用在组织新的数据了，直接把已有的写回去就可以
+                            if (listToday.Count() >= 1)//说明今天有数据，把已有的写回去，并追加本次登录
                             {
-                                // After a successful upload only today's entries are kept. The
-                                // current session is not appended in this branch, so OpenTask's
-                                // end-time updates extend the last of today's entries.
+                                // After a successful upload only today's entries are kept, and the
+                                // current session is appended after them.
                                 actionLog.ActionLogLists = listToday.ToList();
+                                item.LoginNum = actionLog.ActionLogLists.Count + 1;
+                                actionLog.ActionLogLists.Add(item);
                                 Business.RecordOperationDurationHelper.SerializeObjectSaveJson(GlobalData.CurrentUser.Phone, actionLog);
                             }
                             else//如果今天没有数据，则新增一条，写入本地
@@ -716,9 +718,12 @@ namespace Elite.galnoFen.App
                         }
                         else
                         {
-                            // The file is left as it was read, so the past days are sent again on
-                            // the next run.
-                            Log.Error(string.Format("FormMain.cs/AtionLogTask() UploadError: code:{0} message:{1}", response.StatusCode, response.ErrorMessage));
+                            // With no answer or any other status the past days stay in the file,
+                            // so they are sent again on the next run; this session is appended.
+                            Log.Error(string.Format("FormMain.cs/AtionLogTask() UploadError: code:{0} message:{1}", response?.StatusCode, response?.ErrorMessage));
+                            item.LoginNum = actionLog.ActionLogLists.Count(x => x.DateDay == item.DateDay) + 1;
+                            actionLog.ActionLogLists.Add(item);
+                            Business.RecordOperationDurationHelper.SerializeObjectSaveJson(GlobalData.CurrentUser.Phone, actionLog);
                         }
                     }
                     else
@@ -742,7 +747,6 @@ namespace Elite.galnoFen.App
                 Business.RecordOperationDurationHelper.CreateNewFile(GlobalData.CurrentUser.Phone);
             }
 
-            // Reached on every path except the return after a null upload response.
             OpenTask();
         }
 

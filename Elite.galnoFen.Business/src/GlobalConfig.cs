@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -185,7 +187,22 @@ namespace Elite.galnoFen.Business
 
         public bool RemeberUser { get; set; } = false;
         public string User { get; set; } = "";
+        [JsonIgnore]
         public string Password { get; set; } = "";
+
+        /// <summary>
+        /// 记住的密码以当前 Windows 用户的数据保护加密后存入配置文件；旧配置中的明文仍可读入
+        /// </summary>
+        [JsonProperty("Password")]
+        public string ProtectedPassword
+        {
+            get { return string.IsNullOrEmpty(Password) ? "" : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Password), null, DataProtectionScope.CurrentUser)); }
+            set
+            {
+                try { Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser)); }
+                catch (Exception) { Password = value ?? ""; }
+            }
+        }
 
         /// <summary>
         /// RTA  实时分析 倍频程的频带

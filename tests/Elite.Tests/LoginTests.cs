@@ -116,6 +116,39 @@ namespace Elite.Tests
         }
 
         [Fact]
+        public void RememberedPasswordFillsTheNextSignInButIsNotWrittenInClear()
+        {
+            // As Program.Main after a sign-in with 记住密码 checked, then the next start.
+            string file = AppDomain.CurrentDomain.BaseDirectory + "\\GlobalConfig.json";
+            string old = File.Exists(file) ? File.ReadAllText(file) : null;
+            var config = GlobalConfig.instance;
+            try
+            {
+                using (var form = new FormLogin())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Find<Sunny.UI.UICheckBox>(form, "cbRemember").Checked = true;
+                    Find<TextBox>(form, "tbPhone").Text = Phone;
+                    Find<TextBox>(form, "tbPassword").Text = "123456";
+                    Click(form, "btnLogin");
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                GlobalConfig.instance.WriteGlobalConfig();
+                Assert.DoesNotContain("123456", File.ReadAllText(file));
+
+                GlobalConfig.instance.ReadGlobalConfig();
+                using (var next = new FormLogin())
+                    Assert.Equal("123456", Find<TextBox>(next, "tbPassword").Text);
+            }
+            finally
+            {
+                GlobalConfig.instance.CopyInfo(config);
+                if (old == null) File.Delete(file); else File.WriteAllText(file, old);
+            }
+        }
+
+        [Fact]
         public void ExpiredQRCodeWithoutItsPictureStillSaysSo()
         {
             // The login page never draws the code here, so the picture box is empty when it expires.
